@@ -1,0 +1,55 @@
+namespace ZalveTia.Data
+{
+    public static class BELMEVANFeatureToolkit
+    {
+        public static unsafe bool CancelPipelineJoint(BELMEVANGeometry geometry, bool bCancelHeadJoint, bool bCanchelTailJoint)
+        {
+			if(geometry != null && geometry.gscHandle != null)
+			{
+				byte bRet;
+                if (Module1.agbk((NativeCore.GSGeometry*)geometry.gscHandle, (byte)(bCancelHeadJoint ? 1 : 0), (byte)(bCanchelTailJoint ? 1 : 0)) == 0)
+                {
+					bRet = 0;
+				}else
+				{
+					bRet = 1;
+				}
+				return bRet != 0;
+			}
+
+			return false;
+        }
+        
+        public static unsafe bool DecjointPipeline(BELMEVANGeometry geometry, double dDecHead, double dDecTail)
+        {
+			if(geometry != null && geometry.gscHandle != null)
+			{
+				byte bRet;
+                if (Module1.agbj((NativeCore.GSGeometry*)geometry.gscHandle, dDecHead, dDecTail) == 0)
+                {
+					bRet = 0;
+				}else
+				{
+					bRet = 1;
+				}
+				return bRet != 0;
+			}
+
+			return false;
+        }
+
+        public static unsafe int ButtjointPipeline(BELMEVANGeometry pGeometry1, BELMEVANGeometry pGeometry2, bool bLatLonCoord, bool bIgnoreZ, double dTolerance)
+        {
+			if(pGeometry1 != null && pGeometry1.gscHandle != null && pGeometry2 != null && pGeometry2.gscHandle != null)
+			{
+			    return Module1.agbi((NativeCore.GSGeometry*)pGeometry1.gscHandle, (NativeCore.GSGeometry*)pGeometry2.gscHandle, 
+										(byte)( bLatLonCoord	? 1 : 0	),
+										(byte)( bIgnoreZ		? 1 : 0	),
+										dTolerance,
+										(byte)0															);
+			}
+
+			return 0;
+        }
+    }
+}

@@ -1,0 +1,100 @@
+namespace ZalveTia.Data
+{
+    using System;
+
+    /// <summary>
+    /// 
+    /// <para> 动态几何叠加路由。</para>
+    /// </summary>
+    public partial class BELMEVANGeoDynamicRoute : BELMEVANGeometry
+    {
+        /// <summary>
+        /// The moving object carried along the route, or null if none is set or there is no native
+        /// geometry.
+        /// </summary>
+        public unsafe BELMEVANGeometry ActorGeometry
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr1;
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if ((ptr != null) &&
+                    (ptr1 = NativeCore.GSGeoDynamicRoute_ActorGeometry_Get((NativeCore.GSGeoDynamicRoute*)ptr)) != null)
+                {
+                    BELMEVANGeometry geometry = BELMEVANGeometry.CreateManagedInstance(ptr1);
+                    GC.KeepAlive(this);
+                    return geometry;
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    if (value != null)
+                    {
+                        // Only the native pointer is handed over; the caller keeps the managed
+                        // wrapper.
+                        NativeCore.GSGeoDynamicRoute_ActorGeometry_Set((NativeCore.GSGeoDynamicRoute*)ptr, value.m_pGeometry);
+                    }
+                    else
+                    {
+                        // A null value clears the actor on the native side by passing a zero
+                        // pointer.
+                        NativeCore.GSGeoDynamicRoute_ActorGeometry_Set((NativeCore.GSGeoDynamicRoute*)ptr, (NativeCore.GSGeometry*)0);
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Route belonging to this dynamic route.
+        /// </summary>
+        public unsafe BELMEVANRoute Route
+        {
+            get
+            {
+                NativeCore.GSRoute* ptr1;
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if ((ptr != null) && ((ptr1 = NativeCore.GSGeoDynamicRoute_Route_Get((NativeCore.GSGeoDynamicRoute*)ptr)) != null))
+                {
+                    GC.KeepAlive(this);
+                    // The wrapper is built with false, so it wraps the native route directly
+                    // instead of cloning it.
+                    return new BELMEVANRoute(ptr1, false);
+                }
+                return null;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    if (value != null)
+                    {
+                        // The route is attached through its gscHandle, not a raw geometry pointer.
+                        NativeCore.GSGeoDynamicRoute_Route_Set((NativeCore.GSGeoDynamicRoute*)this.m_pGeometry, value.gscHandle);
+                    }
+                    else
+                    {
+                        NativeCore.GSGeoDynamicRoute_Route_Set((NativeCore.GSGeoDynamicRoute*)ptr, (NativeCore.GSRoute*)0);
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Copy-constructs a new dynamic route.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoDynamicRoute(this);
+        }
+    }
+}

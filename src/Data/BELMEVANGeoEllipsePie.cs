@@ -1,0 +1,74 @@
+namespace ZalveTia.Data
+{
+    using System;
+    using System.Reflection;
+
+
+    /// <summary>
+    /// <para> 椭圆饼（包括椭圆外边框和椭圆内部区域）。 </para>
+    /// <para/>
+    /// <para> 设置角度： StartAngle 和 EndAngle 定义扇形的起始角度和终止角度。 </para>
+    /// </summary>
+    [DefaultMember("Item")]
+    public partial class BELMEVANGeoEllipsePie : BELMEVANGeoEllipse
+    {
+        /// <summary>
+        /// Start angle of the sector, passed to the native pie unchanged; 0 if there is no native
+        /// geometry.
+        /// </summary>
+        public unsafe double StartAngle
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr == null) return 0.0;
+                double s = NativeCore.GSGeoEllipsePie_StartAngle_Get((NativeCore.GSGeoEllipsePie*)ptr);
+                GC.KeepAlive(this);
+                return s;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoEllipsePie_StartAngle_Set((NativeCore.GSGeoEllipsePie*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// End angle of the sector; with StartAngle it bounds the arc.
+        /// </summary>
+        public unsafe double EndAngle
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr == null)  return 0.0;
+                double d = NativeCore.GSGeoEllipsePie_EndAngle_Get((NativeCore.GSGeoEllipsePie*)ptr);
+                GC.KeepAlive(this);
+                return d;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoEllipsePie_EndAngle_Set((NativeCore.GSGeoEllipsePie*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Returns a copy of the ellipse pie, angles included.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoEllipsePie(this);
+        }
+    }
+}

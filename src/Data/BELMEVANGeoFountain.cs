@@ -1,0 +1,186 @@
+namespace ZalveTia.Data
+{
+    using System;
+
+    /// <summary>
+    /// 
+    /// <para>喷泉，包括喷泉内软件模拟的水珠。</para>
+    /// <para/>
+    /// <para>水珠从喷头中以一定的角度，随机喷出，到一定的高度。</para>
+    /// <para>喷头的水珠可以在空中爆开，形成新的带有一定初始速度的水珠。</para>
+    /// </summary>
+    public partial class BELMEVANGeoFountain : BELMEVANGeoEntity
+    {
+        /// <summary>
+        /// <para>喷泉爆开次数。</para>
+        /// </summary>
+        public unsafe int Steps
+        {
+            // 0 is returned when no native fountain exists, so a value of 0 does not prove the
+            // native count is 0.
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0;
+                int r = NativeCore.GSGeoFountain_Steps_Get((NativeCore.GSGeoFountain*)ptr);
+                GC.KeepAlive(this);
+                return r;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    // The value goes through unchecked; ranges are left to the native side.
+                    NativeCore.GSGeoFountain_Steps_Set((NativeCore.GSGeoFountain*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        } 
+
+
+
+
+        /// <summary>
+        /// 
+        /// <para>每一次爆开水珠的射线个数，射线的角度随机。</para>
+        /// </summary>
+        public unsafe int RaysPerStep
+        {
+            // Together with Steps and DropsPerRay this sets the droplet count, e.g. 2 steps × 8
+            // rays × 10 drops = 160 drops per burst chain.
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0;
+                int r = NativeCore.GSGeoFountain_RaysPerStep_Get((NativeCore.GSGeoFountain*)ptr);
+                GC.KeepAlive(this);
+                return r;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoFountain_RaysPerStep_Set((NativeCore.GSGeoFountain*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// <para>每一条射线上的水珠个数。</para>
+        /// </summary>
+        public unsafe int DropsPerRay
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0;
+                int r = NativeCore.GSGeoFountain_DropsPerRay_Get((NativeCore.GSGeoFountain*)ptr);
+                GC.KeepAlive(this);
+                return r;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoFountain_DropsPerRay_Set((NativeCore.GSGeoFountain*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// <para>水珠的大小。</para>
+        /// </summary>
+        public unsafe double DropSize
+        {
+            // The public type is double but native storage is float.
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0.0;
+                double d = NativeCore.GSGeoFountain_DropSize_Get((NativeCore.GSGeoFountain*)ptr);
+                GC.KeepAlive(this);
+                return d;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    // Narrowed to float, so a value such as 0.1 is read back as 0.100000001490116.
+                    NativeCore.GSGeoFountain_DropSize_Set((NativeCore.GSGeoFountain*)ptr, (float)value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// <para>爆开步骤最大角度。</para>
+        /// </summary>
+        public unsafe double AngleOfDeepestStep
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0.0;
+                double d = NativeCore.GSGeoFountain_AngleOfDeepestStep_Get((NativeCore.GSGeoFountain*)ptr);
+                GC.KeepAlive(this);
+                return d;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    // Narrowed to float like DropSize; the getter widens it back to double.
+                    NativeCore.GSGeoFountain_AngleOfDeepestStep_Set((NativeCore.GSGeoFountain*)ptr, (float)value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        ///  每次爆开初始速度和重力加速度的关系系数。
+        /// </summary>
+        public unsafe double AccFactor
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0.0;
+                double d = NativeCore.GSGeoFountain_AccFactor_Get((NativeCore.GSGeoFountain*)ptr);
+                GC.KeepAlive(this);
+                return d;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    // Stored as float natively, so precision beyond about seven digits is lost.
+                    NativeCore.GSGeoFountain_AccFactor_Set((NativeCore.GSGeoFountain*)ptr, (float)value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Returns a copy of the fountain along with its particle settings.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoFountain(this);
+        }
+    }
+
+}

@@ -1,0 +1,154 @@
+using System;
+using ZalveTia.Geometry;
+using ZalveTia.Display;
+using ZalveTia.Globe;
+using ZalveTia.Data;
+namespace ZalveTia.Data
+{
+    public partial class BELMEVANGeoModel : BELMEVANGeoEntity
+    {
+        public unsafe string FilePath
+        {
+            get
+            {
+                // The model handle is not checked for null here, unlike in HasRotation.
+                string text = BELMEVANConverter.ToString(AGlobe.GSModelGetFilePath((NativeCore.GSGeoModel*)(this.m_pGeometry)));
+                GC.KeepAlive(this);
+
+                return text;
+            }
+        }
+
+        public unsafe BELMEVANPoint3d OriginPoint
+        {
+            set
+            {
+                // On an unattached model, setting the origin does nothing.
+                if (this.m_pGeometry != (void*)0)
+                {
+                    double x = value.X;
+                    double y = value.Y;
+                    double z = value.Z;
+                    AGlobe.GSModelSetOriginPointXYZ((NativeCore.GSGeoModel*)(this.m_pGeometry), x, y, z);
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe bool HasRotation
+        {
+            get
+            {
+                NativeCore.GSGeometry* val = this.m_pGeometry;
+                if (val != (void*)0)
+                {
+                    bool rtValue = (AGlobe.GSModelGetHasRotation((NativeCore.GSGeoModel*)val) != 0);
+                    GC.KeepAlive(this);
+                    return rtValue;
+                }
+                GC.KeepAlive(this);
+                return false;
+            }
+            set
+            {
+                NativeCore.GSGeometry* val = this.m_pGeometry;
+                if (val != (void*)0)
+                {
+                    AGlobe.GSModelSetHasRotation((NativeCore.GSGeoModel*)val, (Byte)((value ? 1 : 0)));
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+
+        public unsafe BELMEVANMaterial getMaterial(Int32 nIndex)
+        {
+            // The index is passed through unchecked; a null result becomes a null return value.
+            NativeCore.GSMaterial* val = AGlobe.GSModelGetMaterialByIndex((NativeCore.GSGeoModel*)(this.m_pGeometry), nIndex);
+            if (val != (void*)0)
+            {
+                GC.KeepAlive(this);
+                // A borrowed wrapper: the material still belongs to the model and is never freed
+                // by the wrapper, so it must not be used after the model goes away.
+                return new BELMEVANMaterial(val, 0);
+            }
+            return null;
+        }
+
+        internal BELMEVANSimpleMeshes m_meshes;
+
+        public unsafe BELMEVANSimpleMeshes SimpleMeshes
+        {
+            get
+            {
+                NativeCore.GSGeometry* pRawObj = m_pGeometry;
+                if (pRawObj == (void *)0)
+                {
+                    return null;
+                }
+
+                // The meshes wrapper is created once and cached; later calls return the same
+                // instance.
+                if (m_meshes == null)
+                {
+                    NativeCore.GSGeoModel* _result = (NativeCore.GSGeoModel*)pRawObj;
+                    m_meshes = new BELMEVANSimpleMeshes(_result);
+                }
+
+                return m_meshes;
+            }
+        }
+
+        public unsafe bool IsCoordInfoValid()
+        {
+            bool rtValue = (AGlobe.GSModelIsCoordInfoValid((NativeCore.GSGeoModel*)(this.m_pGeometry)) != 0);
+            GC.KeepAlive(this);
+            return rtValue;
+        }
+
+        public unsafe bool IsLoaded()
+        {
+            bool rtValue = (AGlobe.GSModelIsLoaded((NativeCore.GSGeoModel*)(this.m_pGeometry)) != 0);
+            GC.KeepAlive(this);
+
+            return rtValue;
+        }
+
+        public unsafe void Load()
+        {
+            // Loading is done by the native side; IsLoaded reports whether it has finished.
+            AGlobe.Load((NativeCore.GSGeoModel*)(this.m_pGeometry));
+            GC.KeepAlive(this);
+        }
+
+        #region BELMEVANGeometry Members
+
+        public  override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoModel(this);
+        }
+
+        #endregion
+
+        public unsafe void ComputeTexCoord(Single fTexWidth, Single fTexHeight, Single fRotAngle, BELMEVANGeoModel preModel)
+        {
+            NativeCore.GSGeoModel* val = (NativeCore.GSGeoModel*)m_pGeometry;
+            if (val != (void*)0)
+            {
+                // A null preModel is passed to the native call as a null pointer.
+                if (preModel == null)
+                {
+                    AGlobe.GSModelComputeTexCoord(val, fTexWidth, fTexHeight, fRotAngle, (NativeCore.GSGeoModel*)0);
+                }
+                else
+                {
+                    // The preModel's geometry is passed to the native texture-coordinate
+                    // calculation.
+                    AGlobe.GSModelComputeTexCoord(val, fTexWidth, fTexHeight, fRotAngle, (NativeCore.GSGeoModel*)preModel.m_pGeometry);
+                }
+
+            }
+            GC.KeepAlive(this);
+        }
+    }
+}

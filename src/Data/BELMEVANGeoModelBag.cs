@@ -1,0 +1,80 @@
+namespace ZalveTia.Data
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// <para>模型群。</para>
+    /// </summary>
+    public partial class BELMEVANGeoModelBag : BELMEVANGeoEntity
+    {
+        /// <summary>
+        /// Mesh container; no member shown here uses it.
+        /// </summary>
+        internal BELMEVANSimpleMeshes m_meshes;
+
+        /// <summary>
+        /// <para>获取当前加载的模型文件。</para>
+        /// </summary>
+        public unsafe string FilePath
+        {
+            get
+            {
+                // The bag pointer is cast to GSGeoModel and read through the model accessor.
+                string str = BELMEVANConverter.ToString(NativeCore.GSGeoModel_FilePath_Get((NativeCore.GSGeoModel*)this.m_pGeometry));
+                GC.KeepAlive(this);
+                return str;
+            }
+        }
+
+
+        /// <summary>
+        /// <para>模型的坐标信息是否有效。 </para>
+        /// </summary>
+        /// <returns>坐标信息是否有效。</returns>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool IsCoordInfoValid()
+        {
+            NativeCore.GSGeometry* ptr = this.m_pGeometry;
+            if (ptr == null) return false;
+            // A nonzero native result counts as valid.
+            bool r = NativeCore.GSGeoModel_IsCoordInfoValid((NativeCore.GSGeoModel*)ptr) != 0;
+            GC.KeepAlive(this);
+            return r;
+        }
+        /// <summary>
+        /// <para>Model 是否已经被加载（已经可见，可用）。 </para>
+        /// </summary>
+        /// <returns>是否已经被加载（已经可见，可用）</returns>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool IsLoaded()
+        {
+            NativeCore.GSGeometry* ptr = this.m_pGeometry;
+            if (ptr == null) return false;
+            bool r = NativeCore.GSGeoModel_IsLoaded((NativeCore.GSGeoModel*)ptr) != 0;
+            GC.KeepAlive(this);
+            return r;
+        }
+
+
+        /// <summary>
+        /// <para> 加载模型。</para> 
+        /// </summary>
+        public unsafe void Load()
+        {
+            // Calls native code with no null check, unlike IsLoaded.
+            NativeCore.GSGeoModel_Load((NativeCore.GSGeoModel*)this.m_pGeometry);
+            GC.KeepAlive(this);
+            return;
+        }
+
+
+        /// <summary>
+        /// Returns a copy of the model bag.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoModelBag(this);
+        }
+    }
+}

@@ -1,0 +1,99 @@
+namespace ZalveTia.Data
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// <para>复合几何。 </para>
+    /// 
+    /// <para>类 BELMEVANGeoMultiGeometry 表示一个由多个几何对象组合而成的复合几何。</para>
+    /// </summary>
+    public partial class BELMEVANGeoMultiGeometry : BELMEVANGeometry
+    {
+        /// <summary>
+        /// <para>添加子几何。</para>
+        /// </summary>
+        /// <param name="value">添加的子几何对象。</param>
+        /// <returns>是否添加成功</returns>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Add(BELMEVANGeometry value)
+        {
+            // Returns false for a null value or a value with no native geometry.
+            if (value != null)
+            {
+                NativeCore.GSGeometry* ptr = value.m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoMultiGeometry* ptr1 = (NativeCore.GSGeoMultiGeometry*)this.m_pGeometry;
+                    if (ptr1 != null)
+                    {
+                        // The return value of the native add is ignored; true only means the call
+                        // was made.
+                        NativeCore.GSGeoMultiGeometry_Add(ptr1, ptr);
+                        GC.KeepAlive(this);
+                        return true;
+                    }
+                    // This path returns without calling GC.KeepAlive.
+                    return false;
+                }
+            }
+            GC.KeepAlive(this);
+            return false;
+        }
+
+
+        /// <summary>
+        /// Returns a copy of the multi-geometry.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoMultiGeometry(this);
+        }
+
+        /// <summary>
+        /// <para> 获取一个有效的子风格，注意：有些几何对象没有单独的子风格。</para>
+        /// </summary>
+        /// <returns>子风格</returns>
+        public unsafe BELMEVANStyle GetValidSubStyle()
+        {
+            NativeCore.GSGeometry* ptr = this.m_pGeometry;
+            if (ptr != null)
+            {
+                // Returns null when no child has its own style.
+                NativeCore.GSStyle* ptr1 = NativeCore.GSGeoMultiGeometry_GetValidSubStyle((NativeCore.GSGeoMultiGeometry*)ptr);
+                if (ptr1 != null)
+                {
+                    // The managed style type is chosen from the native style.
+                    BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(ptr1);
+                    GC.KeepAlive(this);
+                    return style;
+                }
+            }
+            return null;
+        }
+
+
+        /// <summary>
+        /// <para>统一设置所有具有子风格的子节点对象风格。</para>
+        /// </summary>
+        public unsafe void SetAllSubStyle(BELMEVANStyle style)
+        {
+            NativeCore.GSGeometry* ptr = this.m_pGeometry;
+            if (ptr != null)
+            {
+                NativeCore.GSGeoMultiGeometry* ptr1 = (NativeCore.GSGeoMultiGeometry*)ptr;
+                if (style == null)
+                {
+                    // Passing null hands the native side a null style pointer.
+                    NativeCore.GSGeoMultiGeometry_SetAllSubStyle(ptr1, null);
+                }
+                else
+                {
+                    NativeCore.GSGeoMultiGeometry_SetAllSubStyle(ptr1, style.gscHandle);
+                }
+            }
+            GC.KeepAlive(this);
+            return;
+        }
+    }
+}

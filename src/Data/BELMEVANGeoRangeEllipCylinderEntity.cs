@@ -1,0 +1,100 @@
+using System;
+
+namespace ZalveTia.Data
+{
+    public partial class BELMEVANGeoRangeEllipCylinderEntity : BELMEVANGeoEllipCylinderEntity
+    {
+        /// <summary>
+        /// Reads 0.0 when no native geometry is attached; a write in that state is ignored without
+        /// error.
+        /// </summary>
+        public unsafe double StartAngle
+        {
+            get
+            {
+                unsafe
+                {
+                    {
+                        NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                        if (pGSGeometry != null)
+                        {
+                            // The cast to the range cylinder type relies on m_pGeometry really
+                            // pointing to that native type.
+                            double dStartAngle = Module1.agtl((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry);
+                            GC.KeepAlive((object)this);
+                            return dStartAngle;
+                        }
+                        else
+                        {
+                            GC.KeepAlive((object)this);
+                            return 0.0;
+                        }
+                    }
+                }
+            }
+            set
+            {
+                unsafe
+                {
+                    {
+                        NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                        if (pGSGeometry != null)
+                        {
+                            Module1.agtk((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry, value);
+                        }
+                    }
+                }
+                GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Same null rule as StartAngle: reads 0.0 and ignores writes with no geometry.
+        /// </summary>
+        public unsafe double EndAngle
+        {
+            get
+            {
+                unsafe
+                {
+                    {
+                        NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                        if (pGSGeometry != null)
+                        {
+                            double dEndAngle = Module1.agtj((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry);
+                            GC.KeepAlive((object)this);
+                            return dEndAngle;
+                        }
+                        else
+                        {
+                            GC.KeepAlive((object)this);
+                            return 0.0;
+                        }
+                    }
+                }
+            }
+            set
+            {
+                unsafe
+                {
+                    {
+                        NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                        if (pGSGeometry != null)
+                        {
+                            Module1.agti((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry, value);
+                        }
+                    }
+                }
+                GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Clone builds a separate wrapper through the copy constructor.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        { 
+           return new BELMEVANGeoRangeEllipCylinderEntity(this);
+        }
+    }
+}

@@ -1,0 +1,174 @@
+using System;
+
+namespace ZalveTia.Data
+{
+	public partial class BELMEVANGeoRangeEllipsoidEntity : BELMEVANGeoEllipsoidEntity
+	{
+        /// <summary>
+        /// Writes are dropped without error when m_pGeometry is null, so a value set before the
+        /// geometry exists is lost.
+        /// </summary>
+        public unsafe double StartLon
+        {
+            get
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    // The native call runs before KeepAlive, so the wrapper cannot be
+						    // collected and its geometry freed mid-call.
+						    double dStartLon = Module1.agtz((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
+								GC.KeepAlive((object)this);
+								return dStartLon;
+							}
+                        else 
+                        {
+						    GC.KeepAlive((object)this);
+						    return 0.0;
+						}
+					}
+				}
+			}
+            set
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    Module1.agty((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry, value);
+						}
+					}
+				}
+				GC.KeepAlive((object)this);
+			}
+        }
+
+        public unsafe double EndLon
+        {
+            get
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    double dEndLon = Module1.agtv((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
+								GC.KeepAlive((object)this);
+								return dEndLon;
+							}
+                        else 
+                        {
+						    GC.KeepAlive((object)this);
+						    return 0.0;
+						}
+					}
+				}
+			}
+            set
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    Module1.agtu((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry, value);
+						}
+					}
+				}
+				GC.KeepAlive((object)this);
+			}
+        }
+
+        public unsafe double StartLat
+        {
+            get
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    double dStartLat = Module1.agtx((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
+								GC.KeepAlive((object)this);
+								return dStartLat;
+							}
+                        else 
+                        {
+						    GC.KeepAlive((object)this);
+						    return 0.0;
+						}
+					}
+				}
+			}
+            set
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    Module1.agtw((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry, value);
+						}
+					}
+				}
+				GC.KeepAlive((object)this);
+			}
+        }
+
+        public unsafe double EndLat
+        {
+            get
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    double dEndLat = Module1.agtt((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
+								GC.KeepAlive((object)this);
+								return dEndLat;
+							}
+                        else 
+                        {
+						    GC.KeepAlive((object)this);
+						    return 0.0;
+						}
+					}
+				}
+			}
+            set
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+					    if (pGSGeometry != null)
+					    {
+						    Module1.agts((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry, value);
+						}
+					}
+				}
+				GC.KeepAlive((object)this);
+			}
+        }
+
+        /// <summary>
+        /// Returns a new wrapper built by the copy constructor, so range bounds are carried only as
+        /// far as that constructor copies them.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        { 
+           return new BELMEVANGeoRangeEllipsoidEntity(this);
+        }
+    }
+}

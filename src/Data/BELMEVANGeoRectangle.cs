@@ -1,0 +1,73 @@
+namespace ZalveTia.Data
+{
+    using System;
+    using System.Reflection;
+
+
+    /// <summary>
+    /// <para> 矩形是封闭的，可填充的四条边对称的多边形。 </para>
+    /// </summary>
+    [DefaultMember("Item")]
+    public partial class BELMEVANGeoRectangle : BELMEVANGeoRegularPolygon
+    {
+        /// <summary>
+        /// Rectangle width; 0 when there is no native geometry.
+        /// </summary>
+        public unsafe double Width
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr == null) return 0.0;
+                double w = NativeCore.GSGeoRectangle_Width_Get((NativeCore.GSGeoRectangle*)ptr);
+                GC.KeepAlive(this);
+                return w;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr != null)
+                {
+                    // Passed through unchecked; negative or zero values are left to the native
+                    // side.
+                    NativeCore.GSGeoRectangle_Width_Set((NativeCore.GSGeoRectangle*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Rectangle height; 0 when there is no native geometry.
+        /// </summary>
+        public unsafe double Height
+        {
+            get
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr == null) return 0.0;
+                double h = NativeCore.GSGeoRectangle_Height_Get((NativeCore.GSGeoRectangle*)ptr);
+                GC.KeepAlive(this);
+                return h;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoRectangle_Height_Set((NativeCore.GSGeoRectangle*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Returns a copy of the rectangle, size included.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoRectangle(this);
+        }
+    }
+}

@@ -1,0 +1,136 @@
+namespace ZalveTia.Data
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+
+    /// <summary>
+    /// 
+    /// <para>图片屏幕注记。</para>
+    /// 
+    /// <para> 图片屏幕注记的尺寸可以设置为固定的大小或者固定的宽高比例。</para>
+    /// </summary>
+    public partial class BELMEVANGeoScreenImage : BELMEVANGeoScreenObj
+    {
+        /// <summary>
+        /// <para> 图象的宽（像素）。</para>
+        /// </summary>
+        public unsafe double Width
+        {
+            // Width in pixels; 0 when there is no native geometry.
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0.0;
+
+                double w = NativeCore.GSGeoScreenImage_Width_Get((NativeCore.GSGeoScreenImage*)ptr);
+                GC.KeepAlive(this);
+                return w;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoScreenImage_Width_Set((NativeCore.GSGeoScreenImage*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// <para> 图象的高（像素）。</para>
+        /// </summary>
+        public unsafe double Height
+        {
+            // Height in pixels; 0 when there is no native geometry.
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return 0.0;
+                double h = NativeCore.GSGeoScreenImage_Height_Get((NativeCore.GSGeoScreenImage*)ptr);
+                GC.KeepAlive(this);
+                return h;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoScreenImage_Height_Set((NativeCore.GSGeoScreenImage*)ptr, value);
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// <para>宽度是否为固定值。</para>
+        /// True:  表示宽度如果不进行设置，将按照图标的原始大小显示; False: 表示宽度将按照相同的高宽比自动改变。
+        /// </summary>
+        public unsafe bool WidthFixed
+        {
+            // A one-byte flag; any nonzero value counts as fixed.
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return false;
+                bool isfixed = NativeCore.GSGeoScreenImage_WidthFixed_Get((NativeCore.GSGeoScreenImage*)ptr) != 0;
+                GC.KeepAlive(this);
+                return isfixed;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    // true maps to 1 and false to 0 for the native byte.
+                    NativeCore.GSGeoScreenImage_WidthFixed_Set((NativeCore.GSGeoScreenImage*)ptr, (byte)(value ? 1 : 0));
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// <para>高度是否为固定值。</para>
+        /// True: 表示高度如果不进行设置，将按照图标的原始大小显示; False: 表示高度将按照相同的高宽比自动改变。
+        /// </summary>
+        public unsafe bool HeightFixed
+        {
+            // Read the same way as WidthFixed, but for height.
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr == null) return false;
+                bool isfixed = NativeCore.GSGeoScreenImage_HeightFixed_Get((NativeCore.GSGeoScreenImage*)ptr) != 0;
+                GC.KeepAlive(this);
+                return isfixed;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    NativeCore.GSGeoScreenImage_HeightFixed_Set((NativeCore.GSGeoScreenImage*)ptr, (byte)(value ? 1 : 0));
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+
+
+        /// <summary>
+        /// Returns a copy of the screen image.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoScreenImage(this);
+        }
+    }
+}

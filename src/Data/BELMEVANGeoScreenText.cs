@@ -1,0 +1,64 @@
+namespace ZalveTia.Data
+{
+    using System;
+
+    /// <summary>
+    /// 
+    /// <para>文字屏幕注记。</para>
+    /// 
+    /// <para> 文字屏幕注记可以采用 BELMEVANTextStyle 来设置“文字风格”。</para>
+    /// </summary>
+    public partial class BELMEVANGeoScreenText : BELMEVANGeoScreenObj
+    {
+        /// <summary>
+        /// <para> 获取或设置该屏的显示的文字样式。</para>
+        /// </summary>
+        public unsafe BELMEVANTextStyle TextStyle
+        {
+            get
+            {
+                NativeCore.GSTextStyle* ptr1;
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null) 
+                {
+                    ptr1 = NativeCore.GSGeoScreenText_TextStyle_Get((NativeCore.GSGeoScreenText*)ptr); 
+                    if (ptr1 != null)
+                    {
+                        GC.KeepAlive(this);
+                        // The wrapper uses the native style directly instead of a clone, so
+                        // changes made through it reach this text.
+                        return new BELMEVANTextStyle(ptr1, false);
+                    }
+                }
+                // Returns null with no native geometry or no style set.
+                return null;
+            }
+            set
+            {
+                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                if (ptr != null)
+                {
+                    if (value == null)
+                    {
+                        // A null value clears the text style on the native side.
+                        NativeCore.GSGeoScreenText_TextStyle_Set((NativeCore.GSGeoScreenText*)ptr, null);
+                    }
+                    else
+                    {
+                        NativeCore.GSGeoScreenText_TextStyle_Set((NativeCore.GSGeoScreenText*)m_pGeometry, value.gscHandle);
+                    }
+                    // KeepAlive runs only when a native geometry exists.
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns a copy of the screen text.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoScreenText(this);
+        }
+    }
+}

@@ -1,0 +1,170 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+
+namespace ZalveTia.Data
+{
+    public partial class BELMEVANPoint3ds : IDisposable
+    {
+        /// <summary>
+        /// Points to the native point vector. It is owned, and later freed, only when m_bDisposable
+        /// is set.
+        /// </summary>
+        private protected unsafe NativeCore.NativePoint3dVector* m_pPoint3ds;
+        private protected bool m_bDisposable;
+
+        #region structions
+
+        internal unsafe NativeCore.NativePoint3dVector* gscHandle
+        {
+            get
+            {
+                return m_pPoint3ds;
+            }
+        }
+
+        internal unsafe BELMEVANPoint3ds(NativeCore.NativePoint3dVector* pPoint3ds)
+        {
+            m_pPoint3ds = pPoint3ds;
+            // A wrapper built around an existing native vector never owns it, so disposing this
+            // wrapper leaves the vector alive.
+            m_bDisposable = false;
+        }
+
+        private void MakeSureCanDispose()
+        {
+            Dispose_clean_up();
+        }
+
+        /// <summary>
+        /// Dispose the underlying unmanaged layer corresponding to this clrHandle.
+        /// This is called (1) by our Dispose() method, and (2) by our Finalizer
+        /// </summary>
+        unsafe private void Dispose_clean_up()
+        {
+            if (m_bDisposable)
+            {
+                NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
+                if (pPoint3ds != null)
+                {
+                    NativeCore.NativePoint3dVector* pVector = pPoint3ds;
+                    // The vector's contents are released first, then the 32-byte vector object
+                    // itself. Reversing these two steps would lose the element storage.
+                    Module1.syq(((NativeLayout.NativeVectorBase*)pVector));
+                    Module1.delete(pVector, 32);
+                }
+            }
+            m_pPoint3ds = null;
+        }
+
+
+        public unsafe int Capacity
+        {
+            set
+            {
+                // Unlike the other members, there is no null check here, so setting Capacity after
+                // disposal passes a null vector to native code. A negative value becomes a very
+                // large UInt64.
+                Module1.stl(((NativeLayout.NativeVectorBase*)m_pPoint3ds), (UInt64)value);
+
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        #endregion
+
+
+        #region clone and copy
+
+        public BELMEVANPoint3ds Clone()
+        {
+            BELMEVANPoint3ds points;
+
+            points = new BELMEVANPoint3ds(this);
+
+            return points;
+        }
+
+        #endregion
+
+        
+        #region methods
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Remove(int index)
+        {
+            NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
+            if (pPoint3ds != null)
+            {
+                // The native return value is ignored, and true only means that a vector existed,
+                // not that an element was removed.
+                Module1.unf(pPoint3ds, index, 1);
+                GC.KeepAlive(this);
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public unsafe int RemoveRange(int index, int count)
+        {
+            NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
+            if (pPoint3ds != null)
+            {
+                // Returns the count reported by the native side. If there is no vector, 0 is
+                // returned.
+                int nRemoved = Module1.unf(pPoint3ds, index, count);
+                GC.KeepAlive(this);
+                return nRemoved;
+            }
+            GC.KeepAlive(this);
+            return 0;
+        }
+
+        public unsafe void Clear()
+        {
+            NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
+            if (pPoint3ds != null)
+            {
+                NativeCore.NativePoint3dVector* pVector = pPoint3ds;
+                // The elements are released before the vector is reset, which mirrors the order
+                // used in Dispose_clean_up.
+                Module1.unz((NativeLayout.NativeVectorBase*)pVector);
+                Module1.sxq((NativeCore.NativePoint3dVector*)pVector);
+            }
+
+            GC.KeepAlive(this);
+            return;
+        }
+
+        #endregion
+
+        #region dispose
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                MakeSureCanDispose();
+            }
+            else
+            {
+                Dispose_clean_up();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+
+        #endregion
+    }
+}

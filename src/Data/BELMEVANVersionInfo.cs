@@ -1,0 +1,6 @@
+namespace ZalveTia.Data
+{
+	public static class BELMEVANVersionInfo
+	{
+	}
+}

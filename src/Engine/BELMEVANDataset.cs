@@ -1,0 +1,292 @@
+using System;
+using System.Text;
+
+namespace ZalveTia.Engine
+{
+    public partial class BELMEVANDataset : IDisposable
+    {
+        #region Member Variables
+
+        private protected unsafe NativeCore.GSDataset* m_pDataset;
+        private protected bool					m_bDisposable;
+
+        #endregion
+
+        #region Properties Management
+
+        internal unsafe NativeCore.GSDataset* gscHandle
+        {
+            set
+            {
+			    m_pDataset = value;
+		    }
+
+            get
+            {
+		        return m_pDataset;
+	        }
+        }
+
+        #endregion
+
+        #region Ctors & dtor
+
+        protected unsafe BELMEVANDataset()
+        {
+            m_pDataset		= null;
+            m_bDisposable	= false;
+        }
+
+        internal unsafe BELMEVANDataset(NativeCore.GSDataset* pDataset)
+        {
+		    m_pDataset		= pDataset;
+		    m_bDisposable	= false;
+	    }
+
+        #endregion
+
+        #region Public
+
+        /// <summary>
+        /// Wraps a pointer the caller still owns; passing false marks the instance as non-owning.
+        /// </summary>
+        internal static unsafe Engine.BELMEVANDataset CreateManagedInstance(NativeCore.GSDataset* pGSDataset)
+        {
+		    return CreateInstance( pGSDataset, false );
+	    }
+
+        /// <summary>
+        /// An explicit Dispose on a non-owning wrapper throws instead of releasing native memory
+        /// owned elsewhere.
+        /// </summary>
+        private void DisposeManaged()
+        {
+            if (!m_bDisposable)
+            {
+                throw new InvalidOperationException(Data.InternationalResources.GetString(Data.InternationalResources.CannotDispose));
+            }
+            this.DisposeNative();
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize((object)this);
+            GC.KeepAlive((object)this);
+        }
+
+        /// <summary>
+        /// The finalizer calls DisposeNative directly and skips the ownership check, so it never
+        /// throws.
+        /// </summary>
+        ~BELMEVANDataset()
+        {
+            this.Dispose(false);
+        }
+
+        protected virtual void Dispose(bool bDisposing)
+        {
+            if (bDisposing)
+            {
+                this.DisposeManaged();
+            }
+            else
+            {
+                this.DisposeNative();
+            }
+        }
+
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// Each call returns a new non-owning BELMEVANDataSource, so results are not reference-equal and
+        /// must not be disposed explicitly.
+        /// </summary>
+        public unsafe BELMEVANDataSource DataSource
+        {
+            get
+            { 
+                unsafe
+                {
+                    {
+                        NativeCore.GSDataset* pGSDataset = this.m_pDataset;
+                        // The native getter is called twice, once to test for null and once to
+                        // build the wrapper.
+                        if (((pGSDataset != null) && (Module1.afvx((NativeCore.GSDataset*)pGSDataset) != null)))
+                        {
+                            BELMEVANDataSource dataSource = new BELMEVANDataSource(Module1.afvx((NativeCore.GSDataset*)this.m_pDataset));
+                            GC.KeepAlive(this);
+                            return dataSource;
+                        }
+                        else
+                        {
+                            GC.KeepAlive(this);
+                            return null;
+                        }
+                    }
+                }
+            }
+        }
+
+	
+        public unsafe bool IsOpened
+        {
+		    get
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
+					    if (pGSDataset != null)
+					    {
+						    bool bIsOpened;
+						    if (Module1.afvw((NativeCore.GSDataset*)pGSDataset) == 0)
+						    {
+							    bIsOpened = false;
+						    }
+						    else
+						    {
+							    bIsOpened = true;
+						    }
+						    GC.KeepAlive((object)this);
+						    return bIsOpened;
+						}
+						else 
+                        {
+						    GC.KeepAlive((object)this);
+							return false;
+						}
+					}
+				}
+			}
+        }
+
+        public unsafe bool IsCloseSaved
+        {
+		    get
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
+					    if (pGSDataset != null)
+					    {
+						    bool bSaved;
+						    if (Module1.afvv((NativeCore.GSDataset*)pGSDataset) == 0)
+						    {
+							    bSaved = false;
+						    }
+						    else
+						    {
+							    bSaved = true;
+						    }
+						    GC.KeepAlive((object)this);
+						    return bSaved;
+						}
+                        else 
+                        {
+						    GC.KeepAlive((object)this);
+						    return false;
+						}
+					}
+				}
+			}
+
+            set
+            {
+				unsafe
+				{
+				    {
+					    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
+					    if (pGSDataset != null)
+					    {
+						    Module1.afvu((NativeCore.GSDataset*)pGSDataset, (byte)(value ? 1 : 0));
+						}
+					}
+				}
+				GC.KeepAlive((object)this);
+			}
+        }
+        #endregion
+
+        /// <summary>
+        /// Unlike the other members, this method has no KeepAlive after its native call.
+        /// </summary>
+        public unsafe void ClearKMZAppendFiles()
+        {
+            unsafe
+            {
+                {
+                    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
+                    if (pGSDataset != null)
+                    {
+                        Module1.afvs((NativeCore.GSDataset*)pGSDataset);
+                    }
+                }
+            }
+        }
+    }
+
+    public partial class BELMEVANFeatureDataset : BELMEVANDataset
+    {
+        #region Ctor & dtor...
+
+        /// <summary>
+        /// Starts with no native dataset; if setup fails, the finally block disposes through the
+        /// base class.
+        /// </summary>
+        protected unsafe BELMEVANFeatureDataset()
+		{
+            bool bCreateOK1 = false;
+			try
+			{	
+				m_pDataset		= null;
+				m_bDisposable	= false;
+                bCreateOK1 = true;
+			}
+			finally 
+			{
+                if (!bCreateOK1)
+                {
+                    base.Dispose(true);
+                }
+			}
+		}
+         
+        /// <summary>
+        /// Stores the feature dataset as its base dataset pointer, so base members act on the same
+        /// native object.
+        /// </summary>
+        internal unsafe BELMEVANFeatureDataset(NativeCore.GSFeatureDataset* pFeatureDataset)
+		{
+            bool bCreateOK1 = false;
+			try
+			{	
+				m_pDataset		= (NativeCore.GSDataset*)pFeatureDataset;
+				m_bDisposable	= false;
+                bCreateOK1 = true;
+			}
+			finally
+            {
+                if (!bCreateOK1)
+                {
+                    base.Dispose(true);
+                }
+			    
+			}
+		}
+        #endregion
+        #region Public...
+
+        /// <summary>
+        /// Overload that passes false to GetAllFeatures(bool).
+        /// </summary>
+        public Data.BELMEVANFeatures GetAllFeatures()
+        {
+            return GetAllFeatures(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,1180 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+using ZalveTia.Data;
+
+namespace ZalveTia.Globe
+{
+    public abstract partial class BELMEVANAniEffect : IDisposable
+    {
+        /// <summary>
+        /// Raw pointer to the native effect; null makes getters return defaults and setters do
+        /// nothing.
+        /// </summary>
+        private protected unsafe NativeCore.GSAniEffect* m_pEffect;
+        private protected bool m_bDisposable;
+        internal unsafe NativeCore.GSAniEffect* gscHandle
+        {
+            get { return m_pEffect; }
+            set { m_pEffect = value; }
+        }
+
+        /// <summary>
+        /// Builds the matching managed subclass for a native effect, passing false for the flag
+        /// CreateInstance takes.
+        /// </summary>
+        internal unsafe static BELMEVANAniEffect CreateManagedInstance(NativeCore.GSAniEffect* pEffect)
+        {
+            return BELMEVANAniEffect.CreateInstance(pEffect, false);
+        }
+
+        /// <summary>
+        /// Each subclass returns a new wrapper of its own type built from this instance.
+        /// </summary>
+        public abstract BELMEVANAniEffect Clone();
+
+        protected unsafe BELMEVANAniEffect()
+        {
+            this.m_pEffect = null;
+            this.m_bDisposable = false;
+        }
+
+        /// <summary>
+        /// Managed cleanup only releases the native effect.
+        /// </summary>
+        private void DisposeManaged()
+        {
+            this.ReleaseNative();
+        }
+
+        public unsafe string Name
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    // Without a native effect the name is the empty string, never null.
+                    var str = Data.BELMEVANConverter.ToString(Module1.afmt(pEffect));
+                    GC.KeepAlive(this);
+                    return str;
+                }
+                GC.KeepAlive(this);
+                return "";
+            }
+        }
+
+        public unsafe bool IsSmooth
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    byte b;
+                    if (Module1.afmz(pEffect) == 0)
+                    {
+                        b = 0;
+                    }
+                    else
+                    {
+                        b = 1;
+                    }
+                    GC.KeepAlive(this);
+                    return b != 0;
+                }
+                GC.KeepAlive(this);
+                return false;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afmy(pEffect, (byte)(value ? 1 : 0));
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe float RepeatCount
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var f = Module1.afmx(pEffect);
+                    GC.KeepAlive(this);
+                    return f;
+                }
+                GC.KeepAlive(this);
+                // Without a native effect the repeat count reads as 1.
+                return 1.0f;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afmw(pEffect, value);
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe int FrameCount
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    int i = Module1.afmv(pEffect);
+                    GC.KeepAlive(this);
+                    return i;
+                }
+                GC.KeepAlive(this);
+                // Without a native effect the frame count reads as 1.
+                return 1;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afmu(pEffect, value);
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Copies between native effects; skipped without error if either side, or the argument,
+        /// has no native object.
+        /// </summary>
+        public unsafe void Copy(BELMEVANAniEffect effect)
+        {
+            var pEffect1 = m_pEffect;
+            if (pEffect1 != null)
+            {
+                if (effect != null)
+                {
+                    var pEffect = effect.m_pEffect;
+                    if (pEffect != null)
+                    {
+                        // The argument's native effect is passed first and this one second, the
+                        // reverse of the managed call order.
+                        Module1.afna(pEffect, pEffect1);
+                    }
+                }
+            }
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Both branches release the native effect, so an explicit Dispose and finalization behave
+        /// the same here.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                ReleaseNative();
+            }
+            else
+            {
+                ReleaseNative();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectVisibility : BELMEVANAniEffect
+    {
+        public unsafe bool Visible
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    byte bvis = Module1.afmq((NativeCore.GSAniEffectVisibility*)pEffect);
+                    byte b;
+                    if (bvis == 0)
+                    {
+                        b = 0;
+                    }
+                    else
+                    {
+                        b = 1;
+                    }
+                    GC.KeepAlive(this);
+                    return b != 0;
+                }
+                GC.KeepAlive(this);
+                return false;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afmp((NativeCore.GSAniEffectVisibility*)pEffect, (byte)(value ? 1 : 0));
+                    // GC.KeepAlive is reached only when a native effect exists; with none the
+                    // setter returns doing nothing.
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectVisibility(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectMove : BELMEVANAniEffect
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectMove(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectRot : BELMEVANAniEffect
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectRot(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectScale : BELMEVANAniEffect
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectScale(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectTimeChange : BELMEVANAniEffect
+    {
+        public unsafe bool RealTimeUsed
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    byte u = Module1.afly((NativeCore.GSAniEffectTimeChange*)pEffect);
+                    byte b;
+                    if (u == 0)
+                    {
+                        b = 0;
+                    }
+                    else
+                    {
+                        b = 1;
+                    }
+                    GC.KeepAlive(this);
+                    return b != 0;
+                }
+                GC.KeepAlive(this);
+                return false;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.aflx((NativeCore.GSAniEffectTimeChange*)pEffect, (byte)(value ? 1 : 0));
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectTimeChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectStyleChange : BELMEVANAniEffect
+    {
+        public unsafe BELMEVANStyle StartStyle
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    // A null native style gives a null result instead of a wrapper around a null
+                    // pointer.
+                    var pStyle = Module1.aflk((NativeCore.GSAniEffectStyleChange*)pEffect);
+                    if (pStyle != null)
+                    {
+                        BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(pStyle);
+                        GC.KeepAlive(this);
+                        return style;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    // Passing null clears the native start style.
+                    if (value == null)
+                    {
+                        Module1.aflj((NativeCore.GSAniEffectStyleChange*)pEffect, null);
+                    }
+                    else
+                    {
+                        // The field is read again here instead of the local; both hold the same
+                        // pointer at this point.
+                        Module1.aflj((NativeCore.GSAniEffectStyleChange*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public unsafe BELMEVANStyle EndStyle
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var pStyle = Module1.afli((NativeCore.GSAniEffectStyleChange*)pEffect);
+                    if (pStyle != null)
+                    {
+                        BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(pStyle);
+                        GC.KeepAlive(this);
+                        return style;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.aflh((NativeCore.GSAniEffectStyleChange*)pEffect, null);
+                    }
+                    else
+                    {
+                        Module1.aflh((NativeCore.GSAniEffectStyleChange*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectStyleChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectExtrudeStyleChange : BELMEVANAniEffect
+    {
+        public unsafe BELMEVANExtrudeStyle StartExtrudeStyle
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var pExtrudeStyle = Module1.aflf((NativeCore.GSAniEffectExtrudeStyleChange*)pEffect);
+                    if (pExtrudeStyle != null)
+                    {
+                        // The byte 0 argument is passed to the extrude style wrapper; the same
+                        // form is used for labels, routes, features and terrains below.
+                        BELMEVANExtrudeStyle extrudestyle = new BELMEVANExtrudeStyle(pExtrudeStyle, (byte)0);
+                        GC.KeepAlive(this);
+                        return extrudestyle;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afle((NativeCore.GSAniEffectExtrudeStyleChange*)pEffect, null);
+                    }
+                    else
+                    {
+                        Module1.afle((NativeCore.GSAniEffectExtrudeStyleChange*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public unsafe BELMEVANExtrudeStyle EndExtrudeStyle
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var pExtrudeStyle = Module1.afld((NativeCore.GSAniEffectExtrudeStyleChange*)pEffect);
+                    if (pExtrudeStyle != null)
+                    {
+                        BELMEVANExtrudeStyle extrudestyle = new BELMEVANExtrudeStyle(pExtrudeStyle, (byte)0);
+                        GC.KeepAlive(this);
+                        return extrudestyle;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.aflc((NativeCore.GSAniEffectExtrudeStyleChange*)pEffect, null);
+                    }
+                    else
+                    {
+                        Module1.aflc((NativeCore.GSAniEffectExtrudeStyleChange*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectExtrudeStyleChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectLabelChange : BELMEVANAniEffect
+    {
+        public unsafe BELMEVANLabel Label
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var pAniLabel = Module1.afla((NativeCore.GSAniEffectLabelChange*)pEffect);
+                    if (pAniLabel != null)
+                    {
+                        BELMEVANLabel label = new BELMEVANLabel(pAniLabel, (byte)0);
+                        GC.KeepAlive(this);
+                        return label;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afkz((NativeCore.GSAniEffectLabelChange*)pEffect, null);
+                    }
+                    else
+                    {
+                        Module1.afkz((NativeCore.GSAniEffectLabelChange*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectLabelChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectRoute : BELMEVANAniEffect
+    {
+        public unsafe BELMEVANRoute Route
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var pAniRoute = Module1.afkx((NativeCore.GSAniEffectRoute*)pEffect);
+                    if (pAniRoute != null)
+                    {
+                        BELMEVANRoute route = new BELMEVANRoute(pAniRoute, (byte)0);
+                        GC.KeepAlive(this);
+                        return route;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afkw((NativeCore.GSAniEffectRoute*)pEffect, null);
+                    }
+                    else
+                    {
+                        Module1.afkw((NativeCore.GSAniEffectRoute*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectRoute(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectValueChange : BELMEVANAniEffect
+    {
+        public unsafe double StartValue
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Double startValue = Module1.afku((NativeCore.GSAniEffectValueChange*)pEffect);
+                    GC.KeepAlive(this);
+                    return startValue;
+                }
+                GC.KeepAlive(this);
+                // Without a native effect the start value reads 0 and the end value 1, a default
+                // range of 0 to 1.
+                return 0.0f;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afkt((NativeCore.GSAniEffectValueChange*)pEffect, value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public unsafe double EndValue
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Double endValue = Module1.afks((NativeCore.GSAniEffectValueChange*)pEffect);
+                    GC.KeepAlive(this);
+                    return endValue;
+                }
+                GC.KeepAlive(this);
+                return 1.0f;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afkr((NativeCore.GSAniEffectValueChange*)pEffect, value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectValueChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectLineGrow : BELMEVANAniEffectValueChange
+    {
+        public unsafe BELMEVANFeature ActorFeature
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    var pFeature = Module1.afkp((NativeCore.GSAniEffectLineGrow*)pEffect);
+                    if (pFeature != null)
+                    {
+                        BELMEVANFeature feature = new BELMEVANFeature(pFeature, (byte)0);
+                        GC.KeepAlive(this);
+                        return feature;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afko((NativeCore.GSAniEffectLineGrow*)pEffect, null);
+                    }
+                    else
+                    {
+                        Module1.afko((NativeCore.GSAniEffectLineGrow*)m_pEffect, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public unsafe bool GrowByLen
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    byte usLen = Module1.afkl((NativeCore.GSAniEffectLineGrow*)pEffect);
+                    byte b;
+                    if (usLen == 0)
+                    {
+                        b = 0;
+                    }
+                    else
+                    {
+                        b = 1;
+                    }
+                    GC.KeepAlive(this);
+                    return b != 0;
+                }
+                GC.KeepAlive(this);
+                // Unlike most flags here, this one reads true when there is no native effect;
+                // ActorDirAlongLine below does the same.
+                return true;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afkk((NativeCore.GSAniEffectLineGrow*)pEffect, (byte)(value ? 1 : 0));
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public unsafe bool ActorDirAlongLine
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    byte usActor = Module1.afkj((NativeCore.GSAniEffectLineGrow*)pEffect);
+                    byte b;
+                    if (usActor == 0)
+                    {
+                        b = 0;
+                    }
+                    else
+                    {
+                        b = 1;
+                    }
+                    GC.KeepAlive(this);
+                    return b != 0;
+                }
+                GC.KeepAlive(this);
+                return true;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afki((NativeCore.GSAniEffectLineGrow*)pEffect, (byte)(value ? 1 : 0));
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectLineGrow(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectClipGrow : BELMEVANAniEffectValueChange
+    {
+        public unsafe double ClipAngle
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Double angle = Module1.afkg((NativeCore.GSAniEffectClipGrow*)pEffect);
+                    GC.KeepAlive(this);
+                    return angle;
+                }
+                GC.KeepAlive(this);
+                return 0;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    // The angle is narrowed to float for the native call, so a read can return a
+                    // value less precise than the one set.
+                    Module1.afkf((NativeCore.GSAniEffectClipGrow*)pEffect, (float)value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectClipGrow(this);
+        }
+
+    }
+
+    public partial class BELMEVANAniEffectOpaqueChange : BELMEVANAniEffectValueChange
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectOpaqueChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectTerrainExtrude : BELMEVANAniEffectValueChange
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectTerrainExtrude(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectCameraStateChange : BELMEVANAniEffect
+    {
+        /// <summary>
+        /// Unlike the other accessors, the camera state properties do not check m_pEffect for null
+        /// before the native call.
+        /// </summary>
+        public unsafe BELMEVANCameraState StartState
+        {
+            get
+            {
+                // A fresh camera state is filled from the native start state, so changes to the
+                // result do not affect the effect until assigned back.
+                BELMEVANCameraState state = new BELMEVANCameraState();
+                Module1.afkb(state.gscHandle, Module1.afka((NativeCore.GSAniEffectCameraStateChange*)m_pEffect));
+                GC.KeepAlive(this);
+                return state;
+            }
+            set
+            {
+                // A null value throws NullReferenceException here; a value without a native handle
+                // is ignored.
+                if (value.gscHandle != null)
+                {
+                    Module1.afjz((NativeCore.GSAniEffectCameraStateChange*)m_pEffect, value.gscHandle);
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe BELMEVANCameraState EndState
+        {
+            get
+            {
+                BELMEVANCameraState state = new BELMEVANCameraState();
+                Module1.afkb(state.gscHandle, Module1.afjy((NativeCore.GSAniEffectCameraStateChange*)m_pEffect));
+                GC.KeepAlive(this);
+                return state;
+            }
+            set
+            {
+                if (value.gscHandle != null)
+                {
+                    Module1.afjx((NativeCore.GSAniEffectCameraStateChange*)m_pEffect, value.gscHandle);
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe float ZoomOutTime
+        {
+            get
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    float f = Module1.afjw((NativeCore.GSAniEffectCameraStateChange*)pEffect);
+                    GC.KeepAlive(this);
+                    return f;
+                }
+                GC.KeepAlive(this);
+                return 0f;
+            }
+            set
+            {
+                var pEffect = m_pEffect;
+                if (pEffect != null)
+                {
+                    Module1.afjv((NativeCore.GSAniEffectCameraStateChange*)pEffect, value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectCameraStateChange(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectPlay : BELMEVANAniEffectValueChange
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectPlay(this);
+        }
+    }
+
+    public partial class BELMEVANAniEffectAudioVolumeChange : BELMEVANAniEffectValueChange
+    {
+        public override BELMEVANAniEffect Clone()
+        {
+            return new BELMEVANAniEffectAudioVolumeChange(this);
+        }
+    }
+
+    public abstract partial class BELMEVANAniObject : IDisposable
+    {
+        /// <summary>
+        /// Raw pointer to the native animated object; null turns accessors into defaults and
+        /// no-ops.
+        /// </summary>
+        private protected unsafe NativeCore.GSAniObject* m_pAniObject;
+        private protected bool m_bDisposable;
+
+        internal unsafe NativeCore.GSAniObject* gscHandle
+        {
+            get
+            {
+                return m_pAniObject;
+            }
+            // Assigning a handle always clears m_bDisposable.
+            set
+            {
+                m_pAniObject = value;
+                m_bDisposable = false;
+            }
+        }
+
+        internal unsafe static BELMEVANAniObject CreateManagedInstance(NativeCore.GSAniObject* pAniObject)
+        {
+            return BELMEVANAniObject.CreateInstance(pAniObject, false);
+        }
+
+        public abstract BELMEVANAniObject Clone();
+
+        protected unsafe BELMEVANAniObject()
+        {
+            this.m_pAniObject = null;
+            this.m_bDisposable = false;
+        }
+
+        private void DisposeManaged()
+        {
+            this.ReleaseNative();
+        }
+
+        /// <summary>
+        /// Copies between native objects; if either is missing nothing happens. The argument's
+        /// pointer is passed first.
+        /// </summary>
+        public unsafe void Copy(BELMEVANAniObject aniobject)
+        {
+            var pAniObject1 = m_pAniObject;
+            if (pAniObject1 != null)
+            {
+                if (aniobject != null)
+                {
+                    var pAniObject = aniobject.m_pAniObject;
+                    if (pAniObject != null)
+                    {
+                        Module1.afqn(pAniObject, pAniObject1);
+                    }
+                }
+            }
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Both branches release the native object, so disposal and finalization do the same work.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                ReleaseNative();
+            }
+            else
+            {
+                ReleaseNative();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+
+    public partial class BELMEVANAniLayer : BELMEVANAniObject
+    {
+        public unsafe BELMEVANLayer Layer
+        {
+            get
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    var pLayer = Module1.afql((NativeCore.GSAniLayer*)pAniObject);
+                    if (pLayer != null)
+                    {
+                        BELMEVANLayer layer = BELMEVANLayer.CreateManagedInstance(pLayer);
+                        GC.KeepAlive(this);
+                        return layer;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afqk((NativeCore.GSAniLayer*)pAniObject, null);
+                    }
+                    else
+                    {
+                        Module1.afqk((NativeCore.GSAniLayer*)m_pAniObject, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniLayer(this);
+        }
+    }
+
+    public partial class BELMEVANAniFeature : BELMEVANAniObject
+    {
+        public unsafe BELMEVANFeature Feature
+        {
+            get
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    var pFeature = Module1.afqi((NativeCore.GSAniFeature*)pAniObject);
+                    if (pFeature != null)
+                    {
+                        BELMEVANFeature feature = new BELMEVANFeature(pFeature, (byte)0);
+                        GC.KeepAlive(this);
+                        return  feature;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afqh((NativeCore.GSAniFeature*)pAniObject, null);
+                    }
+                    else
+                    {
+                        Module1.afqh((NativeCore.GSAniFeature*)m_pAniObject, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniFeature(this);
+        }
+    }
+
+    public partial class BELMEVANAniTerrain : BELMEVANAniObject
+    {
+        public unsafe BELMEVANTerrain Terrain
+        {
+            get
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    var pTerrain = Module1.afqf((NativeCore.GSAniTerrain*)pAniObject);
+                    if (pTerrain != null)
+                    {
+                        BELMEVANTerrain terrain = new BELMEVANTerrain(pTerrain, (byte)0);
+                        GC.KeepAlive(this);
+                        return  terrain;
+                    }
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    if (value == null)
+                    {
+                        Module1.afqe((NativeCore.GSAniTerrain*)pAniObject, null);
+                    }
+                    else
+                    {
+                        Module1.afqe((NativeCore.GSAniTerrain*)m_pAniObject, value.gscHandle);
+                    }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniTerrain(this);
+        }
+    }
+
+    public partial class BELMEVANAniScene : BELMEVANAniObject
+    {
+        /// <summary>
+        /// Write-only; the managed enum is cast straight to the native scene element, so their
+        /// numeric values must stay aligned.
+        /// </summary>
+        public unsafe EnumSceneELement Element
+        {
+            set
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    Module1.afqc((NativeCore.GSAniScene*)pAniObject, (NativeCore.GSAniScene.SceneElement)value);
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniScene(this);
+        }
+    }
+
+    public partial class BELMEVANAniCamera : BELMEVANAniObject
+    {
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniCamera(this);
+        }
+    }
+
+    public partial class BELMEVANAniSun : BELMEVANAniObject
+    {
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniSun(this);
+        }
+    }
+
+    public partial class BELMEVANAniAudio : BELMEVANAniObject
+    {
+        public unsafe String AudioPath
+        {
+            get
+            {
+                var pAniObject = m_pAniObject;
+                if (pAniObject != null)
+                {
+                    var s = Data.BELMEVANConverter.ToString(Module1.afpy((NativeCore.GSAniAudio*)pAniObject));
+                    GC.KeepAlive(this);
+                    return s;
+                }
+                GC.KeepAlive(this);
+                // Without a native object the path is the empty string, never null.
+                return "";
+            }
+        }
+
+        public override BELMEVANAniObject Clone()
+        {
+            return new BELMEVANAniAudio(this);
+        }
+    }
+}

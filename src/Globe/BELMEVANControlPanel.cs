@@ -1,0 +1,155 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Diagnostics.CodeAnalysis;
+using ZalveTia.Data;
+
+namespace ZalveTia.Globe
+{
+	// 导航控制面板
+	public partial class BELMEVANControlPanel : IDisposable
+	{
+		// NativeCore.GSControlPanel 控制指针
+		private protected unsafe NativeCore.GSControlPanel* m_pControlPanel;
+
+		// 是否需要资源回收
+		private protected bool m_bDisposable;
+
+		// 取得内部 NativeCore.GSControlPanel* 指针
+		internal unsafe NativeCore.GSControlPanel* gscHandle
+		{
+			get
+			{
+				return this.m_pControlPanel;
+			}
+		}
+
+		// 是否自动淡入
+		public unsafe bool FadeOut
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int num;
+				// These calls go through the panel as a HUD control and need a live handle, since
+				// nothing here checks for null.
+				bool flag = Module1.ahpf((NativeCore.GSHudControl*)this.m_pControlPanel) != 0;
+				if (flag)
+				{
+					num = 1;
+				}
+				else
+				{
+					num = 0;
+				}
+				bool result = (byte)num != 0;
+				GC.KeepAlive(this);
+				return result;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Module1.ahpe((NativeCore.GSHudControl*)this.m_pControlPanel, (byte)(
+					value ? 1 : 0));
+				GC.KeepAlive(this);
+			}
+		}
+		
+		// 最大值(0-100)
+		public unsafe int MaxOpaque
+		{
+			get
+			{
+				// The native opacity lies in 0..1 and is truncated to a percent, so 0.555 reads
+				// back as 55.
+				int result = (int)(Module1.ahpl((NativeCore.GSHudControl*)this.m_pControlPanel) * 100.0);
+				GC.KeepAlive(this);
+				return result;
+			}
+			set
+			{
+				float fOpaque;
+				// Input is clamped to 0..100 before dividing, so -5 stores 0 and 150 stores 1.0.
+				bool flag = value < 0;
+				if (flag)
+				{
+					fOpaque = 0f;
+				}
+				else
+				{
+					bool flag2 = value > 100;
+					if (flag2)
+					{
+						fOpaque = 1f;
+					}
+					else
+					{
+						// Writing 37 stores 0.37, though float rounding may read it back as 36.
+						fOpaque = (float)value / 100f;
+					}
+				}
+				Module1.ahpk((NativeCore.GSHudControl*)this.m_pControlPanel, fOpaque);
+				GC.KeepAlive(this);
+			}
+		}
+
+		// 最小值(0-100)
+		public unsafe int MinOpaque
+		{
+			get
+			{
+				int result = (int)(Module1.ahpj((NativeCore.GSHudControl*)this.m_pControlPanel) * 100.0);
+				GC.KeepAlive(this);
+				return result;
+			}
+			set
+			{
+				float fOpaque;
+				bool flag = value < 0;
+				if (flag)
+				{
+					fOpaque = 0f;
+				}
+				else
+				{
+					bool flag2 = value > 100;
+					if (flag2)
+					{
+						fOpaque = 1f;
+					}
+					else
+					{
+						fOpaque = (float)value / 100f;
+					}
+				}
+				Module1.ahpi((NativeCore.GSHudControl*)this.m_pControlPanel, fOpaque);
+				GC.KeepAlive(this);
+			}
+		}
+
+		// 高亮色彩
+		public unsafe System.Drawing.Color HighlightColor
+		{
+			get
+			{
+				System.Drawing.Color result = ZalveTia.Data.BELMEVANConverter.ToColor(Module1.ahoq((NativeCore.GSHudControl*)this.m_pControlPanel));
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				this.Destroy();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			System.GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}

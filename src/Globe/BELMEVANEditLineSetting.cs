@@ -1,0 +1,41 @@
+using System;
+using ZalveTia.Data;
+
+namespace ZalveTia.Globe
+{
+	// 线对象编辑设置
+	public class BELMEVANEditLineSetting : BELMEVANEditObjectSetting
+	{
+		// 一段线的标签显示方式
+		public unsafe EnumEditSeg EditSegLableVisible
+		{
+			get
+			{
+				EnumEditSeg result;
+				if (this.m_pEditObjectSetting != null)
+				{
+					// The native segment label mode maps onto EnumEditSeg by numeric value, so
+					// both enums must keep the same order.
+					NativeCore.GSEnumEditSeg gSEnumEditSeg = Module1.afxb((NativeCore.GSEditLineSetting*)this.m_pEditObjectSetting);
+					GC.KeepAlive(this);
+					result = (EnumEditSeg)gSEnumEditSeg;
+				}
+				else
+				{
+					GC.KeepAlive(this);
+					// With no native setting, reads return None and writes are ignored.
+					result = EnumEditSeg.None;
+				}
+				return result;
+			}
+			set
+			{
+				if (this.m_pEditObjectSetting != null)
+				{
+					Module1.afxc((NativeCore.GSEditLineSetting*)this.m_pEditObjectSetting, (NativeCore.GSEnumEditSeg)((int)value));
+				}
+				GC.KeepAlive(this);
+			}
+		}
+	}
+}

@@ -1,0 +1,124 @@
+using System;
+
+using ZalveTia.Data;
+using static NativeCore;
+
+namespace ZalveTia.Globe
+{
+    public class BELMEVANHudSliderBar : BELMEVANHudControl
+    {  
+        #region Property
+
+        /// <summary>
+        /// Slider长度（pixel）
+        /// </summary>
+        public float BarLength
+        {
+            get
+            {
+                unsafe
+                {
+                    if (this.m_pHudControl != null)
+                    {
+                        // The native length is cast to float and given in pixels; with no handle
+                        // the getter returns 0.
+                        float manageValue = (float)NativeCore.GSScreenDisplay_GetHudSliderBarBarLength((GSHudSliderBar*)this.m_pHudControl);
+                        GC.KeepAlive(this);
+                        return manageValue;
+                    }
+                }
+                GC.KeepAlive(this);
+                return 0.0f;
+            }
+            set
+            {
+                unsafe
+                {
+                    if (this.m_pHudControl != null)
+                    {
+                        // The length is sent unchecked; whether it is honored may depend on
+                        // BarLengthFixed on the native side.
+                        NativeCore.GSScreenDisplay_SetHudSliderBarBarLength((GSHudSliderBar*)this.m_pHudControl, value);
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// 返回Slider当前值
+        /// </summary>
+        public float SliderValue
+        {
+            get
+            {
+                unsafe
+                {
+                    if (this.m_pHudControl != null)
+                    {
+                        // The value range is set by the native slider, and this wrapper does no
+                        // clamping; with no handle the getter returns 0.
+                        float manageValue = (float)NativeCore.GSScreenDisplay_GetHudSliderBarSliderValue((GSHudSliderBar*)this.m_pHudControl);
+                        GC.KeepAlive(this);
+                        return manageValue;
+                    }
+                }
+                GC.KeepAlive(this);
+                return 0.0f;
+            }
+            set
+            {
+                unsafe
+                {
+                    if (this.m_pHudControl != null)
+                    {
+                        // The setter forwards the value as given, so out-of-range values are left
+                        // to the native slider to handle.
+                        NativeCore.GSScreenDisplay_SetHudSliderBarSliderValue((GSHudSliderBar*)this.m_pHudControl, value);
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Slider 长度是否固定
+        /// </summary>
+        public bool BarLengthFixed
+        {
+            get
+            {
+                unsafe
+                {
+                    if (this.m_pHudControl != null)
+                    {
+                        int __gscvalue;
+                        // Any nonzero native byte counts as fixed.
+                        if (NativeCore.GSScreenDisplay_GetHudSliderBarBarLengthFixed((GSHudSliderBar*)this.m_pHudControl) == 0)
+                            __gscvalue = 0;
+                        else
+                            __gscvalue = 1;
+
+                        bool manageValue = (__gscvalue != 0);
+                        GC.KeepAlive(this);
+                        return manageValue;
+                    }
+                }
+                GC.KeepAlive(this);
+                return false;
+            }
+            set
+            {
+                unsafe
+                {
+                    if (this.m_pHudControl != null)
+                    {
+                        NativeCore.GSScreenDisplay_SetHudSliderBarBarLengthFixed((GSHudSliderBar*)this.m_pHudControl, (byte)(value ? 1 : 0));
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        #endregion
+    }
+}

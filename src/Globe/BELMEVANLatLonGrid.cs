@@ -1,0 +1,104 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Diagnostics.CodeAnalysis;
+using ZalveTia.Data;
+
+namespace ZalveTia.Globe
+{
+	// 经纬网
+	public partial class BELMEVANLatLonGrid : IDisposable
+	{
+		// NativeCore.GSLatLonGrid* 指针
+		private protected unsafe NativeCore.GSLatLonGrid* m_pLatLonGrid;
+
+		// 是否需要销毁
+		private protected bool m_bDisposable;
+
+		// 取得内部 NativeCore.GSLatLonGrid* 指针
+		internal unsafe NativeCore.GSLatLonGrid* gscHandle
+		{
+			get
+			{
+				return this.m_pLatLonGrid;
+			}
+		}
+
+		// // 否需要绘制经纬线上的文字
+		public unsafe bool TextVisible
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int num;
+				// Neither grid flag checks the handle, so a disposed grid must not be used.
+				bool flag = Module1.aiab((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid) != 0;
+				if (flag)
+				{
+					num = 1;
+				}
+				else
+				{
+					num = 0;
+				}
+				bool result = (byte)num != 0;
+				GC.KeepAlive(this);
+				return result;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Module1.aiaa((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid, (byte)(
+					value ? 1 : 0));
+				GC.KeepAlive(this);
+			}
+		}
+
+		// // 否绘制经纬线
+		public unsafe bool LineVisible
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				int num;
+				bool flag = Module1.ahzz((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid) != 0;
+				if (flag)
+				{
+					num = 1;
+				}
+				else
+				{
+					num = 0;
+				}
+				bool result = (byte)num != 0;
+				GC.KeepAlive(this);
+				return result;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				Module1.ahzy((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid, (byte)(
+					value ? 1 : 0));
+				GC.KeepAlive(this);
+			}
+		}
+
+		/// <summary>
+		/// Disposal with false frees nothing, so a grid that is never disposed keeps its native
+		/// object.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				this.Destroy();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			System.GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}

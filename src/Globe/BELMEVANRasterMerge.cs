@@ -1,0 +1,79 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace ZalveTia.Globe
+{
+	public partial class BELMEVANRasterMerge : IDisposable
+	{
+		private protected unsafe GSC.GSRasterMerge* m_pRasterMerge;
+
+		private protected bool m_bDisposable;
+
+		private protected unsafe GSC.GSRasterDataAccessor* m_RasterDataAccessor;
+
+		public double m_dNoValueHeight;
+
+		protected static SteppedEventHandler m_stepped;
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool ISEscape()
+		{
+			// The merge pointer is passed as its GSBuilderDataProcessor base. Any nonzero native
+			// result means escape, and it is returned as a one-byte bool.
+			int num = ((Module1.IsEscape((GSC.GSBuilderDataProcessor*)m_pRasterMerge) == 0) ? 0 : 1);
+			return num != 0;
+		}
+
+		public unsafe void RemoveRasterDataAccessor(int nItem)
+		{
+			Module1.RemoveRasterDataAccessor(m_pRasterMerge, nItem);
+		}
+
+		public unsafe void RemoveAllDataAccessor()
+		{
+			Module1.RemoveAllDataAccessor(m_pRasterMerge);
+		}
+
+		public unsafe void SetUseNoValueFilterMode(int nMode)
+		{
+			Module1.SetUseNoValueFilterMode(m_pRasterMerge, nMode);
+		}
+
+		/// <summary>
+		/// The backing field is static, so handlers are shared across all merge instances and
+		/// receive a null sender.
+		/// </summary>
+		public event SteppedEventHandler Stepped
+		{
+			add
+			{
+				m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+			}
+			remove
+			{
+				m_stepped = (SteppedEventHandler)Delegate.Remove(m_stepped, value);
+			}
+		}
+
+		internal static void OnStepped(SteppedEventArgs args)
+		{
+			if (m_stepped != null)
+			{
+				m_stepped(null, args);
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			FreeNativeResources();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

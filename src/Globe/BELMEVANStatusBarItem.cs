@@ -1,0 +1,291 @@
+using System;
+using System.Text;
+using ZalveTia.Data;
+using System.Runtime.InteropServices;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.ExceptionServices;
+
+namespace ZalveTia.Globe
+{
+	// 底部状态栏项
+	public class BELMEVANStatusBarItem : IDisposable
+	{
+		private protected unsafe NativeCore.GSStatusBarItem* m_pStatuItem;
+
+		// 是否需要销毁
+		private protected bool m_bDisposable;
+
+		/// <summary>
+		/// With bClone nonzero, a fresh native item of 952 bytes is built and the source is copied
+		/// into it, so the wrapper owns it; otherwise the pointer is borrowed.
+		/// </summary>
+		internal unsafe BELMEVANStatusBarItem(NativeCore.GSStatusBarItem* pStatuItem, byte bClone)
+		{
+
+			if (bClone != 0)
+			{
+				NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
+				bool flag = false;
+				NativeCore.GSStatusBarItem* ptr;
+				try
+				{
+					if (pMemory != null)
+					{
+						ptr = Module1.tvv(pMemory);
+					}
+					else
+					{
+						ptr = null;
+					}
+					flag = true;
+				}
+				finally
+				{
+					// If native construction throws, the raw 952-byte block is freed here so it
+					// does not leak.
+					if (!flag)
+					{
+						Module1.delete((ulong*)pMemory, 952ul);
+					}
+				}
+
+				// 复制对象
+				this.m_pStatuItem = ptr;
+				Module1.uro(ptr, pStatuItem);
+				this.m_bDisposable = true;
+			}
+			else
+			{
+				this.m_pStatuItem = pStatuItem;
+				this.m_bDisposable = false;
+			}
+		}
+
+		internal unsafe BELMEVANStatusBarItem(NativeCore.GSStatusBarItem* pStatuItem)
+		{
+			this.m_pStatuItem = pStatuItem;
+			this.m_bDisposable = false;
+		}
+
+		/// <summary>
+		/// A null source, or one already released, yields an empty wrapper that owns nothing.
+		/// </summary>
+		public unsafe BELMEVANStatusBarItem(BELMEVANStatusBarItem statuItem)
+		{
+			bool flag = statuItem == null;
+			if (flag)
+			{
+				this.m_pStatuItem = null;
+				this.m_bDisposable = false;
+			}
+			else
+			{
+				flag = (statuItem.m_pStatuItem == null);
+				if (flag)
+				{
+					this.m_pStatuItem = null;
+					this.m_bDisposable = false;
+				}
+				else
+				{
+					NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
+					bool flag2 = false;
+					NativeCore.GSStatusBarItem* ptr;
+					try
+					{
+						if (pMemory != null)
+						{
+							NativeCore.GSStatusBarItem* pSource = statuItem.m_pStatuItem;
+							ptr = Module1.tvv(pMemory, pSource);
+						}
+						else
+						{
+							ptr = null;
+						}
+						flag2 = true;
+					}
+					finally
+					{
+						if (!flag2)
+						{
+							Module1.delete((ulong*)pMemory, 952ul);
+						}
+					}
+					this.m_pStatuItem = ptr;
+					this.m_bDisposable = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Unlisted enum values fall back to the longitude/latitude screen coordinate item.
+		/// </summary>
+		public unsafe BELMEVANStatusBarItem(EnumStatusBarItemType enumStatuBar)
+		{
+			NativeCore.StatusBarItemType enumstatuBar;
+			switch (enumStatuBar)
+			{
+				case EnumStatusBarItemType.LonLatCoord:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemScrCoord;
+					break;
+				case EnumStatusBarItemType.ProCoord:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemProCoord;
+					break;
+				case EnumStatusBarItemType.TerrainHeight:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemTerrainHeight;
+					break;
+				case EnumStatusBarItemType.DownloadSpeed:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemDownloadSpeed;
+					break;
+				case EnumStatusBarItemType.FPS:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemFPS;
+					break;
+				case EnumStatusBarItemType.EyeAltitude:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemEyeAltitude;
+					break;
+				case EnumStatusBarItemType.TranglesCount:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemTranglesCount;
+					break;
+				case EnumStatusBarItemType.Level:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemLevel;
+					break;
+				case EnumStatusBarItemType.Custom:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemCustom;
+					break;
+				default:
+					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemScrCoord;
+					break;
+			}
+			NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
+			bool flag = false;
+			NativeCore.GSStatusBarItem* ptr;
+			try
+			{
+				if (pMemory != null)
+				{
+					ptr = Module1.tvv(pMemory, enumstatuBar);
+				}
+				else
+				{
+					ptr = null;
+				}
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete((ulong*)pMemory, 952ul);
+				}
+			}
+			this.m_pStatuItem = ptr;
+			this.m_bDisposable = true;
+		}
+
+		public unsafe BELMEVANStatusBarItem()
+		{
+			this.m_bDisposable = true;
+			NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
+			bool flag = false;
+			NativeCore.GSStatusBarItem* ptr;
+			try
+			{
+				if (pMemory != null)
+				{
+					ptr = Module1.tvv(pMemory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete((ulong*)pMemory, 952ul);
+				}
+			}
+			this.m_pStatuItem = ptr;
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// The finalizer goes through Release, which never throws, even for a borrowed item.
+		/// </summary>
+		~BELMEVANStatusBarItem()
+		{
+			this.Dispose(false);
+		}
+
+		/// <summary>
+		/// Explicit disposal of a borrowed item throws, because its native memory belongs to
+		/// someone else.
+		/// </summary>
+		private void Destroy()
+		{
+			bool flag = !this.m_bDisposable;
+			if (flag)
+			{
+				throw new InvalidOperationException(ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.CannotDispose));
+			}
+			this.Release();
+		}
+
+		/// <summary>
+		/// Runs the native teardown and then frees the 952 bytes, matching the size allocated
+		/// above; the pointer is cleared either way.
+		/// </summary>
+		private unsafe void Release()
+		{
+			bool disposable = this.m_bDisposable;
+			if (disposable)
+			{
+				NativeCore.GSStatusBarItem* pItem = this.m_pStatuItem;
+				if (pItem != null)
+				{
+					Module1.urq(pItem);
+					Module1.delete((ulong*)pItem, 952ul);
+				}
+			}
+			this.m_pStatuItem = null;
+		}
+
+		internal unsafe NativeCore.GSStatusBarItem* gscHandle
+		{
+			get
+			{
+				return this.m_pStatuItem;
+			}
+			set
+			{
+				this.m_pStatuItem = value;
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				this.Destroy();
+			}
+			else
+			{
+				this.Release();
+			}
+		}
+
+		/// <summary>
+		/// Finalization is suppressed only after a successful Dispose, so a throw for a borrowed
+		/// item leaves the finalizer to clear the pointer.
+		/// </summary>
+		public void Dispose()
+		{
+			this.Dispose(true);
+			System.GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}
