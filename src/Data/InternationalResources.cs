@@ -48,6 +48,15 @@ namespace ZalveTia.Data
 		}
 
 		/// <summary>
+		/// Gets the message of a key in the current culture, or the key itself where the resource
+		/// has none.
+		/// </summary>
+		internal static string GetString(string key)
+		{
+			return InternationalResources.Resource.GetString(key, InternationalResources.resourceCulture) ?? key;
+		}
+
+		/// <summary>
 		/// Each field below is a resource key, not display text. Each value must match a key in the
 		/// resource file.
 		/// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using ZalveTia.Data;
-using ZalveTia.Geometry;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
