@@ -119,6 +119,7 @@ public static unsafe partial class NativeCore
     public partial struct GSRasterDataAccessor { }
     public partial struct GSRasterDataset { }
     public partial struct GSRasterMerge { }
+    public partial struct GSRect2d { public double left, top, right, bottom; }
     public partial struct GSRectParticleEmitter { }
     public partial struct GSRingParticleEmitter { }
     public partial struct GSRotParticleEffector { }
@@ -155,3 +156,8 @@ public static unsafe partial class NativeCore
     public partial struct GSVisibleConditionRegion { }
     public partial struct NativePoint3dVector { }
 }
+
+public struct NativeWindowHandle { }
+public struct HIMC__ { }
+public struct HKL__ { }
+public struct tagTOUCHINPUT { public int x, y; public IntPtr hSource; public uint dwID, dwFlags, dwMask, dwTime; public UIntPtr dwExtraInfo; public uint cxContact, cyContact; }

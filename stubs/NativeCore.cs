@@ -19,16 +19,16 @@ public static unsafe partial class NativeCore
     {
         IntPtr p = Marshal.AllocHGlobal((IntPtr)(long)Math.Max(size, 16ul));
         for (ulong i = 0; i < Math.Max(size, 16ul); i++) ((byte*)p)[i] = 0;
-        states[p] = new State();
+        lock (states) states[p] = new State();
         return (void*)p;
     }
 
-    internal static void* Make(string kind, ulong size = 64) { void* p = Alloc(size); states[(IntPtr)p].Kind = kind; return p; }
+    internal static void* Make(string kind, ulong size = 64) { void* p = Alloc(size); St(p).Kind = kind; return p; }
     internal static T* Make<T>(string kind, ulong size = 64) where T : unmanaged => (T*)Make(kind, size);
 
-    internal static void Free(void* p) { if (p != null && states.Remove((IntPtr)p)) Marshal.FreeHGlobal((IntPtr)p); }
+    internal static void Free(void* p) { lock (states) if (p == null || !states.Remove((IntPtr)p)) return; Marshal.FreeHGlobal((IntPtr)p); }
 
-    internal static State St(void* p) => p != null && states.TryGetValue((IntPtr)p, out State s) ? s : null;
+    internal static State St(void* p) { lock (states) return p != null && states.TryGetValue((IntPtr)p, out State s) ? s : null; }
 
     internal static string KindOf(void* p) => St(p)?.Kind;
 

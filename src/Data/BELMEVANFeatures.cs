@@ -28,6 +28,19 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Frees the native array, which the engine makes new for each GetAllFeatures call, then
+        /// clears the pointer.
+        /// </summary>
+        private unsafe void DisposeNative()
+        {
+            if (m_pFeatures != null)
+            {
+                Module1.delete(m_pFeatures);
+            }
+            m_pFeatures = null;
+        }
+
+        /// <summary>
         /// Suppresses finalization after an explicit dispose so the native array is not released a
         /// second time.
         /// </summary>

@@ -97,6 +97,28 @@ namespace ZalveTia.Data
 		}
 
 		/// <summary>
+		/// Converts the polygon's parts to a new polyline.
+		/// </summary>
+		/// <param name="bClosed">True to close each part; false to leave it open.</param>
+		/// <returns>A new polyline, or null when there is no native polygon.</returns>
+		unsafe BELMEVANGeoPolyline3D ConvertToPolyline3D(bool bClosed)
+		{
+			NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+			//PRECONDITION
+			if (pGSGeometry == null)
+			{
+				return null;
+			}
+
+			BELMEVANGeoPolyline3D polyline = new BELMEVANGeoPolyline3D();
+			NativeCore.DLLImport.gsgeopolygon3d_converttopolyline3d((NativeCore.GSGeoPolygon3D*)pGSGeometry,
+				(NativeCore.GSGeoPolyline3D*)polyline.gscHandle, bClosed ? (byte)1 : (byte)0);
+
+			GC.KeepAlive(this);
+			return polyline;
+		}
+
+		/// <summary>
 		///  Deletes  a part
 		/// </summary>
 		/// <param name="index">The part index</param>
@@ -227,6 +249,37 @@ namespace ZalveTia.Data
 		#endregion
 
 		#region Constructors
+
+		/// <summary>
+		/// Constructs a new empty <see cref="BELMEVANGeoPolygon3D"/>.
+		/// </summary>
+		public unsafe BELMEVANGeoPolygon3D()
+		{
+			m_pGeometry = (NativeCore.GSGeometry*)NativeCore.DLLImport.gsgeopolygon3d_new();
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// Constructs a deep copy of the given polygon.
+		/// </summary>
+		/// <param name="geoPolygon">The source polygon.</param>
+		public unsafe BELMEVANGeoPolygon3D(BELMEVANGeoPolygon3D geoPolygon)
+		{
+			// An empty source yields an empty wrapper rather than an exception.
+			m_pGeometry = (geoPolygon == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geoPolygon.m_pGeometry);
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// With bClone set the native polygon is copied and this wrapper owns the copy;
+		/// otherwise it only borrows the pointer and never deletes it.
+		/// </summary>
+		internal unsafe BELMEVANGeoPolygon3D(NativeCore.GSGeoPolygon3D* pGSGeoPolygon3D, bool bClone)
+		{
+			m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGSGeoPolygon3D)
+				: (NativeCore.GSGeometry*)pGSGeoPolygon3D;
+			m_bDisposable = bClone;
+		}
 
 		/// <summary>
 		/// Releases unmanaged and - optionally - managed resources

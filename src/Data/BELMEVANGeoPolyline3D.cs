@@ -41,6 +41,41 @@ namespace ZalveTia.Data
 
 		#endregion
 
+		#region Constructors
+
+		/// <summary>
+		/// Constructs a new empty <see cref="BELMEVANGeoPolyline3D"/>.
+		/// </summary>
+		public unsafe BELMEVANGeoPolyline3D()
+		{
+			m_pGeometry = (NativeCore.GSGeometry*)NativeCore.DLLImport.gsgeopolyline3d_new();
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// Constructs a deep copy of the given polyline.
+		/// </summary>
+		/// <param name="geoPolyline">The source polyline.</param>
+		public unsafe BELMEVANGeoPolyline3D(BELMEVANGeoPolyline3D geoPolyline)
+		{
+			// An empty source yields an empty wrapper rather than an exception.
+			m_pGeometry = (geoPolyline == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geoPolyline.m_pGeometry);
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// With bClone set the native polyline is copied and this wrapper owns the copy;
+		/// otherwise it only borrows the pointer and never deletes it.
+		/// </summary>
+		internal unsafe BELMEVANGeoPolyline3D(NativeCore.GSGeoPolyline3D* pGSGeoPolyline3D, bool bClone)
+		{
+			m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGSGeoPolyline3D)
+				: (NativeCore.GSGeometry*)pGSGeoPolyline3D;
+			m_bDisposable = bClone;
+		}
+
+		#endregion
+
 		#region Internal functions
 
 		/// <summary>

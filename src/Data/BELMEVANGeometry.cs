@@ -17,6 +17,11 @@ namespace ZalveTia.Data
 		/// </summary>
 		private protected unsafe NativeCore.GSGeometry* m_pGeometry;
 
+		/// <summary>
+		/// True when this wrapper owns the native geometry and deletes it on release.
+		/// </summary>
+		private protected bool m_bDisposable;
+
 		#endregion
 
 		#region Public properties
@@ -587,6 +592,31 @@ namespace ZalveTia.Data
 			return BELMEVANGeometry.CreateInstance(pGSGeometry, false);
 		}
 
+		/// <summary>
+		/// Wraps a native geometry in the managed class of its engine kind.
+		/// </summary>
+		/// <param name="pGSGeometry">The native geometry.</param>
+		/// <param name="bClone">True to clone the native geometry and own the clone.</param>
+		/// <returns>The wrapper, or null for a null pointer or an unknown kind.</returns>
+		internal unsafe static BELMEVANGeometry CreateInstance(NativeCore.GSGeometry* pGSGeometry, bool bClone)
+		{
+			//PRECONDITION
+			if (pGSGeometry == null)
+			{
+				return null;
+			}
+
+			switch (NativeCore.DLLImport.gsgeometry_gettype(pGSGeometry))
+			{
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoPolyline3D:
+					return new BELMEVANGeoPolyline3D((NativeCore.GSGeoPolyline3D*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoPolygon3D:
+					return new BELMEVANGeoPolygon3D((NativeCore.GSGeoPolygon3D*)pGSGeometry, bClone);
+				default:
+					return null;
+			}
+		}
+
 		#endregion
 
 		#region Constructors
@@ -899,6 +929,19 @@ namespace ZalveTia.Data
 		private void ReleaseUnmanged()
 		{
 			ReleaseInnerPointer();
+		}
+
+		/// <summary>
+		/// Deletes the native geometry if this wrapper owns it, then clears the handle.
+		/// </summary>
+		private unsafe void ReleaseInnerPointer()
+		{
+			NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+			if (m_bDisposable && pGSGeometry != null)
+			{
+				NativeCore.DLLImport.gsgeometry_delete(pGSGeometry);
+			}
+			m_pGeometry = null;
 		}
 
 		/// <summary>

@@ -29,6 +29,24 @@ namespace ZalveTia.Data {
 		}
 
 		/// <summary>
+		/// A nonzero bClone makes the wrapper own a native copy; otherwise it borrows the pointer.
+		/// </summary>
+		internal unsafe BELMEVANLabelStyle(NativeCore.GSLabelStyle* pLabelStyle, byte bClone) {
+			this.m_pLabelStyle = bClone > 0 ? NativeCore.GSLabelStyle_Clone(pLabelStyle) : pLabelStyle;
+			this.m_bDisposable = bClone > 0;
+		}
+
+		/// <summary>
+		/// Frees the native label style only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void ajjc() {
+			if (this.m_bDisposable) {
+				Module1.delete(this.m_pLabelStyle);
+			}
+			this.m_pLabelStyle = null;
+		}
+
+		/// <summary>
 		/// Explicit disposal is refused for wrappers not marked disposable, so they can never free
 		/// memory they do not own.
 		/// </summary>

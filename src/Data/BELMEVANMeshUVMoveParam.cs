@@ -30,6 +30,22 @@ namespace ZalveTia.Data
             }
         }
 
+        /// <summary>
+        /// A nonzero bClone makes the wrapper own a 16-byte copy of pParam; otherwise it borrows
+        /// pParam.
+        /// </summary>
+        internal unsafe BELMEVANMeshUVMoveParam(NativeCore.GSSMeshUVMoveParam* pParam, byte bClone)
+        {
+            if (bClone > 0)
+            {
+                m_pSimpleMeshUVMoveParam = (NativeCore.GSSMeshUVMoveParam*)Module1.@new(16);
+                *m_pSimpleMeshUVMoveParam = *pParam;
+            }
+            else
+                m_pSimpleMeshUVMoveParam = pParam;
+            m_bDisposable = bClone > 0;
+        }
+
         private void MakeSureCanDispose()
         {
             if (!m_bDisposable) throw new System.InvalidOperationException(InternationalResources.GetString(InternationalResources.CannotDispose));

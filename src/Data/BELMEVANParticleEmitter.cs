@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using NativeCore;
+using static NativeCore;
 
 namespace ZalveTia.Data
 {

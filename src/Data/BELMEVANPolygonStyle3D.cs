@@ -4,6 +4,28 @@ namespace ZalveTia.Data
 {
 	public partial class BELMEVANPolygonStyle3D : BELMEVANStyle3D
 	{
+		protected BELMEVANPolygonStyle3D()
+		{
+		}
+
+		/// <summary>
+		/// The copy owns a native copy of the source's style.
+		/// </summary>
+		public unsafe BELMEVANPolygonStyle3D(BELMEVANPolygonStyle3D style3D)
+		{
+			this.m_pStyle = Module1.afxi(style3D.m_pStyle);
+			this.m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// With bCloned the wrapper owns a native copy; otherwise it borrows pStyle.
+		/// </summary>
+		internal unsafe BELMEVANPolygonStyle3D(NativeCore.GSPolygonStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+		{
+			this.m_pStyle = bCloned ? Module1.afxi((NativeCore.GSStyle*)pStyle) : (NativeCore.GSStyle*)pStyle;
+			this.m_bDisposable = bCloned;
+		}
+
 		/// <summary>
 		/// Both polygon flags return false when there is no handle, and their setters then do
 		/// nothing.

@@ -36,6 +36,27 @@ namespace ZalveTia.Data
             return BELMEVANStyle.CreateInstance(pStyle, false);
         }
 
+        /// <summary>
+        /// Wraps pStyle in the managed class of its native kind, most derived kind first. With
+        /// bCloned the wrapper owns a native copy; otherwise it borrows pStyle.
+        /// </summary>
+        internal unsafe static BELMEVANStyle CreateInstance(NativeCore.GSStyle* pStyle, bool bCloned)
+        {
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSSimplePolygonStyle3D") != 0)
+                return new BELMEVANSimplePolygonStyle3D((NativeCore.GSSimplePolygonStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSPolygonStyle3D") != 0)
+                return new BELMEVANPolygonStyle3D((NativeCore.GSPolygonStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSIconPointStyle3D") != 0)
+                return new BELMEVANIconPointStyle3D((NativeCore.GSIconPointStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSPointStyle3D") != 0)
+                return new BELMEVANPointStyle3D((NativeCore.GSPointStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSLineStyle3D") != 0)
+                return new BELMEVANLineStyle3D((NativeCore.GSLineStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSStyle3D") != 0)
+                return new BELMEVANStyle3D((NativeCore.GSStyle3D*)pStyle, bCloned);
+            return null;
+        }
+
         public unsafe BELMEVANStyle()
         {
             this.m_pStyle = null;
@@ -49,6 +70,17 @@ namespace ZalveTia.Data
             // There is no ownership check here, so explicit disposal always reaches the cleanup
             // step.
             Dispose_clean_up();
+        }
+
+        /// <summary>
+        /// Frees the native style only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void Dispose_clean_up()
+        {
+            if (m_bDisposable)
+                Module1.delete(m_pStyle);
+
+            m_pStyle = null;
         }
 
 

@@ -247,6 +247,15 @@ namespace ZalveTia.Data
         public BELMEVANStyle3D()
         {
         }
+
+        /// <summary>
+        /// With bCloned the wrapper owns a native copy; otherwise it borrows pStyle.
+        /// </summary>
+        internal unsafe BELMEVANStyle3D(NativeCore.GSStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            this.m_pStyle = bCloned ? Module1.afxi((NativeCore.GSStyle*)pStyle) : (NativeCore.GSStyle*)pStyle;
+            this.m_bDisposable = bCloned;
+        }
     }
 
     /// <summary>
@@ -255,6 +264,28 @@ namespace ZalveTia.Data
     /// </summary>
     public partial class BELMEVANPointStyle3D : BELMEVANStyle3D
     {
+        protected BELMEVANPointStyle3D()
+        {
+        }
+
+        /// <summary>
+        /// The copy owns a native copy of the source's style.
+        /// </summary>
+        public unsafe BELMEVANPointStyle3D(BELMEVANPointStyle3D style3D)
+        {
+            this.m_pStyle = Module1.afxi(style3D.m_pStyle);
+            this.m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bCloned the wrapper owns a native copy; otherwise it borrows pStyle.
+        /// </summary>
+        internal unsafe BELMEVANPointStyle3D(NativeCore.GSPointStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            this.m_pStyle = bCloned ? Module1.afxi((NativeCore.GSStyle*)pStyle) : (NativeCore.GSStyle*)pStyle;
+            this.m_bDisposable = bCloned;
+        }
+
         /// <summary>
         /// 用指定的目标对象复制样式。
         /// </summary>
@@ -279,6 +310,28 @@ namespace ZalveTia.Data
     /// </summary>
     public partial class BELMEVANLineStyle3D : BELMEVANStyle3D
     {
+        protected BELMEVANLineStyle3D()
+        {
+        }
+
+        /// <summary>
+        /// The copy owns a native copy of the source's style.
+        /// </summary>
+        public unsafe BELMEVANLineStyle3D(BELMEVANLineStyle3D style3D)
+        {
+            this.m_pStyle = Module1.afxi(style3D.m_pStyle);
+            this.m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bCloned the wrapper owns a native copy; otherwise it borrows pStyle.
+        /// </summary>
+        internal unsafe BELMEVANLineStyle3D(NativeCore.GSLineStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            this.m_pStyle = bCloned ? Module1.afxi((NativeCore.GSStyle*)pStyle) : (NativeCore.GSStyle*)pStyle;
+            this.m_bDisposable = bCloned;
+        }
+
         /// <summary>
         /// 设置或获取是否显示结点。
         /// </summary>
@@ -385,6 +438,35 @@ namespace ZalveTia.Data
             {
                 m_pTextureParam = value;
             }
+        }
+
+        /// <summary>
+        /// The copy owns a native copy of the source's texture parameter.
+        /// </summary>
+        public unsafe BELMEVANTextureParam(BELMEVANTextureParam texparam)
+        {
+            this.m_pTextureParam = NativeCore.GSTextureParam_Clone(texparam.m_pTextureParam);
+            this.m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bCloned the wrapper owns a native copy; otherwise it borrows pTextureParam.
+        /// </summary>
+        internal unsafe BELMEVANTextureParam(NativeCore.GSTextureParam* pTextureParam, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            this.m_pTextureParam = bCloned ? NativeCore.GSTextureParam_Clone(pTextureParam) : pTextureParam;
+            this.m_bDisposable = bCloned;
+        }
+
+        /// <summary>
+        /// Frees the native texture parameter only when this wrapper owns it, then clears the
+        /// pointer.
+        /// </summary>
+        private unsafe void ReleaseNativeHandle()
+        {
+            if (m_bDisposable)
+                Module1.delete(m_pTextureParam);
+            m_pTextureParam = null;
         }
 
         private void __Dispose()
@@ -784,6 +866,27 @@ namespace ZalveTia.Data
             {
                 m_pExtrudeStyle = value;
             }
+        }
+
+        /// <summary>
+        /// A nonzero bClone makes the wrapper own a native copy; otherwise it borrows
+        /// pExtrudeStyle.
+        /// </summary>
+        internal unsafe BELMEVANExtrudeStyle(NativeCore.GSExtrudeStyle* pExtrudeStyle, byte bClone)
+        {
+            this.m_pExtrudeStyle = bClone > 0 ? NativeCore.GSExtrudeStyle_Clone(pExtrudeStyle) : pExtrudeStyle;
+            this.m_bDisposable = bClone > 0;
+        }
+
+        /// <summary>
+        /// Frees the native extrusion style only when this wrapper owns it, then clears the
+        /// pointer.
+        /// </summary>
+        private unsafe void ReleaseNativeHandle()
+        {
+            if (m_bDisposable)
+                Module1.delete(m_pExtrudeStyle);
+            m_pExtrudeStyle = null;
         }
 
         private void __Dispose()

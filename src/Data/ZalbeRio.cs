@@ -12,6 +12,24 @@ namespace ZalveTia.Data {
 			get { return m_pSimpleMesh; }
 		}
 
+		// 构造器
+		/// <summary>
+		/// With bCloned the wrapper owns a native copy; otherwise it borrows pMesh.
+		/// </summary>
+		internal unsafe BELMEVANSimpleMesh(NativeCore.GSSimpleMesh* pMesh, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bCloned)
+		{
+			m_pSimpleMesh = bCloned ? NativeMethods.SimpleMeshClone(pMesh) : pMesh;
+			m_isDisposable = bCloned;
+		}
+		/// <summary>
+		/// The copy owns a native copy of the source's mesh.
+		/// </summary>
+		public unsafe BELMEVANSimpleMesh(BELMEVANSimpleMesh mesh)
+		{
+			m_pSimpleMesh = NativeMethods.SimpleMeshClone(mesh.m_pSimpleMesh);
+			m_isDisposable = true;
+		}
+
 		// 方法
 		internal unsafe void SetOwerHandle(NativeCore.GSGeoModel* pGeoModel)
 		{
@@ -35,6 +53,17 @@ namespace ZalveTia.Data {
 		private void Destroy()
 		{
 			ReleaseHandle();
+		}
+		/// <summary>
+		/// Frees the native mesh only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void ReleaseHandle()
+		{
+			if (m_isDisposable && m_pSimpleMesh != null)
+			{
+				Module1.delete(m_pSimpleMesh);
+			}
+			m_pSimpleMesh = null;
 		}
 		/// <summary>
 		/// Reads -1 when there is no native mesh; writes are ignored in that case.
@@ -134,6 +163,56 @@ namespace ZalveTia.Data {
 		}
 
 		// 方法
+		/// <summary>
+		/// Rebuilds the wrappers from the model's meshes; each wrapper borrows its mesh.
+		/// </summary>
+		private unsafe void ReSetItemsList()
+		{
+			m_meshes.Clear();
+			int count = NativeMethods.GeoModelGetMeshCount(m_pGeoModel);
+			for (int i = 0; i < count; i++)
+			{
+				BELMEVANSimpleMesh mesh = BELMEVANSimpleMesh.CreateManagedIntance(NativeMethods.GeoModelGetMesh(m_pGeoModel, i), 0);
+				mesh.SetOwerHandle(m_pGeoModel);
+				m_meshes.Add(mesh);
+			}
+		}
+		/// <summary>
+		/// The model keeps its own copy of the mesh. index may equal Count to append; any other
+		/// index outside the list, or a mesh the model cannot take, inserts nothing and returns
+		/// false.
+		/// </summary>
+		public unsafe bool Insert(int index, BELMEVANSimpleMesh mesh)
+		{
+			if (m_pGeoModel == null || mesh == null || mesh.gscHandle == null || index < 0 || index > Count)
+			{
+				return false;
+			}
+			NativeCore.GSSimpleMesh* pMesh = NativeMethods.GeoModelInsertMesh(m_pGeoModel, index, mesh.gscHandle);
+			if (pMesh == null)
+			{
+				return false;
+			}
+			BELMEVANSimpleMesh item = BELMEVANSimpleMesh.CreateManagedIntance(pMesh, 0);
+			item.SetOwerHandle(m_pGeoModel);
+			m_meshes.Insert(index, item);
+			return true;
+		}
+		/// <summary>
+		/// The wrapper of the removed mesh loses its handle; an index outside the list returns
+		/// false.
+		/// </summary>
+		public unsafe bool Remove(int index)
+		{
+			if (m_pGeoModel == null || index < 0 || index >= Count)
+			{
+				return false;
+			}
+			NativeMethods.GeoModelRemoveMesh(m_pGeoModel, index);
+			m_meshes[index].ClearHandle();
+			m_meshes.RemoveAt(index);
+			return true;
+		}
 		internal unsafe void ClearHandle()
 		{
 			m_pGeoModel = null;
@@ -469,6 +548,10 @@ namespace ZalveTia.Globe {
 		{
 			m_pTerrain = null;
 			m_bDisposable = false;
+		}
+		internal unsafe BELMEVANTerrainGroup(NativeCore.GSTerrain* pTerrain, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bCloned)
+			: base(pTerrain, bCloned)
+		{
 		}
 	}
 	public class BELMEVANTerrains

@@ -59,6 +59,19 @@ namespace ZalveTia.Engine
             this.DisposeNative();
         }
 
+        /// <summary>
+        /// Frees the native data source only when this wrapper owns it; the pointer is cleared
+        /// either way.
+        /// </summary>
+        private unsafe void DisposeNative()
+        {
+            if (m_bDisposable && m_pDataSource != null)
+            {
+                Module1.delete(m_pDataSource);
+            }
+            m_pDataSource = null;
+        }
+
         public void Dispose()
         {
             this.Dispose(true);

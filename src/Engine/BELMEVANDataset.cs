@@ -56,6 +56,27 @@ namespace ZalveTia.Engine
 	    }
 
         /// <summary>
+        /// Picks the managed class of the native dataset's kind; a null pointer gives null. The
+        /// dataset wrappers never own their pointer, whatever bCloned says.
+        /// </summary>
+        internal static unsafe Engine.BELMEVANDataset CreateInstance(NativeCore.GSDataset* pGSDataset, bool bCloned)
+        {
+            if (pGSDataset == null)
+            {
+                return null;
+            }
+            switch (NativeCore.GSDataset_GetType(pGSDataset))
+            {
+                case NativeCore.GSDataset.GSEDatasetType.FeatureDataset:
+                    return new BELMEVANFeatureDataset((NativeCore.GSFeatureDataset*)pGSDataset);
+                case NativeCore.GSDataset.GSEDatasetType.RasterDataset:
+                    return new BELMEVANRasterDataset((NativeCore.GSRasterDataset*)pGSDataset);
+                default:
+                    return new BELMEVANDataset(pGSDataset);
+            }
+        }
+
+        /// <summary>
         /// An explicit Dispose on a non-owning wrapper throws instead of releasing native memory
         /// owned elsewhere.
         /// </summary>
@@ -66,6 +87,19 @@ namespace ZalveTia.Engine
                 throw new InvalidOperationException(Data.InternationalResources.GetString(Data.InternationalResources.CannotDispose));
             }
             this.DisposeNative();
+        }
+
+        /// <summary>
+        /// Frees the native dataset only when this wrapper owns it; the pointer is cleared either
+        /// way.
+        /// </summary>
+        private unsafe void DisposeNative()
+        {
+            if (m_bDisposable && m_pDataset != null)
+            {
+                Module1.delete(m_pDataset);
+            }
+            m_pDataset = null;
         }
 
         public void Dispose()
@@ -285,6 +319,23 @@ namespace ZalveTia.Engine
         public Data.BELMEVANFeatures GetAllFeatures()
         {
             return GetAllFeatures(false);
+        }
+
+        /// <summary>
+        /// Returns every feature of the dataset in a new array; with bCloned the features are
+        /// copies.
+        /// </summary>
+        public unsafe Data.BELMEVANFeatures GetAllFeatures(bool bCloned)
+        {
+            NativeCore.GSDataset* pGSDataset = this.m_pDataset;
+            if (pGSDataset != null)
+            {
+                Data.BELMEVANFeatures features = new Data.BELMEVANFeatures(NativeCore.GSFeatureDataset_GetAllFeatures((NativeCore.GSFeatureDataset*)pGSDataset, (byte)(bCloned ? 1 : 0)));
+                GC.KeepAlive(this);
+                return features;
+            }
+            GC.KeepAlive(this);
+            return null;
         }
 
         #endregion

@@ -48,6 +48,17 @@ namespace ZalveTia.Engine {
             this.DisposeCore();
         }
         
+        /// <summary>
+        /// Frees the native manager only when this wrapper owns it; the pointer is cleared either
+        /// way.
+        /// </summary>
+        private unsafe void DisposeCore() {
+            if ((this.m_bDisposable && (this.m_pDataManager != null))) {
+                Module1.delete(this.m_pDataManager);
+            }
+            this.m_pDataManager = null;
+        }
+        
         public unsafe int DataSourceCount {
             get {
                 NativeCore.GSDataManager* _native = this.m_pDataManager;
@@ -76,6 +87,56 @@ namespace ZalveTia.Engine {
         public BELMEVANDataSource OpenDataSource(BELMEVANDataSourceCnn connection) {
             int status;
             return this.OpenDataSource(connection, out status);
+        }
+        
+        /// <summary>
+        /// The new data source keeps its own copy of the connection. A null connection, or one
+        /// without a native object, gives null and leaves status 0.
+        /// </summary>
+        public unsafe BELMEVANDataSource CreateDataSource(BELMEVANDataSourceCnn connection, out int status) {
+            int _status = 0;
+            NativeCore.GSDataManager* _native = this.m_pDataManager;
+            NativeCore.GSDataSource* _result = null;
+            if (((_native != null) && (connection != null) && (connection.gscHandle != null))) {
+                _result = BELMEVANCore.GX_GSDataManager_CreateDataSource(_native, connection.gscHandle, &_status);
+            }
+            status = _status;
+            GC.KeepAlive(this);
+            return ((_result != null) ? new BELMEVANDataSource(_result) : null);
+        }
+        
+        /// <summary>
+        /// Gives null with a nonzero status when the engine cannot open the connection.
+        /// </summary>
+        public unsafe BELMEVANDataSource OpenDataSource(BELMEVANDataSourceCnn connection, out int status) {
+            int _status = 0;
+            NativeCore.GSDataManager* _native = this.m_pDataManager;
+            NativeCore.GSDataSource* _result = null;
+            if (((_native != null) && (connection != null) && (connection.gscHandle != null))) {
+                _result = BELMEVANCore.GX_GSDataManager_OpenDataSource(_native, connection.gscHandle, &_status);
+            }
+            status = _status;
+            GC.KeepAlive(this);
+            return ((_result != null) ? new BELMEVANDataSource(_result) : null);
+        }
+        
+        public BELMEVANDataSource CreateDataSource(string strServer, string strPort, string strDriver, string strDataBase, string strUser, string strPassword, EnumDataSourceType type) {
+            using (BELMEVANDataSourceCnn connection = BELMEVANDataManager.CreateConnection(strServer, strPort, strDriver, strDataBase, strUser, strPassword, type)) {
+                return this.CreateDataSource(connection);
+            }
+        }
+        
+        public BELMEVANDataSource OpenDataSource(string strServer, string strPort, string strDriver, string strDataBase, string strUser, string strPassword, EnumDataSourceType type) {
+            using (BELMEVANDataSourceCnn connection = BELMEVANDataManager.CreateConnection(strServer, strPort, strDriver, strDataBase, strUser, strPassword, type)) {
+                return this.OpenDataSource(connection);
+            }
+        }
+        
+        private static unsafe BELMEVANDataSourceCnn CreateConnection(string strServer, string strPort, string strDriver, string strDataBase, string strUser, string strPassword, EnumDataSourceType type) {
+            BELMEVANDataSourceCnn connection = new BELMEVANDataSourceCnn();
+            connection.Type = type;
+            BELMEVANCore.GX_GSDataSourceCnn_Set(connection.gscHandle, strServer, strPort, strDriver, strDataBase, strUser, strPassword);
+            return connection;
         }
         
         /// <summary>
@@ -214,6 +275,22 @@ using global::ZalveTia.Engine;
             return BELMEVANCore.GX_GSCreateColorOpacity(color.R, color.G, color.B, color.A);
         }
         
+        public static unsafe string ToString(NativeCore.GSString* value) {
+            return value == null || value->m_pText == global::System.IntPtr.Zero ? "" : global::System.Runtime.InteropServices.Marshal.PtrToStringUni(value->m_pText);
+        }
+        
+        public static unsafe global::ZalveTia.Data.BELMEVANRect2d ToRect2d(NativeCore.GSRect2d value) {
+            return new global::ZalveTia.Data.BELMEVANRect2d(value.left, value.top, value.right, value.bottom);
+        }
+        
+        public static unsafe global::System.Collections.Generic.List<global::ZalveTia.Data.BELMEVANPoint3d> ToPoint3DList(NativeCore.GSPoint3d* points, int count) {
+            global::System.Collections.Generic.List<global::ZalveTia.Data.BELMEVANPoint3d> result = new global::System.Collections.Generic.List<global::ZalveTia.Data.BELMEVANPoint3d>();
+            for (int i = 0; points != null && i < count; i++) {
+                result.Add(new global::ZalveTia.Data.BELMEVANPoint3d(points[i].x, points[i].y, points[i].z));
+            }
+            return result;
+        }
+        
         public static unsafe global::System.DateTime ToDateTime(NativeCore.GSTime* value) {
             global::System.DateTime result = new global::System.DateTime();
             // Only whole seconds are carried over; milliseconds and DateTimeKind are lost. The
@@ -296,6 +373,16 @@ using global::ZalveTia.Engine;
             // members keep the numeric values 0–8 in that same order.
             return ((ushort)(textAlignment));
         }
+        
+        public static NativeCore.enumPixelFormat GetGSPoxelFormat(global::System.Drawing.Imaging.PixelFormat format) {
+            // Formats the engine cannot take give Unknown.
+            switch (format) {
+                case global::System.Drawing.Imaging.PixelFormat.Format24bppRgb: return NativeCore.enumPixelFormat.BGR24;
+                case global::System.Drawing.Imaging.PixelFormat.Format32bppRgb: return NativeCore.enumPixelFormat.BGRX32;
+                case global::System.Drawing.Imaging.PixelFormat.Format32bppArgb: return NativeCore.enumPixelFormat.BGRA32;
+                default: return NativeCore.enumPixelFormat.Unknown;
+            }
+        }
     }
     
     public static class Environment {
@@ -355,6 +442,30 @@ using global::ZalveTia.Engine;
     }
     
     public static partial class BELMEVANToolkit {
+        
+        /// <summary>
+        /// A valid name has 1 to 30 letters, digits or underscores and starts with a letter.
+        /// </summary>
+        internal static ZalveTia.Data.EnumInvalidState CheckFieldInfoOrDatasetName(string name) {
+            if ((name == null)) {
+                return ZalveTia.Data.EnumInvalidState.Null;
+            }
+            if ((name.Length == 0)) {
+                return ZalveTia.Data.EnumInvalidState.Empty;
+            }
+            if ((name.Length > 30)) {
+                return ZalveTia.Data.EnumInvalidState.OutOfRange;
+            }
+            foreach (char c in name) {
+                if (!(char.IsLetterOrDigit(c) || (c == '_'))) {
+                    return ZalveTia.Data.EnumInvalidState.InvalidChar;
+                }
+            }
+            if (!char.IsLetter(name[0])) {
+                return ZalveTia.Data.EnumInvalidState.PrefixError;
+            }
+            return ZalveTia.Data.EnumInvalidState.Valid;
+        }
         
         [return: MarshalAs(UnmanagedType.U1)]
         internal static bool IsValidFieldInfoOrDatasetName(string name, out string errorMessage) {
@@ -785,6 +896,27 @@ namespace ZalveTia.Globe {
         }
 
         /// <summary>
+        /// A nonzero bCloned makes an owned copy of the camera state; zero borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANCameraState(NativeCore.GSCameraState* pCameraState, byte bCloned) {
+            if ((bCloned != 0)) {
+                this.m_pGSCameraState = BELMEVANCore.GX_GSCameraStateClone(pCameraState);
+                this.m_bDisposable = true;
+            }
+            else {
+                this.m_pGSCameraState = pCameraState;
+                this.m_bDisposable = false;
+            }
+        }
+
+        private unsafe void DisposeM3DCameraState() {
+            if ((this.m_bDisposable && (this.m_pGSCameraState != null))) {
+                Module1.delete(this.m_pGSCameraState);
+            }
+            this.m_pGSCameraState = null;
+        }
+
+        /// <summary>
         /// Only the explicit path releases the native camera state; the finalizer path does nothing
         /// here.
         /// </summary>
@@ -812,6 +944,13 @@ namespace ZalveTia.Globe {
             get {
                 return this.m_pGSCameraLookAt;
             }
+        }
+
+        private unsafe void DisposeM3DCameraLookAt() {
+            if (((this.m_bDisposable != 0) && (this.m_pGSCameraLookAt != null))) {
+                Module1.delete(this.m_pGSCameraLookAt);
+            }
+            this.m_pGSCameraLookAt = null;
         }
 
         public unsafe BELMEVANPoint3d Position {
@@ -874,6 +1013,14 @@ using global::ZalveTia.Engine;
     using global::System.Windows.Forms;
     
     public class BELMEVANIconPointStyle3D : BELMEVANPointStyle3D {
+        
+        /// <summary>
+        /// Creates a new native icon point style, which this wrapper owns.
+        /// </summary>
+        public unsafe BELMEVANIconPointStyle3D() {
+            this.m_pStyle = ((NativeCore.GSStyle*)(BELMEVANCore.GX_GSCreateIconPointStyle3D()));
+            this.m_bDisposable = true;
+        }
         
         /// <summary>
         /// Copying builds a new native style from the source's, so the copy owns it and frees it

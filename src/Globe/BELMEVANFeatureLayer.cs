@@ -8,6 +8,13 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANFeatureLayer : BELMEVANLayer
     {
+        /// <summary>
+        /// 供子类使用的构造器，尚未关联要素图层。
+        /// </summary>
+        protected BELMEVANFeatureLayer()
+        {
+        }
+
         // 内部构造器。
         /// <summary>
         /// 根据要素图层的指针创建要素图层。

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using ZalveTia.Data;
-using NativeCore;
+using static NativeCore;
 
 
 namespace ZalveTia.Globe
@@ -353,7 +353,7 @@ namespace ZalveTia.Globe
 		{
 			System.Int32 fid1 = (System.Int32)nID;
 			System.Int32 fid2 = (System.Int32)nCustomID;
-			AfterKeyDownDeleteFeatureEventArgs e14 = new AfterKeyDownDeleteFeatureEventArgs(ZalveTia.Data.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
+			AfterKeyDownDeleteFeatureEventArgs e14 = new AfterKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
 			raise_AfterKeyDownDeleteFeatureEvent(this, e14);
 		}
 		/// <summary>
@@ -364,7 +364,7 @@ namespace ZalveTia.Globe
 		{
 			System.Int32 fid1 = (System.Int32)nID;
 			System.Int32 fid2 = (System.Int32)nCustomID;
-			BeforeKeyDownDeleteFeatureEventArgs e15 = new BeforeKeyDownDeleteFeatureEventArgs(ZalveTia.Data.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
+			BeforeKeyDownDeleteFeatureEventArgs e15 = new BeforeKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
 			raise_BeforeKeyDownDeleteFeatureEvent(this, e15);
 			// When no handler is attached, IsCancled keeps its initial value, and that value
 			// decides whether the delete proceeds.
@@ -1771,6 +1771,45 @@ namespace ZalveTia.Globe
 				if (m_globe != null && m_globe.GetGSGlobeWindow() != null)
 					NativeMethods.GSGlobeControl_SetIsActiveRender(m_globe.GetGSGlobeWindow(), (byte)1);
 			}
+			GC.KeepAlive(this);
+		}
+		/// <summary>
+		/// The globe is created on the window handle, and the render timer then runs.
+		/// </summary>
+		protected override void OnHandleCreated(System.EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (m_globe == null || m_globe.GetGSGlobeWindow() == null)
+			{
+				m_globe = new BELMEVANGlobe(this, GetWinHandle());
+				renderTimer.Enabled = true;
+			}
+		}
+		/// <summary>
+		/// Each tick renders a frame of the globe.
+		/// </summary>
+		private void renderTimer_Tick(object sender, System.EventArgs e)
+		{
+			if (m_globe != null && m_globe.GetGSGlobeWindow() != null)
+				NativeMethods.GSGlobeControl_RenderFrame(m_globe.GetGSGlobeWindow());
+			GC.KeepAlive(this);
+		}
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == WM_TOUCH)
+			{
+				m.Result = new System.IntPtr(OnTouch((UInt64)m.WParam.ToInt64(), m.LParam.ToInt64()));
+				return;
+			}
+			base.WndProc(ref m);
+		}
+		/// <summary>
+		/// Passes the touch points to the globe window.
+		/// </summary>
+		private void OnTouchInput2(int nInputs, tagTOUCHINPUT* pInputs)
+		{
+			if (m_globe != null && m_globe.GetGSGlobeWindow() != null)
+				NativeMethods.GSGlobeControl_OnTouchInput(m_globe.GetGSGlobeWindow(), nInputs, pInputs);
 			GC.KeepAlive(this);
 		}
 		#region Component Designer generated code

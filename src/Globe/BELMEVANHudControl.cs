@@ -19,6 +19,56 @@ namespace ZalveTia.Globe
         {
             m_pHudControl = null;
         }
+
+        /// <summary>
+        /// Wraps an engine HUD control; bDisposable says whether this wrapper releases it.
+        /// </summary>
+        internal unsafe BELMEVANHudControl(GSHudControl* pHudControl, bool bDisposable)
+        {
+            m_pHudControl = pHudControl;
+            m_bDisposable = bDisposable;
+        }
+
+        /// <summary>
+        /// Wraps an engine HUD control in the class of its kind; the wrapper borrows the handle.
+        /// </summary>
+        internal static unsafe BELMEVANHudControl CreateManagedInstance(GSHudControl* pHudControl)
+        {
+            if (pHudControl == null)
+                return null;
+
+            switch (NativeCore.GSScreenDisplay_GetHudControlType(pHudControl))
+            {
+                case GSHudControl.HudType.SliderBar:
+                    return new BELMEVANHudSliderBar(pHudControl, false);
+                case GSHudControl.HudType.HistoryDataBar:
+                    return new BELMEVANHudHistoryDataBar(pHudControl, false);
+                case GSHudControl.HudType.LayerSwipeBar:
+                    return new BELMEVANHudLayerSwipeBar(pHudControl, false);
+                case GSHudControl.HudType.Panel:
+                    return new BELMEVANHudPanel(pHudControl, false);
+                case GSHudControl.HudType.Button:
+                    return new BELMEVANHudButton(pHudControl, false);
+                case GSHudControl.HudType.WebView:
+                    return new BELMEVANHudWebView(pHudControl, false);
+                case GSHudControl.HudType.ImgWebView:
+                    return new BELMEVANHudImgWebView(pHudControl, false);
+                default:
+                    return new BELMEVANHudControl(pHudControl, false);
+            }
+        }
+
+        /// <summary>
+        /// Releases the engine HUD control if this wrapper made it; a borrowed handle is only cleared.
+        /// </summary>
+        private unsafe void DestroyHandle()
+        {
+            if (this.m_bDisposable && this.m_pHudControl != null)
+            {
+                NativeCore.GSScreenDisplay_DeleteHudControl(this.m_pHudControl);
+            }
+            this.m_pHudControl = null;
+        }
     
         /// <summary>
         /// 释放HudControl
@@ -516,6 +566,9 @@ namespace ZalveTia.Globe
         /// type.
         /// </summary>
         private protected unsafe GSHudControl* m_pHudControl;
+
+        // 是否需要销毁
+        private protected bool m_bDisposable;
 
     }
 }

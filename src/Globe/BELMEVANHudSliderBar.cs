@@ -7,6 +7,17 @@ namespace ZalveTia.Globe
 {
     public class BELMEVANHudSliderBar : BELMEVANHudControl
     {  
+        /// <summary>
+        /// Makes a new engine slider bar, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudSliderBar() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.SliderBar), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudSliderBar(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region Property
 
         /// <summary>

@@ -54,6 +54,32 @@ namespace ZalveTia.Globe
             }
             return layer;
         }
+
+        /// <summary>
+        /// 按引擎图层的类型创建对应的托管图层，空指针返回null。
+        /// </summary>
+        /// <param name="pGSLayer">GS对象指针。</param>
+        /// <param name="bCloned">是否进行克隆动作。</param>
+        internal static BELMEVANLayer CreateInstance(NativeCore.GSLayer* pGSLayer, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            if (pGSLayer == null)
+            {
+                return null;
+            }
+            switch (NativeCore.GSLayer.globePlus_GSLayer_get_LayerType(pGSLayer))
+            {
+                case NativeCore.GSLayer.GSELayerType.FeatureLayer:
+                    return new BELMEVANFeatureLayer((NativeCore.GSFeatureLayer*)pGSLayer, bCloned);
+                case NativeCore.GSLayer.GSELayerType.MemoryLayer:
+                    return new BELMEVANMemoryLayer((NativeCore.GSMemoryLayer*)pGSLayer, bCloned);
+                case NativeCore.GSLayer.GSELayerType.LayerGroup:
+                    return new BELMEVANLayerGroup(pGSLayer, bCloned);
+                case NativeCore.GSLayer.GSELayerType.TilesLayer3D:
+                    return new BELMEVAN3DTilesLayer((NativeCore.GS3DTilesLayer*)pGSLayer, bCloned);
+                default:
+                    return null;
+            }
+        }
         #endregion 构造器
 
         #region 内部属性----------------------------------------------------------
@@ -659,6 +685,22 @@ namespace ZalveTia.Globe
         }
 
         /// <summary>
+        /// 获取图层中的所有要素对象，bCloned为true时得到要素的副本。
+        /// </summary>
+        public BELMEVANFeatures GetAllFeatures([MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            NativeCore.GSLayer* pLayer = this.m_pLayer;
+            if (pLayer != null)
+            {
+                BELMEVANFeatures features = new BELMEVANFeatures(NativeCore.GSLayer.globePlus_GSLayer_GetAllFeatures(pLayer, (bCloned ? GSConstant.GS_TRUE : GSConstant.GS_FALSE)));
+                GC.KeepAlive(this);
+                return features;
+            }
+            GC.KeepAlive(this);
+            return null;
+        }
+
+        /// <summary>
         /// 目标数据集是否将要素添加（true）到该拷贝任套版的图层，
         /// 还是将要素添加到其底层拷贝的数据集中（false）。 
         /// </summary>
@@ -777,6 +819,19 @@ namespace ZalveTia.Globe
                 throw new InvalidOperationException(InternationalResources.GetString(InternationalResources.CannotDispose));
             }
             ReleaseHandle();
+        }
+
+        /// <summary>
+        /// 只释放本对象拥有的引擎图层，然后清空指针。
+        /// </summary>
+        private void ReleaseHandle()
+        {
+            NativeCore.GSLayer* pLayer = this.m_pLayer;
+            if (this.m_bDisposable && pLayer != null)
+            {
+                Module1.delete(pLayer);
+            }
+            this.m_pLayer = null;
         }
         #endregion IDisposable
 

@@ -36,6 +36,40 @@ namespace ZalveTia.Globe
         }
 
         /// <summary>
+        /// A nonzero bCloned makes an owned copy of the terrain; zero borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANTerrain(NativeCore.GSTerrain* pTerrain, byte bCloned)
+        {
+            if (bCloned != 0)
+            {
+                this.m_pTerrain = NativeCore.GSTerrain_Clone(pTerrain);
+                this.m_bDisposable = true;
+            }
+            else
+            {
+                this.m_pTerrain = pTerrain;
+                this.m_bDisposable = false;
+            }
+        }
+
+        internal unsafe BELMEVANTerrain(NativeCore.GSTerrain* pTerrain, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+            : this(pTerrain, (byte)(bCloned ? 1 : 0))
+        {
+        }
+
+        /// <summary>
+        /// Frees the native terrain only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            if (this.m_bDisposable && this.m_pTerrain != null)
+            {
+                Module1.delete(this.m_pTerrain);
+            }
+            this.m_pTerrain = null;
+        }
+
+        /// <summary>
         /// Despite the name, this both checks and releases: a wrapper not marked disposable throws,
         /// otherwise its native object is released.
         /// </summary>

@@ -11,6 +11,17 @@ namespace ZalveTia.Globe
     public class BELMEVANHudHistoryDataBar: BELMEVANHudSliderBar
     {
          
+        /// <summary>
+        /// Makes a new engine history data bar, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudHistoryDataBar() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.HistoryDataBar), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudHistoryDataBar(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region Property
         /// <summary>
         /// 历史数据 图层
@@ -59,6 +70,17 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANHudLayerSwipeBar : BELMEVANHudControl
     {
+        /// <summary>
+        /// Makes a new engine layer swipe bar, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudLayerSwipeBar() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.LayerSwipeBar), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudLayerSwipeBar(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region HUD Property
 
         /// <summary>
@@ -113,6 +135,17 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANHudPanel : BELMEVANHudControl
     {
+        /// <summary>
+        /// Makes a new engine panel, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudPanel() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.Panel), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudPanel(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region Property
 
         public float Width
@@ -309,6 +342,17 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANHudButton : BELMEVANHudControl
     {
+        /// <summary>
+        /// Makes a new engine button, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudButton() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.Button), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudButton(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region Property
 
         public float Width
@@ -446,6 +490,17 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANHudWebView : BELMEVANHudControl
     {
+        /// <summary>
+        /// Makes a new engine web view, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudWebView() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.WebView), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudWebView(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region Property
 
         public float Width
@@ -583,6 +638,17 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANHudImgWebView : BELMEVANHudControl
     {
+        /// <summary>
+        /// Makes a new engine image web view, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANHudImgWebView() : base(NativeCore.GSScreenDisplay_CreateHudControl(GSHudControl.HudType.ImgWebView), true)
+        {
+        }
+
+        internal unsafe BELMEVANHudImgWebView(GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         #region Property
 
         public float Width

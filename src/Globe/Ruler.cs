@@ -1,7 +1,7 @@
 using System;
 using ZalveTia.Data;
 using System.Drawing;
-using NativeCore;
+using static NativeCore;
 
 #pragma warning disable 1591,414
 

@@ -9,6 +9,8 @@ namespace ZalveTia.Globe
 {
     #region Parameter Events.
 
+    public delegate void SteppedEventHandler(object sender, SteppedEventArgs e);
+
 
 
     /// <summary>

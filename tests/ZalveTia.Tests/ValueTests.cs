@@ -30,6 +30,19 @@ namespace ZalveTia.Tests
         }
 
         [Fact]
+        public void SizeRules()
+        {
+            Assert.True(BELMEVANSize2d.Empty.IsEmpty);
+            Assert.False(new BELMEVANSize2d(0, 0).IsEmpty);
+            Assert.True(new BELMEVANSize2d(1, 2) == new BELMEVANSize2d(1 + 1e-12, 2));
+            Assert.True(new BELMEVANSize2d(1, 2) != new BELMEVANSize2d(1, 2.1));
+            Assert.Equal(new BELMEVANSize2d(2, 4), BELMEVANSize2d.Round(new BELMEVANSize2d(2.5, 3.5)));
+            Assert.Equal(new BELMEVANSize2d(2, 3), BELMEVANSize2d.Floor(new BELMEVANSize2d(2.5, 3.5)));
+            Assert.Equal(new BELMEVANSize2d(3, 4), BELMEVANSize2d.Ceiling(new BELMEVANSize2d(2.5, 3.5)));
+            Assert.Equal("{Width=1.5,Height=2}", new BELMEVANSize2d(1.5, 2).ToString());
+        }
+
+        [Fact]
         public void RoutePointRules()
         {
             Assert.True(BELMEVANRoutePoint.Empty.IsEmpty());
