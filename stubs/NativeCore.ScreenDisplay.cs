@@ -1,9 +1,9 @@
-// Plain stand-in of the native globe engine (see README): the screen display's HUD controls, made per kind; they keep their settings, children, layers and image size.
+// Plain stand-in of the native globe engine (see README): the screen display's HUD controls, made per kind; they keep their settings, children, layers and image size; the overview control keeps its size and eagle-eye bounds.
 using System;
 
 public static unsafe partial class NativeCore
 {
-    public partial struct GSHudControl { public enum HudType { Control, SliderBar, HistoryDataBar, LayerSwipeBar, Panel, Button, WebView, ImgWebView } }
+    public partial struct GSHudControl { public enum HudType { Control, SliderBar, HistoryDataBar, LayerSwipeBar, Panel, Button, WebView, ImgWebView, Overview } }
     public partial struct GSHudSliderBar { }
     public partial struct GSHudHistoryDataBar { }
     public partial struct GSHudLayerSwipeBar { }
@@ -11,6 +11,19 @@ public static unsafe partial class NativeCore
     public partial struct GSHudButton { }
     public partial struct GSHudWebView { }
     public partial struct GSHudImgWebView { }
+    public partial struct GSOverviewControl
+    {
+        void* HudSelf() { fixed (GSOverviewControl* p = &this) return p; }
+        internal float getWidth() => Get<float>(HudSelf(), "Width");
+        internal void setWidth(float v) => Set(HudSelf(), "Width", v);
+        internal float getHeight() => Get<float>(HudSelf(), "Height");
+        internal void setHeight(float v) => Set(HudSelf(), "Height", v);
+        internal int widthFixed() => Get<byte>(HudSelf(), "WidthFixed");
+        internal void setWidthFixed(byte v) => Set(HudSelf(), "WidthFixed", v);
+        internal int heightFixed() => Get<byte>(HudSelf(), "HeightFixed");
+        internal void setHeightFixed(byte v) => Set(HudSelf(), "HeightFixed", v);
+        internal void setEagleEyeBounds(float l, float r, float t, float b) => Set(HudSelf(), "EagleEyeBounds", new[] { l, r, t, b });
+    }
 
     public enum GSEnumAlign { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum enumPixelFormat { Unknown, BGR24, BGRX32, BGRA32 }

@@ -53,6 +53,8 @@ namespace ZalveTia.Globe
                     return new BELMEVANHudWebView(pHudControl, false);
                 case GSHudControl.HudType.ImgWebView:
                     return new BELMEVANHudImgWebView(pHudControl, false);
+                case GSHudControl.HudType.Overview:
+                    return new BELMEVANOverviewControl(pHudControl, false);
                 default:
                     return new BELMEVANHudControl(pHudControl, false);
             }

@@ -12,6 +12,17 @@ namespace ZalveTia.Globe
     /// </summary>
     public class BELMEVANOverviewControl : BELMEVANHudControl
     {
+        /// <summary>
+        /// Makes a new engine overview control, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANOverviewControl() : base(GSC.GSScreenDisplay_CreateHudControl(GSC.GSHudControl.HudType.Overview), true)
+        {
+        }
+
+        internal unsafe BELMEVANOverviewControl(GSC.GSHudControl* pHudControl, bool bDisposable) : base(pHudControl, bDisposable)
+        {
+        }
+
         public unsafe float Width
         {
             get
