@@ -1,4 +1,4 @@
-// Plain stand-in of the native globe engine (see README): ordered feature arrays.
+// Plain stand-in of the native globe engine (see README): ordered feature arrays; a field attribute's default value.
 using static NativeCore;
 
 internal unsafe partial class Module1
@@ -10,4 +10,5 @@ internal unsafe partial class Module1
     internal static void agar(GSFeatureArray* p, int i) => LayerListMove(List(p, "Features"), i, i - 1);
     internal static void agaq(GSFeatureArray* p, int i) => LayerListMove(List(p, "Features"), i, i + 1);
     internal static void agap(GSFeatureArray* p, int from, int to) => LayerListMove(List(p, "Features"), from, to);
+    internal static GSString* agbm(GSFieldAttr* p) => (GSString*)Ptr(p, "DefaultValue");
 }

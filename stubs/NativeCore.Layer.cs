@@ -1,4 +1,4 @@
-// Plain stand-in of the native globe engine (see README): layers, their kind, flags, opacity, levels, altitude mode, styles, theme, parent, ID and features.
+// Plain stand-in of the native globe engine (see README): layers, their kind, flags, opacity, levels, altitude mode, styles, theme, parent, ID and features; image layers' colour dictionary; page-LOD flatten and clip regions.
 using System;
 using System.Collections.Generic;
 
@@ -15,13 +15,59 @@ public static unsafe partial class NativeCore
         return a;
     }
 
+    internal static void* LayerSelf<T>(ref T s) where T : unmanaged { fixed (T* p = &s) return p; }
+
+    static int LayerRegionSet(void* l, GSGeoPolygon3D* g, int i)
+    {
+        if (St(l) == null || St(g) == null) return 0;
+        List<IntPtr> r = List(l, "FlattenRegions");
+        if (i >= 0 && i < r.Count) r[i] = (IntPtr)Clone(g); else r.Add((IntPtr)Clone(g));
+        return 1;
+    }
+
+    static int LayerRegionRemove(void* l, string key, int i) { List<IntPtr> r = List(l, key); if (i < 0 || i >= r.Count) return 0; r.RemoveAt(i); return 1; }
+    static int LayerRegionEnable(void* l, string key, int i, byte v) { void* r = At(l, key, i); if (r == null) return 0; Set(r, "Enabled", v != 0); return 1; }
+    static int LayerRegionEnabled(void* l, string key, int i) { void* r = At(l, key, i); return r != null && Get(r, "Enabled", true) ? 1 : 0; }
+
+    public partial struct GSImageLayer
+    {
+        public GSColorDictTable* GetColorDictionary() => (GSColorDictTable*)Ptr(LayerSelf(ref this), "ColorDictionary");
+        public void SetColorDictionary(GSColorDictTable* t) => SetPtr(LayerSelf(ref this), "ColorDictionary", t);
+    }
+
+    public partial struct GSColorDictTable
+    {
+        public GSColorDictTable* Construct() { void* p = LayerSelf(ref this); lock (states) states[(IntPtr)p] = new State { Kind = "GSColorDictTable" }; return (GSColorDictTable*)p; }
+    }
+
+    public static void GSColorDictTable_Reset(GSColorDictTable* p, GSColorDictTable* src) { if (St(src) != null) CopyState(p, src); else if (St(p) != null) { St(p).Bag.Clear(); St(p).Lists.Clear(); } }
+
+    public partial struct GSPageLODFeatureLayer
+    {
+        static byte layerSupportProjection;
+        public static byte GetSupportProjection() => layerSupportProjection;
+        public static void SetSupportProjection(byte v) => layerSupportProjection = v;
+        public int GetFlattenPolygon3DCount() => List(LayerSelf(ref this), "FlattenRegions").Count;
+        public int GetClipPolygon3DCount() => List(LayerSelf(ref this), "ClipRegions").Count;
+        public int SetFlattenRegion(GSGeoPolygon3D* g, int i, byte bModifyName) => LayerRegionSet(LayerSelf(ref this), g, i);
+        public void ClearFlattenPolygon3Ds() => List(LayerSelf(ref this), "FlattenRegions").Clear();
+        public int RemoveFlattenPolygon3D(int i) => LayerRegionRemove(LayerSelf(ref this), "FlattenRegions", i);
+        public int SetFlattenPolygon3DEnable(int i, byte v) => LayerRegionEnable(LayerSelf(ref this), "FlattenRegions", i, v);
+        public int IsFlattenPolygon3DEnable(int i) => LayerRegionEnabled(LayerSelf(ref this), "FlattenRegions", i);
+        public void ClearClipPolygon3Ds() => List(LayerSelf(ref this), "ClipRegions").Clear();
+        public int RemoveClipPolygon3D(int i) => LayerRegionRemove(LayerSelf(ref this), "ClipRegions", i);
+        public int SetClipPolygon3DEnable(int i, byte v) => LayerRegionEnable(LayerSelf(ref this), "ClipRegions", i, v);
+        public int IsClipPolygon3DEnable(int i) => LayerRegionEnabled(LayerSelf(ref this), "ClipRegions", i);
+    }
+
     public partial struct GSLayer
     {
-        public enum GSELayerType { Unknown, FeatureLayer, MemoryLayer, LayerGroup, TilesLayer3D }
+        public enum GSELayerType { Unknown, FeatureLayer, MemoryLayer, LayerGroup, TilesLayer3D, ImageLayer, PageLODFeatureLayer }
 
         static readonly Dictionary<string, GSELayerType> LayerKinds = new Dictionary<string, GSELayerType>
         {
             ["GSFeatureLayer"] = GSELayerType.FeatureLayer, ["GSMemoryLayer"] = GSELayerType.MemoryLayer, ["GSLayerGroup"] = GSELayerType.LayerGroup, ["GS3DTilesLayer"] = GSELayerType.TilesLayer3D,
+            ["GSImageLayer"] = GSELayerType.ImageLayer, ["GSPageLODFeatureLayer"] = GSELayerType.PageLODFeatureLayer,
         };
 
         public static GSELayerType globePlus_GSLayer_get_LayerType(GSLayer* p) => KindOf(p) != null && LayerKinds.TryGetValue(KindOf(p), out GSELayerType t) ? t : GSELayerType.Unknown;

@@ -7,7 +7,7 @@ namespace ZalveTia.Data
     /// </summary>
     public partial class BELMEVANFeature : IDisposable
     {
-        private protected unsafe NativeCore.GSFeature* m_pFeature;
+        internal unsafe NativeCore.GSFeature* m_pFeature;
         private protected bool m_bDisposable;
 
         internal unsafe NativeCore.GSFeature* gscHandle
@@ -16,6 +16,15 @@ namespace ZalveTia.Data
             {
                 return m_pFeature;
             }
+        }
+
+        /// <summary>
+        /// Creates a wrapper with no native feature yet; subclasses attach their own.
+        /// </summary>
+        public unsafe BELMEVANFeature()
+        {
+            m_pFeature = null;
+            m_bDisposable = false;
         }
 
         /// <summary>
@@ -45,6 +54,14 @@ namespace ZalveTia.Data
                 Module1.delete(m_pFeature);
             }
             m_pFeature = null;
+        }
+
+        /// <summary>
+        /// Returns a wrapper that owns a native copy of this feature.
+        /// </summary>
+        public virtual unsafe BELMEVANFeature Clone()
+        {
+            return new BELMEVANFeature(m_pFeature, (byte)1);
         }
 
         public void Dispose()

@@ -15,6 +15,24 @@ namespace ZalveTia.Data
         private protected BELMEVANFeatures m_features;
 
         /// <summary>
+        /// Creates an empty folder backed by a new engine folder, which this wrapper owns.
+        /// </summary>
+        public unsafe BELMEVANFeatureFolder()
+        {
+            m_pFeature = (NativeCore.GSFeature*)NativeCore.GSFeatureFolder_new();
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Copies the folder and its list of children into a new engine folder, which this wrapper owns.
+        /// </summary>
+        public unsafe BELMEVANFeatureFolder(BELMEVANFeatureFolder folder)
+        {
+            m_pFeature = folder == null ? null : NativeCore.GSFeature_Clone(folder.m_pFeature);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
         /// Add control to children, return true if succeed.
         /// </summary>
         public unsafe bool Add(BELMEVANFeature value) 

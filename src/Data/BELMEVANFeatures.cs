@@ -51,6 +51,11 @@ namespace ZalveTia.Data
             GC.KeepAlive((object)this);
         }
 
+        ~BELMEVANFeatures()
+        {
+            this.Dispose(false);
+        }
+
         /// <summary>
         /// Returns 0 when the array is null, which also makes Remove and Insert reject every index.
         /// </summary>

@@ -42,6 +42,18 @@ namespace ZalveTia.Data
             Dispose_clean_up();
         }
 
+        /// <summary>
+        /// Frees the native field attribute only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void Dispose_clean_up()
+        {
+            if (m_bDisposable && m_pFieldAttr != null)
+            {
+                Module1.delete(m_pFieldAttr);
+            }
+            m_pFieldAttr = null;
+        }
+
         public unsafe string DefaultValue
         {
             get
@@ -81,6 +93,11 @@ namespace ZalveTia.Data
             Dispose(true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
+        }
+
+        ~BELMEVANFieldAttr()
+        {
+            Dispose(false);
         }
 
         #endregion

@@ -33,6 +33,15 @@ namespace ZalveTia.Data
             m_bDisposable = false;
         }
 
+        /// <summary>
+        /// Copies the source's points into a new native vector, which this wrapper owns.
+        /// </summary>
+        public unsafe BELMEVANPoint3ds(BELMEVANPoint3ds points)
+        {
+            m_pPoint3ds = points == null ? null : Module1.Point3dsClone(points.m_pPoint3ds);
+            m_bDisposable = true;
+        }
+
         private void MakeSureCanDispose()
         {
             Dispose_clean_up();
@@ -163,6 +172,11 @@ namespace ZalveTia.Data
             Dispose(true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
+        }
+
+        ~BELMEVANPoint3ds()
+        {
+            Dispose(false);
         }
 
         #endregion

@@ -71,6 +71,8 @@ namespace ZalveTia.Engine
                     return new BELMEVANFeatureDataset((NativeCore.GSFeatureDataset*)pGSDataset);
                 case NativeCore.GSDataset.GSEDatasetType.RasterDataset:
                     return new BELMEVANRasterDataset((NativeCore.GSRasterDataset*)pGSDataset);
+                case NativeCore.GSDataset.GSEDatasetType.NetworkDataset:
+                    return new BELMEVANNetworkDataset((NativeCore.GSNetworkDataset*)pGSDataset);
                 default:
                     return new BELMEVANDataset(pGSDataset);
             }

@@ -76,6 +76,10 @@ namespace ZalveTia.Globe
                     return new BELMEVANLayerGroup(pGSLayer, bCloned);
                 case NativeCore.GSLayer.GSELayerType.TilesLayer3D:
                     return new BELMEVAN3DTilesLayer((NativeCore.GS3DTilesLayer*)pGSLayer, bCloned);
+                case NativeCore.GSLayer.GSELayerType.ImageLayer:
+                    return new BELMEVANImageLayer((NativeCore.GSImageLayer*)pGSLayer, bCloned);
+                case NativeCore.GSLayer.GSELayerType.PageLODFeatureLayer:
+                    return new BELMEVANPageLODFeatureLayer((NativeCore.GSFeatureLayer*)pGSLayer, bCloned);
                 default:
                     return null;
             }
@@ -798,6 +802,11 @@ namespace ZalveTia.Globe
         /// <summary>
         /// 释放由图层使用的所有资源。
         /// </summary>
+        ~BELMEVANLayer()
+        {
+            this.Dispose(false);
+        }
+
         public void Dispose()
         {
             this.Dispose(true);
