@@ -2,6 +2,7 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using ZalveTia.Data;
+using GSC = NativeCore;
 
 namespace ZalveTia.Globe
 {
@@ -72,9 +73,9 @@ namespace ZalveTia.Globe
 			}
 		}
 
-		public unsafe ZalveTia.DownLoadResult DownLoadImageToPath(DownLoadType downLoadType, int iLevel, int iRow, int iCol)
+		public unsafe DownLoadResult DownLoadImageToPath(DownLoadType downLoadType, int iLevel, int iRow, int iCol)
 		{
-			ZalveTia.DownLoadResult result = ZalveTia.DownLoadResult.NE_FETCH_OK;
+			DownLoadResult result = DownLoadResult.NE_FETCH_OK;
 			GSC.DataDownLoad.DownLoadType downLoadType2 = default(GSC.DataDownLoad.DownLoadType);
 			// Maps the public enum to the native one by name. Any unlisted value passes
 			// default(GSC.DataDownLoad.DownLoadType) to the fetch call.
@@ -119,81 +120,81 @@ namespace ZalveTia.Globe
 			switch (Module1.fetchImageToPath(m_DataDownLoad, downLoadType2, iLevel, iRow, iCol))
 			{
 			case GSC.NetError.NE_FETCH_OK:
-				result = ZalveTia.DownLoadResult.NE_FETCH_OK;
+				result = DownLoadResult.NE_FETCH_OK;
 				break;
 			case GSC.NetError.NE_FETCH_MALLOC_FAILED:
-				result = ZalveTia.DownLoadResult.NE_FETCH_MALLOC_FAILED;
+				result = DownLoadResult.NE_FETCH_MALLOC_FAILED;
 				break;
 			case GSC.NetError.NE_FETCH_SMALL_BUFFER:
-				result = ZalveTia.DownLoadResult.NE_FETCH_SMALL_BUFFER;
+				result = DownLoadResult.NE_FETCH_SMALL_BUFFER;
 				break;
 			case GSC.NetError.NE_FETCH_CURL_ERROR:
-				result = ZalveTia.DownLoadResult.NE_FETCH_CURL_ERROR;
+				result = DownLoadResult.NE_FETCH_CURL_ERROR;
 				break;
 			case GSC.NetError.NE_FETCH_CURL_INIT_FAILED:
-				result = ZalveTia.DownLoadResult.NE_FETCH_CURL_INIT_FAILED;
+				result = DownLoadResult.NE_FETCH_CURL_INIT_FAILED;
 				break;
 			case GSC.NetError.NE_FETCH_CORRUPT_DATA:
-				result = ZalveTia.DownLoadResult.NE_FETCH_CORRUPT_DATA;
+				result = DownLoadResult.NE_FETCH_CORRUPT_DATA;
 				break;
 			case GSC.NetError.NE_FETCH_FAILED:
-				result = ZalveTia.DownLoadResult.NE_FETCH_FAILED;
+				result = DownLoadResult.NE_FETCH_FAILED;
 				break;
 			case GSC.NetError.NE_FETCH_NOT_FOUND:
-				result = ZalveTia.DownLoadResult.NE_FETCH_NOT_FOUND;
+				result = DownLoadResult.NE_FETCH_NOT_FOUND;
 				break;
 			case GSC.NetError.NE_GE_FORBIDEN:
-				result = ZalveTia.DownLoadResult.NE_GE_FORBIDEN;
+				result = DownLoadResult.NE_GE_FORBIDEN;
 				break;
 			case GSC.NetError.NE_AUTH_FAILED:
-				result = ZalveTia.DownLoadResult.NE_AUTH_FAILED;
+				result = DownLoadResult.NE_AUTH_FAILED;
 				break;
 			default:
-				result = ZalveTia.DownLoadResult.NE_FETCH_FAILED;
+				result = DownLoadResult.NE_FETCH_FAILED;
 				break;
 			}
 			return result;
 		}
 
-		public unsafe ZalveTia.DownLoadResult DownLoadTerrainToPath(int iLevel, int iRow, int iCol)
+		public unsafe DownLoadResult DownLoadTerrainToPath(int iLevel, int iRow, int iCol)
 		{
-			ZalveTia.DownLoadResult result = ZalveTia.DownLoadResult.NE_FETCH_OK;
+			DownLoadResult result = DownLoadResult.NE_FETCH_OK;
 			// Uses the same mapping as imagery, including the NE_FETCH_FAILED fallback for unknown
 			// codes.
 			switch (Module1.fetchTerrainToPath(m_DataDownLoad, iLevel, iRow, iCol))
 			{
 			case GSC.NetError.NE_FETCH_OK:
-				result = ZalveTia.DownLoadResult.NE_FETCH_OK;
+				result = DownLoadResult.NE_FETCH_OK;
 				break;
 			case GSC.NetError.NE_FETCH_MALLOC_FAILED:
-				result = ZalveTia.DownLoadResult.NE_FETCH_MALLOC_FAILED;
+				result = DownLoadResult.NE_FETCH_MALLOC_FAILED;
 				break;
 			case GSC.NetError.NE_FETCH_SMALL_BUFFER:
-				result = ZalveTia.DownLoadResult.NE_FETCH_SMALL_BUFFER;
+				result = DownLoadResult.NE_FETCH_SMALL_BUFFER;
 				break;
 			case GSC.NetError.NE_FETCH_CURL_ERROR:
-				result = ZalveTia.DownLoadResult.NE_FETCH_CURL_ERROR;
+				result = DownLoadResult.NE_FETCH_CURL_ERROR;
 				break;
 			case GSC.NetError.NE_FETCH_CURL_INIT_FAILED:
-				result = ZalveTia.DownLoadResult.NE_FETCH_CURL_INIT_FAILED;
+				result = DownLoadResult.NE_FETCH_CURL_INIT_FAILED;
 				break;
 			case GSC.NetError.NE_FETCH_CORRUPT_DATA:
-				result = ZalveTia.DownLoadResult.NE_FETCH_CORRUPT_DATA;
+				result = DownLoadResult.NE_FETCH_CORRUPT_DATA;
 				break;
 			case GSC.NetError.NE_FETCH_FAILED:
-				result = ZalveTia.DownLoadResult.NE_FETCH_FAILED;
+				result = DownLoadResult.NE_FETCH_FAILED;
 				break;
 			case GSC.NetError.NE_FETCH_NOT_FOUND:
-				result = ZalveTia.DownLoadResult.NE_FETCH_NOT_FOUND;
+				result = DownLoadResult.NE_FETCH_NOT_FOUND;
 				break;
 			case GSC.NetError.NE_GE_FORBIDEN:
-				result = ZalveTia.DownLoadResult.NE_GE_FORBIDEN;
+				result = DownLoadResult.NE_GE_FORBIDEN;
 				break;
 			case GSC.NetError.NE_AUTH_FAILED:
-				result = ZalveTia.DownLoadResult.NE_AUTH_FAILED;
+				result = DownLoadResult.NE_AUTH_FAILED;
 				break;
 			default:
-				result = ZalveTia.DownLoadResult.NE_FETCH_FAILED;
+				result = DownLoadResult.NE_FETCH_FAILED;
 				break;
 			}
 			return result;
