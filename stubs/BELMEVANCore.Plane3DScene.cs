@@ -1,6 +1,7 @@
 // Plain stand-in of the native globe engine (see README): the plane 3D scene's features, axis and grid, camera moves, antialiasing and the scene manager; camera look-at and camera state copies.
 using System;
 using static NativeCore;
+using ZalveTia.Globe;
 
 internal static unsafe partial class BELMEVANCore
 {
@@ -13,10 +14,20 @@ internal static unsafe partial class BELMEVANCore
     static void Plane3DMove(void* c, string key, double x, double y, double z) { double[] v = Plane3DVec(c, key); Set(c, key, new[] { v[0] + x, v[1] + y, v[2] + z }); }
 
     internal static GS3DSceneManager* GX_GS3DSceneManagerGetInstance() => plane3DManager != null ? plane3DManager : (plane3DManager = Make<GS3DSceneManager>("GS3DSceneManager"));
+    internal static GSPlane3DWindow* GX_GS3DSceneManagerCreatePlane3DWindow(GS3DSceneManager* m, NativeWindowHandle* hWnd, BELMEVANPlane3DControl sink)
+    {
+        GSPlane3DWindow* w = Make<GSPlane3DWindow>("GSPlane3DWindow");
+        SetPtr(w, "Scene", Make("GSPlane3DScene"));
+        SetPtr(w, "HWnd", hWnd);
+        Set(w, "Sink", sink);
+        List(m, "Windows").Add((IntPtr)w);
+        return w;
+    }
     internal static void GX_GS3DSceneManagerFree(GS3DSceneManager* m, GS3DWindow* w) { List(m, "Windows").Remove((IntPtr)w); Free(Ptr(w, "Scene")); Free(w); }
     internal static GSEAction GX_GS3DWindowGetAction(GS3DWindow* w) => Get(w, "Action", GSEAction.None);
 
     internal static GSPlane3DScene* GX_GSPlane3DWindowGetScene(GSPlane3DWindow* w) => (GSPlane3DScene*)Ptr(w, "Scene");
+    internal static GSMemoryLayer* GX_GSPlane3DSceneGetMemoryLayer(GSPlane3DScene* s) => (GSMemoryLayer*)Plane3DChild(s, "MemoryLayer", "GSMemoryLayer");
     internal static int GX_GSPlane3DWindowGetAxisVisible(GSPlane3DScene* s) => Flag(s, "AxisVisible");
     internal static void GX_GSPlane3DWindowSetAxisVisible(GSPlane3DScene* s, byte v) => Set(s, "AxisVisible", v != 0);
     internal static int GX_GSPlane3DWindowGetGridVisible(GSPlane3DScene* s) => Flag(s, "GridVisible");

@@ -2,4 +2,5 @@
 public static unsafe partial class NativeCore
 {
     public static GSFeature* GSFeature_Clone(GSFeature* p) => Clone(p);
+    public static GSFeature* GSFeature_New() => Make<GSFeature>("GSFeature");
 }

@@ -19,6 +19,15 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Creates a new engine feature owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANFeature()
+        {
+            m_pFeature = NativeCore.GSFeature_New();
+            m_bDisposable = true;
+        }
+
+        /// <summary>
         /// A nonzero bCloned makes an owned copy of the feature; zero borrows the pointer.
         /// </summary>
         internal unsafe BELMEVANFeature(NativeCore.GSFeature* pFeature, byte bCloned)

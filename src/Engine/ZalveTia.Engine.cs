@@ -681,6 +681,17 @@ namespace ZalveTia.Globe {
 
         internal unsafe NativeWindowHandle* m_hWnd;
 
+        /// <summary>
+        /// Creates the engine's plane window on the control's window through the scene manager and
+        /// hands the control to the engine as the sink of its events.
+        /// </summary>
+        internal unsafe BELMEVANPlane3DScene(BELMEVANPlane3DControl control, NativeWindowHandle* hWnd) {
+            this.m_hWnd = hWnd;
+            this.m_pPlane3DWindow = BELMEVANCore.GX_GS3DSceneManagerCreatePlane3DWindow(BELMEVANCore.GX_GS3DSceneManagerGetInstance(), hWnd, control);
+            this.m_pPlane3DScene = BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow);
+            this.m_MemoryLayer = new BELMEVANMemoryLayer(BELMEVANCore.GX_GSPlane3DSceneGetMemoryLayer(this.m_pPlane3DScene), false);
+        }
+
         public BELMEVANMemoryLayer MemoryLayer {
             get {
                 return this.m_MemoryLayer;

@@ -16,6 +16,17 @@ namespace ZalveTia.Globe
 	[LicenseProvider(typeof(BELMEVANDotNetLicenseProvider))]
 	public partial class BELMEVANPlane3DControl : UserControl
 	{
+		public BELMEVANPlane3DControl()
+		{
+			// This runs first because it creates the components container and the timers.
+			this.InitializeComponent();
+			// A position of (-1, -1) marks that no mouse position has been recorded yet.
+			this.m_pntOldMousePos.X = -1;
+			this.m_pntOldMousePos.Y = -1;
+			// By default the control renders actively only when it has focus; see OnGotFocus.
+			this.m_bOnlyActiveRender = true;
+		}
+
 		public unsafe void SetNeedRefresh()
 		{
 			// The scene pointer is passed straight to native code, so KeepAlive holds this control
@@ -314,6 +325,30 @@ namespace ZalveTia.Globe
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Name = "BELMEVANPlane3DControl";
 			base.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The plane scene is created on the window handle.
+		/// </summary>
+		protected override unsafe void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (this.m_plane3DScene == null || this.m_plane3DScene.GetGSPlane3DWindow() == null)
+			{
+				this.m_plane3DScene = new BELMEVANPlane3DScene(this, (NativeWindowHandle*)this.Handle.ToPointer());
+			}
+		}
+
+		/// <summary>
+		/// Each tick renders a frame of the scene once it exists.
+		/// </summary>
+		private unsafe void renderTimer_Tick(object sender, EventArgs e)
+		{
+			if (this.m_plane3DScene != null && this.m_plane3DScene.GetGSPlane3DWindow() != null)
+			{
+				NativeModule.WindowRenderFrame((NativeCore.GS3DWindow*)this.m_plane3DScene.GetGSPlane3DWindow());
+			}
+			GC.KeepAlive(this);
 		}
 
 		private void UpdateDynamicRenderersStatusTimer_Tick(object sender, EventArgs e)
