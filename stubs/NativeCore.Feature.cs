@@ -2,6 +2,7 @@
 public static unsafe partial class NativeCore
 {
     public static GSFeature* GSFeature_Clone(GSFeature* p) => Clone(p);
+    public static GSFeature* GSFeature_New() => Make<GSFeature>("GSFeature");
 
     public static GSFeatureFolder* GSFeatureFolder_new() => Make<GSFeatureFolder>("GSFeatureFolder");
 

@@ -19,12 +19,12 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
-        /// Creates a wrapper with no native feature yet; subclasses attach their own.
+        /// Creates a new engine feature owned by this wrapper.
         /// </summary>
         public unsafe BELMEVANFeature()
         {
-            m_pFeature = null;
-            m_bDisposable = false;
+            m_pFeature = NativeCore.GSFeature_New();
+            m_bDisposable = true;
         }
 
         /// <summary>

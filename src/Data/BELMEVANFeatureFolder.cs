@@ -17,18 +17,16 @@ namespace ZalveTia.Data
         /// <summary>
         /// Creates an empty folder backed by a new engine folder, which this wrapper owns.
         /// </summary>
-        public unsafe BELMEVANFeatureFolder()
+        public unsafe BELMEVANFeatureFolder() : base((NativeCore.GSFeature*)NativeCore.GSFeatureFolder_new(), 0)
         {
-            m_pFeature = (NativeCore.GSFeature*)NativeCore.GSFeatureFolder_new();
             m_bDisposable = true;
         }
 
         /// <summary>
         /// Copies the folder and its list of children into a new engine folder, which this wrapper owns.
         /// </summary>
-        public unsafe BELMEVANFeatureFolder(BELMEVANFeatureFolder folder)
+        public unsafe BELMEVANFeatureFolder(BELMEVANFeatureFolder folder) : base(folder == null ? null : folder.m_pFeature, 1)
         {
-            m_pFeature = folder == null ? null : NativeCore.GSFeature_Clone(folder.m_pFeature);
             m_bDisposable = true;
         }
 
