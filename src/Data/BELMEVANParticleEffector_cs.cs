@@ -482,6 +482,62 @@ namespace ZalveTia.Data
 
 
 
+
+        /// <summary>
+        /// Wraps a native effector in the managed class of its engine kind. With bCloned the
+        /// wrapper owns a native clone; otherwise it borrows the pointer. Null or an unknown kind
+        /// gives null.
+        /// </summary>
+        internal static unsafe BELMEVANParticleEffector CreateInstance(NativeCore.GSParticleEffector* pEffector, [MarshalAs(UnmanagedType.U1)]bool bCloned)
+
+        {
+
+            switch (NativeMethods.GetEffectorType(pEffector))
+
+            {
+
+                case NativeCore.GSParticleEffector.EffectorType.GSColorParticleEffector:
+
+                    return new BELMEVANColorParticleEffector((NativeCore.GSColorParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSScaleParticleEffector:
+
+                    return new BELMEVANScaleParticleEffector((NativeCore.GSScaleParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSIncreseSizeParticleEffector:
+
+                    return new BELMEVANIncreaseSizeParticleEffector((NativeCore.GSIncreseSizeParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSRotParticleEffector:
+
+                    return new BELMEVANRotParticleEffector((NativeCore.GSRotParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSMoveParticleEffector:
+
+                    return new BELMEVANMoveParticleEffector((NativeCore.GSMoveParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSCentripParticleEffector:
+
+                    return new BELMEVANCentripParticleEffector((NativeCore.GSCentripParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSPathParticleEffector:
+
+                    return new BELMEVANPathParticleEffector((NativeCore.GSPathParticleEffector*)pEffector, bCloned);
+
+                case NativeCore.GSParticleEffector.EffectorType.GSDeflectorPlaneParticleEffector:
+
+                    return new BELMEVANDeflectorPlaneParticleEffector((NativeCore.GSDeflectorPlaneParticleEffector*)pEffector, bCloned);
+
+                default:
+
+                    return null;
+
+            }
+
+        }
+
+
+
         /// <summary>
         /// Both branches do the same work. Disposal runs the same way whether it is called from
         /// Dispose() or from a failed constructor.

@@ -50,10 +50,45 @@ namespace ZalveTia.Data
 			// the native emitter remains the caller's responsibility.
 			return CreateInstance(pGSParticleEmitter, false);
 		}
+
+		/// <summary>
+		/// Wraps a native emitter in the managed class of its engine kind. With bCloned the wrapper
+		/// owns a native clone; otherwise it borrows the pointer. Null or an unknown kind gives null.
+		/// </summary>
+		internal static unsafe BELMEVANParticleEmitter CreateInstance(GSParticleEmitter* pEmitter, bool bCloned)
+		{
+			switch (OParticle_Module.GetParticleEmitterType(pEmitter))
+			{
+				case GSParticleEmitter.EmitterType.GSPointParticleEmitter:
+					return new BELMEVANPointParticleEmitter((GSPointParticleEmitter*)pEmitter, bCloned);
+				case GSParticleEmitter.EmitterType.GSRectParticleEmitter:
+					return new BELMEVANRectParticleEmitter((GSRectParticleEmitter*)pEmitter, bCloned);
+				case GSParticleEmitter.EmitterType.GSBoxParticleEmitter:
+					return new BELMEVANBoxParticleEmitter((GSBoxParticleEmitter*)pEmitter, bCloned);
+				case GSParticleEmitter.EmitterType.GSRingParticleEmitter:
+					return new BELMEVANRingParticleEmitter((GSRingParticleEmitter*)pEmitter, bCloned);
+				case GSParticleEmitter.EmitterType.GSSphereParticleEmitter:
+					return new BELMEVANSphereParticleEmitter((GSSphereParticleEmitter*)pEmitter, bCloned);
+				default:
+					return null;
+			}
+		}
 		protected BELMEVANParticleEmitter(){}
 		private void InnerDispose()
 		{
 			InnerDisposeAction();
+		}
+
+		/// <summary>
+		/// Deletes the native emitter only when this wrapper owns it, then clears the handle.
+		/// </summary>
+		private unsafe void InnerDisposeAction()
+		{
+			if (m_bDisposable && m_pParticleEmitter != null)
+			{
+				OParticle_Module.DeleteParticleEmitter(m_pParticleEmitter);
+			}
+			m_pParticleEmitter = null;
 		}
 		#endregion
 
@@ -1090,7 +1125,7 @@ namespace ZalveTia.Data
 		}
 
 		/// <summary>
-		/// Calls the same native function as ClearRndColorTable.
+		/// Removes all of the emitter's effectors.
 		/// </summary>
 		public void RemoveAllEffectors()
 		{
@@ -1099,7 +1134,7 @@ namespace ZalveTia.Data
                 var ptr = this.m_pParticleEmitter;
                 if (ptr != null)
 				{
-                    Module1.aiqj(ptr);
+                    Module1.aiqf(ptr);
 				}
 				GC.KeepAlive(this);
 			}
@@ -1235,7 +1270,7 @@ namespace ZalveTia.Data
 					// The handle from the native call on the source emitter is stored as this
 					// wrapper's own handle and marked disposable. A null source emitter throws
 					// NullReferenceException here, before any handle is stored.
-					m_pParticleEmitter = NativeCore.Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb( emitterPtr);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1262,7 +1297,7 @@ namespace ZalveTia.Data
 					// When bCloned is true, the wrapper keeps the pointer returned by the native
 					// call, not the caller's pointer, and marks it disposable. The caller keeps
 					// ownership of pEmitter.
-					m_pParticleEmitter = NativeCore.Module1.aiqb( (GSParticleEmitter *)pEmitter );
+					m_pParticleEmitter = Module1.aiqb( (GSParticleEmitter *)pEmitter );
 					m_bDisposable = true;
 					bSucceeded = true;
 				}
@@ -1305,7 +1340,7 @@ namespace ZalveTia.Data
                         // The handle is cast to the point emitter type for the call. Every
                         // constructor in this hierarchy stores a pointer whose type derives from
                         // the point emitter.
-                        NativeCore.Module1.aipy( (NativeCore.GSPointParticleEmitter*)ptr,value.X,value.Y,value.Z);
+                        Module1.aipy( (NativeCore.GSPointParticleEmitter*)ptr,value.X,value.Y,value.Z);
                     }
                     GC.KeepAlive(this);
 				}
@@ -1329,7 +1364,7 @@ namespace ZalveTia.Data
                 var ptr = this.m_pParticleEmitter;
                 if (ptr != null)
 				{
-                    NativeCore.Module1.aipy((NativeCore.GSPointParticleEmitter*)ptr, x, y, z);
+                    Module1.aipy((NativeCore.GSPointParticleEmitter*)ptr, x, y, z);
 				}
 			}
 			// GC.KeepAlive is placed after the unsafe block, so it also runs when the handle is
@@ -1380,7 +1415,7 @@ namespace ZalveTia.Data
 				unsafe
 				{
                     GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
-					m_pParticleEmitter = NativeCore.Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb( emitterPtr);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1406,7 +1441,7 @@ namespace ZalveTia.Data
 			{
 				if( bCloned )
 				{
-					m_pParticleEmitter = NativeCore.Module1.aiqb( (GSParticleEmitter *)pEmitter );
+					m_pParticleEmitter = Module1.aiqb( (GSParticleEmitter *)pEmitter );
 					m_bDisposable = true;
 					bSucceeded = true;
 				}
@@ -1542,7 +1577,7 @@ namespace ZalveTia.Data
 				unsafe
 				{
                     GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
-					m_pParticleEmitter = NativeCore.Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb( emitterPtr);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1569,7 +1604,7 @@ namespace ZalveTia.Data
 			{
 				if( bCloned )
 				{
-					m_pParticleEmitter = NativeCore.Module1.aiqb( (GSParticleEmitter *) pEmitter );
+					m_pParticleEmitter = Module1.aiqb( (GSParticleEmitter *) pEmitter );
 					m_bDisposable = true;
 					bSucceeded = true;
 				}
@@ -1665,7 +1700,7 @@ namespace ZalveTia.Data
 				unsafe
 				{
                     GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
-					m_pParticleEmitter = NativeCore.Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb( emitterPtr);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1691,7 +1726,7 @@ namespace ZalveTia.Data
 			{
 				if( bCloned )
 				{
-					m_pParticleEmitter = NativeCore.Module1.aiqb( (GSParticleEmitter *)pEmitter );
+					m_pParticleEmitter = Module1.aiqb( (GSParticleEmitter *)pEmitter );
 					m_bDisposable = true;
 					bSucceeded = true;
 				}
@@ -1709,6 +1744,13 @@ namespace ZalveTia.Data
 					Dispose(true);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Starts a derived emitter with no native emitter; the derived constructor sets it.
+		/// </summary>
+		protected unsafe BELMEVANRingParticleEmitter() :base((GSPointParticleEmitter*)null, false)
+		{
 		}
 		#endregion
 
