@@ -896,6 +896,14 @@ namespace ZalveTia.Globe {
         }
 
         /// <summary>
+        /// Creates a new native camera state, owned by this wrapper.
+        /// </summary>
+        public unsafe BELMEVANCameraState() {
+            this.m_pGSCameraState = BELMEVANCore.GX_GSCreateCameraState();
+            this.m_bDisposable = true;
+        }
+
+        /// <summary>
         /// A nonzero bCloned makes an owned copy of the camera state; zero borrows the pointer.
         /// </summary>
         internal unsafe BELMEVANCameraState(NativeCore.GSCameraState* pCameraState, byte bCloned) {

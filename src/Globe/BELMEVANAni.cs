@@ -30,6 +30,57 @@ namespace ZalveTia.Globe
         }
 
         /// <summary>
+        /// Wraps a native effect in the managed class of its engine kind; with bClone the wrapper
+        /// owns a native copy. Null for a null pointer or an unknown kind.
+        /// </summary>
+        internal unsafe static BELMEVANAniEffect CreateInstance(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            if (pEffect == null)
+            {
+                return null;
+            }
+            switch (Module1.AniEffect_GetType(pEffect))
+            {
+                case NativeCore.GSAniEffect.GSEAniEffectType.Visibility:
+                    return new BELMEVANAniEffectVisibility(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.Move:
+                    return new BELMEVANAniEffectMove(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.Rot:
+                    return new BELMEVANAniEffectRot(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.Scale:
+                    return new BELMEVANAniEffectScale(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.TimeChange:
+                    return new BELMEVANAniEffectTimeChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.StyleChange:
+                    return new BELMEVANAniEffectStyleChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.ExtrudeStyleChange:
+                    return new BELMEVANAniEffectExtrudeStyleChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.LabelChange:
+                    return new BELMEVANAniEffectLabelChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.Route:
+                    return new BELMEVANAniEffectRoute(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.ValueChange:
+                    return new BELMEVANAniEffectValueChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.LineGrow:
+                    return new BELMEVANAniEffectLineGrow(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.ClipGrow:
+                    return new BELMEVANAniEffectClipGrow(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.OpaqueChange:
+                    return new BELMEVANAniEffectOpaqueChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.TerrainExtrude:
+                    return new BELMEVANAniEffectTerrainExtrude(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.CameraStateChange:
+                    return new BELMEVANAniEffectCameraStateChange(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.Play:
+                    return new BELMEVANAniEffectPlay(pEffect, bClone);
+                case NativeCore.GSAniEffect.GSEAniEffectType.AudioVolumeChange:
+                    return new BELMEVANAniEffectAudioVolumeChange(pEffect, bClone);
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
         /// Each subclass returns a new wrapper of its own type built from this instance.
         /// </summary>
         public abstract BELMEVANAniEffect Clone();
@@ -46,6 +97,18 @@ namespace ZalveTia.Globe
         private void DisposeManaged()
         {
             this.ReleaseNative();
+        }
+
+        /// <summary>
+        /// Deletes the native effect if this wrapper owns it, then clears the handle.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            if (m_bDisposable && m_pEffect != null)
+            {
+                Module1.delete(m_pEffect);
+            }
+            m_pEffect = null;
         }
 
         public unsafe string Name
@@ -240,6 +303,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectVisibility()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.Visibility), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectVisibility(BELMEVANAniEffectVisibility effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectVisibility(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectVisibility(this);
@@ -248,6 +328,23 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectMove : BELMEVANAniEffect
     {
+        public unsafe BELMEVANAniEffectMove()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.Move), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectMove(BELMEVANAniEffectMove effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectMove(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectMove(this);
@@ -256,6 +353,23 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectRot : BELMEVANAniEffect
     {
+        public unsafe BELMEVANAniEffectRot()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.Rot), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectRot(BELMEVANAniEffectRot effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectRot(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectRot(this);
@@ -264,6 +378,23 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectScale : BELMEVANAniEffect
     {
+        public unsafe BELMEVANAniEffectScale()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.Scale), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectScale(BELMEVANAniEffectScale effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectScale(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectScale(this);
@@ -306,6 +437,23 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                 }
             }
+        }
+
+        public unsafe BELMEVANAniEffectTimeChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.TimeChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectTimeChange(BELMEVANAniEffectTimeChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectTimeChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
         }
 
         public override BELMEVANAniEffect Clone()
@@ -393,6 +541,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectStyleChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.StyleChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectStyleChange(BELMEVANAniEffectStyleChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectStyleChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectStyleChange(this);
@@ -475,6 +640,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectExtrudeStyleChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.ExtrudeStyleChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectExtrudeStyleChange(BELMEVANAniEffectExtrudeStyleChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectExtrudeStyleChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectExtrudeStyleChange(this);
@@ -519,6 +701,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectLabelChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.LabelChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectLabelChange(BELMEVANAniEffectLabelChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectLabelChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectLabelChange(this);
@@ -561,6 +760,23 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                 }
             }
+        }
+
+        public unsafe BELMEVANAniEffectRoute()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.Route), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectRoute(BELMEVANAniEffectRoute effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectRoute(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
         }
 
         public override BELMEVANAniEffect Clone()
@@ -621,6 +837,23 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                 }
             }
+        }
+
+        public unsafe BELMEVANAniEffectValueChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.ValueChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectValueChange(BELMEVANAniEffectValueChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectValueChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
         }
 
         public override BELMEVANAniEffect Clone()
@@ -741,6 +974,22 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectLineGrow()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.LineGrow), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectLineGrow(BELMEVANAniEffectLineGrow effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectLineGrow(NativeCore.GSAniEffect* pEffect, bool bClone)
+            : base(pEffect, bClone)
+        {
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectLineGrow(this);
@@ -776,6 +1025,22 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectClipGrow()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.ClipGrow), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectClipGrow(BELMEVANAniEffectClipGrow effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectClipGrow(NativeCore.GSAniEffect* pEffect, bool bClone)
+            : base(pEffect, bClone)
+        {
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectClipGrow(this);
@@ -785,6 +1050,22 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectOpaqueChange : BELMEVANAniEffectValueChange
     {
+        public unsafe BELMEVANAniEffectOpaqueChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.OpaqueChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectOpaqueChange(BELMEVANAniEffectOpaqueChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectOpaqueChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+            : base(pEffect, bClone)
+        {
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectOpaqueChange(this);
@@ -793,6 +1074,22 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectTerrainExtrude : BELMEVANAniEffectValueChange
     {
+        public unsafe BELMEVANAniEffectTerrainExtrude()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.TerrainExtrude), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectTerrainExtrude(BELMEVANAniEffectTerrainExtrude effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectTerrainExtrude(NativeCore.GSAniEffect* pEffect, bool bClone)
+            : base(pEffect, bClone)
+        {
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectTerrainExtrude(this);
@@ -872,6 +1169,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniEffectCameraStateChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.CameraStateChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectCameraStateChange(BELMEVANAniEffectCameraStateChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectCameraStateChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+        {
+            m_pEffect = bClone ? Module1.AniEffect_Clone(pEffect) : pEffect;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectCameraStateChange(this);
@@ -880,6 +1194,22 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectPlay : BELMEVANAniEffectValueChange
     {
+        public unsafe BELMEVANAniEffectPlay()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.Play), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectPlay(BELMEVANAniEffectPlay effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectPlay(NativeCore.GSAniEffect* pEffect, bool bClone)
+            : base(pEffect, bClone)
+        {
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectPlay(this);
@@ -888,6 +1218,22 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniEffectAudioVolumeChange : BELMEVANAniEffectValueChange
     {
+        public unsafe BELMEVANAniEffectAudioVolumeChange()
+            : this(Module1.AniEffect_Create(NativeCore.GSAniEffect.GSEAniEffectType.AudioVolumeChange), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniEffectAudioVolumeChange(BELMEVANAniEffectAudioVolumeChange effect)
+            : this(effect == null ? null : effect.m_pEffect, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniEffectAudioVolumeChange(NativeCore.GSAniEffect* pEffect, bool bClone)
+            : base(pEffect, bClone)
+        {
+        }
+
         public override BELMEVANAniEffect Clone()
         {
             return new BELMEVANAniEffectAudioVolumeChange(this);
@@ -922,6 +1268,39 @@ namespace ZalveTia.Globe
             return BELMEVANAniObject.CreateInstance(pAniObject, false);
         }
 
+        /// <summary>
+        /// Wraps a native object in the managed class of its engine kind; with bClone the wrapper
+        /// owns a native copy. Null for a null pointer or an unknown kind.
+        /// </summary>
+        internal unsafe static BELMEVANAniObject CreateInstance(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            if (pAniObject == null)
+            {
+                return null;
+            }
+            switch (Module1.AniObject_GetType(pAniObject))
+            {
+                case NativeCore.GSAniObject.GSEAniObjectType.Layer:
+                    return new BELMEVANAniLayer(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.Feature:
+                    return new BELMEVANAniFeature(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.Terrain:
+                    return new BELMEVANAniTerrain(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.Scene:
+                    return new BELMEVANAniScene(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.Camera:
+                    return new BELMEVANAniCamera(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.Sun:
+                    return new BELMEVANAniSun(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.Audio:
+                    return new BELMEVANAniAudio(pAniObject, bClone);
+                case NativeCore.GSAniObject.GSEAniObjectType.ObjGroup:
+                    return new BELMEVANAniObjGroup((NativeCore.GSAniObjGroup*)(bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject));
+                default:
+                    return null;
+            }
+        }
+
         public abstract BELMEVANAniObject Clone();
 
         protected unsafe BELMEVANAniObject()
@@ -933,6 +1312,18 @@ namespace ZalveTia.Globe
         private void DisposeManaged()
         {
             this.ReleaseNative();
+        }
+
+        /// <summary>
+        /// Deletes the native object if this wrapper owns it, then clears the handle.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            if (m_bDisposable && m_pAniObject != null)
+            {
+                Module1.delete(m_pAniObject);
+            }
+            m_pAniObject = null;
         }
 
         /// <summary>
@@ -1018,6 +1409,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniLayer()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Layer), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniLayer(BELMEVANAniLayer aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniLayer(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniObject Clone()
         {
             return new BELMEVANAniLayer(this);
@@ -1060,6 +1468,23 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                 }
             }
+        }
+
+        public unsafe BELMEVANAniFeature()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Feature), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniFeature(BELMEVANAniFeature aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniFeature(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
         }
 
         public override BELMEVANAniObject Clone()
@@ -1106,6 +1531,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniTerrain()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Terrain), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniTerrain(BELMEVANAniTerrain aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniTerrain(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniObject Clone()
         {
             return new BELMEVANAniTerrain(this);
@@ -1131,6 +1573,23 @@ namespace ZalveTia.Globe
             }
         }
 
+        public unsafe BELMEVANAniScene()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Scene), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniScene(BELMEVANAniScene aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniScene(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniObject Clone()
         {
             return new BELMEVANAniScene(this);
@@ -1139,6 +1598,23 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniCamera : BELMEVANAniObject
     {
+        public unsafe BELMEVANAniCamera()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Camera), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniCamera(BELMEVANAniCamera aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniCamera(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniObject Clone()
         {
             return new BELMEVANAniCamera(this);
@@ -1147,6 +1623,23 @@ namespace ZalveTia.Globe
 
     public partial class BELMEVANAniSun : BELMEVANAniObject
     {
+        public unsafe BELMEVANAniSun()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Sun), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniSun(BELMEVANAniSun aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniSun(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
+        }
+
         public override BELMEVANAniObject Clone()
         {
             return new BELMEVANAniSun(this);
@@ -1170,6 +1663,23 @@ namespace ZalveTia.Globe
                 // Without a native object the path is the empty string, never null.
                 return "";
             }
+        }
+
+        public unsafe BELMEVANAniAudio()
+            : this(Module1.AniObject_Create(NativeCore.GSAniObject.GSEAniObjectType.Audio), false)
+        {
+            m_bDisposable = true;
+        }
+
+        public unsafe BELMEVANAniAudio(BELMEVANAniAudio aniObject)
+            : this(aniObject == null ? null : aniObject.m_pAniObject, true)
+        {
+        }
+
+        internal unsafe BELMEVANAniAudio(NativeCore.GSAniObject* pAniObject, bool bClone)
+        {
+            m_pAniObject = bClone ? Module1.AniObject_Clone(pAniObject) : pAniObject;
+            m_bDisposable = bClone;
         }
 
         public override BELMEVANAniObject Clone()

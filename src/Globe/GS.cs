@@ -82,6 +82,18 @@ namespace ZalveTia.Globe
             }
         }
 
+        /// <summary>
+        /// Deletes the native break point if this wrapper owns it, then clears the handle.
+        /// </summary>
+        private unsafe void DisposeNative()
+        {
+            if (this.m_bDisposable && this.m_pAniBreakPoint != null)
+            {
+                Module1.delete(this.m_pAniBreakPoint);
+            }
+            this.m_pAniBreakPoint = null;
+        }
+
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only an explicit Dispose releases the native break point. The disposing == false
@@ -123,6 +135,16 @@ namespace ZalveTia.Globe
                     base.Dispose(true);
                 }
             }
+        }
+
+        /// <summary>
+        /// Deep copy of the given group and its members; a null source gives a group without a
+        /// native object.
+        /// </summary>
+        public unsafe BELMEVANAniObjGroup(BELMEVANAniObjGroup aniObjGroup)
+        {
+            this.m_pAniObject = (aniObjGroup == null) ? null : Module1.AniObject_Clone(aniObjGroup.m_pAniObject);
+            this.m_bDisposable = true;
         }
 
         public unsafe BELMEVANAniObject this[int index]
@@ -178,7 +200,7 @@ namespace ZalveTia.Globe
             if (this.m_pAniObject != null)
             {
                 NativeCore.GSAniObject* newElement;
-                NativeCore.GSAniObject* pAniObject = aniObject.m_pAniObject;
+                NativeCore.GSAniObject* pAniObject = aniObject.gscHandle;
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
@@ -200,7 +222,7 @@ namespace ZalveTia.Globe
             if (this.m_pAniObject != null)
             {
                 NativeCore.GSAniObject* newElement;
-                NativeCore.GSAniObject* pAniObject = aniObject.m_pAniObject;
+                NativeCore.GSAniObject* pAniObject = aniObject.gscHandle;
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
@@ -222,7 +244,7 @@ namespace ZalveTia.Globe
             if (this.m_pAniObject != null)
             {
                 NativeCore.GSAniObject* newElement;
-                NativeCore.GSAniObject* pAniObject = aniObject.m_pAniObject;
+                NativeCore.GSAniObject* pAniObject = aniObject.gscHandle;
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
@@ -244,7 +266,7 @@ namespace ZalveTia.Globe
             if (this.m_pAniObject != null)
             {
                 NativeCore.GSAniObject* newElement;
-                NativeCore.GSAniObject* pAniObject = aniObject.m_pAniObject;
+                NativeCore.GSAniObject* pAniObject = aniObject.gscHandle;
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
@@ -409,6 +431,18 @@ namespace ZalveTia.Globe
                 throw new InvalidOperationException(InternationalResources.GetString(InternationalResources.CannotDispose));
             }
             this.ReleaseNative();
+        }
+
+        /// <summary>
+        /// Deletes the native timeline if this wrapper owns it, then clears the handle.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            if (this.m_bDisposable && this.m_pAniObjTimeLine != null)
+            {
+                Module1.delete(this.m_pAniObjTimeLine);
+            }
+            this.m_pAniObjTimeLine = null;
         }
 
         public unsafe BELMEVANAniObject AniObject
