@@ -1,4 +1,4 @@
-// Plain stand-in of the native globe engine (see README): geometries keep their settings and their parts as point arrays; bounds, areas, reversing, part removal, redundant points, densifying, smoothing, self-intersections and polygon-to-polyline conversion are computed from those points.
+// Plain stand-in of the native globe engine (see README): geometries of every kind keep their settings, their parts as point arrays and their own copies of what is attached to them (deep-copied and freed with them); bounds, areas, reversing, part removal, redundant points, densifying, smoothing, self-intersections and polygon-to-polyline conversion are computed from those points.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 public static unsafe partial class NativeCore
 {
-    public partial struct GSGeometry { public enum GSEGeometryType { GSGeoUnknown, GSGeoPolyline3D, GSGeoPolygon3D } }
+    public partial struct GSGeometry { public enum GSEGeometryType { GSGeoUnknown, GSGeoPolyline3D, GSGeoPolygon3D, GSGeoPoint3D, GSGeoMarker, GSGeoDynamicPoint3D, GSGeoDynamicMarker, GSGeoDynamicImagePolyline3D, GSGeoDynamicImagePolygon3D, GSGeoArrow, GSGeoRectangle, GSGeoPie, GSGeoEllipsePie, GSGeoEllipFrustumEntity, GSGeoRangeEllipFrustumEntity, GSGeoRangeEllipsoidEntity, GSGeoRangeEllipCylinderEntity, GSGeoScreenImage, GSGeoScreenText, GSGeoGroundOverlay, GSGeoFountain, GSGeoDynamicRoute, GSGeoFrameAnimation, GSGeoSkeletonAnimation, GSGeoModel, GSGeoModelBag, GSGeoModelLOD, GSGeoMultiGeometry } }
 
     internal static partial class DLLImport
     {
@@ -41,21 +41,40 @@ public static unsafe partial class NativeCore
         {
             double[] s = GeoPart(p, i);
             if (s == null) return null;
-            if (!geoBlocks.TryGetValue((IntPtr)p, out var m)) geoBlocks[(IntPtr)p] = m = new Dictionary<int, (double[] src, IntPtr blk)>();
-            if (m.TryGetValue(i, out var b) && b.src == s) return (GSPoint3d*)b.blk;
-            if (b.blk != IntPtr.Zero) Free((void*)b.blk);
-            void* blk = Alloc((ulong)s.Length * 8);
-            if (s.Length > 0) Marshal.Copy(s, 0, (IntPtr)blk, s.Length);
-            m[i] = (s, (IntPtr)blk);
-            return (GSPoint3d*)blk;
+            lock (geoBlocks)
+            {
+                if (!geoBlocks.TryGetValue((IntPtr)p, out var m)) geoBlocks[(IntPtr)p] = m = new Dictionary<int, (double[] src, IntPtr blk)>();
+                if (m.TryGetValue(i, out var b) && b.src == s) return (GSPoint3d*)b.blk;
+                if (b.blk != IntPtr.Zero) Free((void*)b.blk);
+                void* blk = Alloc((ulong)s.Length * 8);
+                if (s.Length > 0) Marshal.Copy(s, 0, (IntPtr)blk, s.Length);
+                m[i] = (s, (IntPtr)blk);
+                return (GSPoint3d*)blk;
+            }
         }
 
-        static void GeoFreeBlocks(void* p) { if (geoBlocks.TryGetValue((IntPtr)p, out var m)) foreach (var b in m.Values) Free((void*)b.blk); geoBlocks.Remove((IntPtr)p); }
-        static void GeoFreeChildren(void* p) { List<IntPtr> l = List(p, "uvparams"); foreach (IntPtr q in l) Free((void*)q); l.Clear(); }
-        static void GeoOwnChildren(void* p) { List<IntPtr> l = List(p, "uvparams"); for (int i = 0; i < l.Count; i++) { GSSMeshUVMoveParam* s = (GSSMeshUVMoveParam*)l[i], c = Clone(s); if (c != null) c->m_nMeshID = s->m_nMeshID; l[i] = (IntPtr)c; } }
+        static void GeoFreeBlocks(void* p) { lock (geoBlocks) { if (geoBlocks.TryGetValue((IntPtr)p, out var m)) foreach (var b in m.Values) Free((void*)b.blk); geoBlocks.Remove((IntPtr)p); } }
+        static readonly string[] geoOwnedPtrs = { "extrudestyle", "camerastate", "label", "visibleconditionregion", "ControlLine", "ActorGeometry", "Route", "TextStyle", "SubStyle" }, geoOwnedLists = { "Children", "Meshes" };
+        static void GeoFreeChildren(void* p)
+        {
+            if (St(p) == null) return;
+            List<IntPtr> l = List(p, "uvparams"); foreach (IntPtr q in l) Free((void*)q); l.Clear();
+            foreach (string k in geoOwnedPtrs) { gsgeometry_delete((GSGeometry*)Ptr(p, k)); Set(p, k, null); }
+            foreach (string k in geoOwnedLists) { foreach (IntPtr q in List(p, k)) gsgeometry_delete((GSGeometry*)q); List(p, k).Clear(); }
+        }
+        static void GeoOwnChildren(void* p)
+        {
+            List<IntPtr> l = List(p, "uvparams"); for (int i = 0; i < l.Count; i++) { GSSMeshUVMoveParam* s = (GSSMeshUVMoveParam*)l[i], c = Clone(s); if (c != null) c->m_nMeshID = s->m_nMeshID; l[i] = (IntPtr)c; }
+            foreach (string k in geoOwnedPtrs) if (Ptr(p, k) != null) SetPtr(p, k, gsgeometry_clone((GSGeometry*)Ptr(p, k)));
+            foreach (string k in geoOwnedLists) { List<IntPtr> m = List(p, k); for (int i = 0; i < m.Count; i++) m[i] = (IntPtr)gsgeometry_clone((GSGeometry*)m[i]); }
+        }
+        internal static void GeoOwn(void* p, string key, void* child) { gsgeometry_delete((GSGeometry*)Ptr(p, key)); SetPtr(p, key, St(p) == null ? null : gsgeometry_clone((GSGeometry*)child)); }
+        static IEnumerable<double[]> GeoAllPts(void* p) => GeoParts(p).SelectMany(GeoPts).Concat(List(p, "Children").SelectMany(q => GeoAllPts((void*)q)));
+        static double[] GeoXYZ(void* p) => GeoPart(p, 0) ?? new double[3];
+        static void GeoSetXYZ(void* p, int c, double v) { double[] a = (double[])GeoXYZ(p).Clone(); a[c] = v; Set(p, "parts", new[] { a }); }
         static List<IntPtr> GeoUV(void* p) => List(p, "uvparams").ToList();
 
-        static GSString* GeoString(string s)
+        internal static GSString* GeoString(string s)
         {
             if (!geoStrings.TryGetValue(s, out IntPtr p)) { GSString* g = Make<GSString>("GSString"); g->m_pText = Marshal.StringToHGlobalUni(s); geoStrings[s] = p = (IntPtr)g; }
             return (GSString*)p;
@@ -144,22 +163,25 @@ public static unsafe partial class NativeCore
         }
 
         internal static GSGeometry.GSEGeometryType gsgeometry_gettype(GSGeometry* p) => Enum.TryParse(KindOf(p), out GSGeometry.GSEGeometryType t) ? t : GSGeometry.GSEGeometryType.GSGeoUnknown;
-        internal static GSGeometry* gsgeometry_clone(GSGeometry* p) { GSGeometry* c = Clone(p); GeoOwnChildren(c); return c; }
-        internal static void gsgeometry_copyto(GSGeometry* src, GSGeometry* dst) { if (St(src) == null || St(dst) == null) return; GeoFreeChildren(dst); CopyState(dst, src); GeoOwnChildren(dst); }
+        internal static GSGeometry* gsgeometry_clone(GSGeometry* p) { GSGeometry* c = Clone(p); GeoOwnChildren(c); return St(p)?.Bag.ContainsKey("id") == true ? GeoNew(c) : c; }
+        internal static void gsgeometry_copyto(GSGeometry* src, GSGeometry* dst) { if (St(src) == null || St(dst) == null) return; long id = Get(dst, "id", 0L); GeoFreeChildren(dst); CopyState(dst, src); GeoOwnChildren(dst); Set(dst, "id", id); }
         internal static void gsgeometry_delete(GSGeometry* p) { GeoFreeChildren(p); GeoFreeBlocks(p); Free(p); }
-        internal static GSRect2d gsgeometry_getbounds(GSGeometry* p) { List<double[]> l = GeoParts(p).SelectMany(GeoPts).ToList(); return l.Count == 0 ? default : new GSRect2d { left = l.Min(q => q[0]), top = l.Max(q => q[1]), right = l.Max(q => q[0]), bottom = l.Min(q => q[1]) }; }
+        static long geoLastID;
+        static T* GeoNew<T>(T* p) where T : unmanaged { Set(p, "id", ++geoLastID); return p; }
+        internal static GSGeometry* gsgeometry_new(GSGeometry.GSEGeometryType t) => GeoNew((GSGeometry*)Make(t.ToString()));
+        internal static GSRect2d gsgeometry_getbounds(GSGeometry* p) { List<double[]> l = GeoAllPts(p).ToList(); return l.Count == 0 ? default : new GSRect2d { left = l.Min(q => q[0]), top = l.Max(q => q[1]), right = l.Max(q => q[0]), bottom = l.Min(q => q[1]) }; }
         internal static long gsgeometry_getid(GSGeometry* p) => Get(p, "id", 0L);
         internal static int gsgeometry_getcustomid(GSGeometry* p) => Get(p, "customid", 0);
         internal static void gsgeometry_setcustomid(GSGeometry* p, int v) => Set(p, "customid", v);
         internal static GSString* gsgeometry_getname(GSGeometry* p) => GeoString(Get(p, "name", ""));
         internal static GSExtrudeStyle* gsgeometry_getextrudestyle(GSGeometry* p) => (GSExtrudeStyle*)Ptr(p, "extrudestyle");
-        internal static void gsgeometry_setextrudestyle(GSGeometry* p, GSExtrudeStyle* v) => SetPtr(p, "extrudestyle", v);
+        internal static void gsgeometry_setextrudestyle(GSGeometry* p, GSExtrudeStyle* v) => GeoOwn(p, "extrudestyle", v);
         internal static GSCameraState* gsgeometry_getcamerastate(GSGeometry* p) => (GSCameraState*)Ptr(p, "camerastate");
-        internal static void gsgeometry_setcamerastate(GSGeometry* p, GSCameraState* v) => SetPtr(p, "camerastate", v);
+        internal static void gsgeometry_setcamerastate(GSGeometry* p, GSCameraState* v) => GeoOwn(p, "camerastate", v);
         internal static GSLabel* gsgeometry_getlabel(GSGeometry* p) => (GSLabel*)Ptr(p, "label");
-        internal static void gsgeometry_setlabel(GSGeometry* p, GSLabel* v) => SetPtr(p, "label", v);
+        internal static void gsgeometry_setlabel(GSGeometry* p, GSLabel* v) => GeoOwn(p, "label", v);
         internal static GSVisibleConditionRegion* gsgeometry_getvisiblecondtionregion(GSGeometry* p) => (GSVisibleConditionRegion*)Ptr(p, "visibleconditionregion");
-        internal static void gsgeometry_setvisiblecondtionregion(GSGeometry* p, GSVisibleConditionRegion* v) => SetPtr(p, "visibleconditionregion", v);
+        internal static void gsgeometry_setvisiblecondtionregion(GSGeometry* p, GSVisibleConditionRegion* v) => GeoOwn(p, "visibleconditionregion", v);
         internal static int gsgeometry_islatloncoord(GSGeometry* p) => Get(p, "latlon", true) ? 1 : 0;
         internal static void gsgeometry_setlatloncoord(GSGeometry* p, byte v) => Set(p, "latlon", v != 0);
         internal static int gsgeometry_isplaying(GSGeometry* p) => Flag(p, "playing");
@@ -188,7 +210,15 @@ public static unsafe partial class NativeCore
         internal static void gsgeometry_playallmeshuvmove(GSGeometry* p) { foreach (GSSMeshUVMoveParam* q in GeoUV(p)) Set(q, "playing", true); }
         internal static void gsgeometry_stopallmeshuvmove(GSGeometry* p) { foreach (GSSMeshUVMoveParam* q in GeoUV(p)) Set(q, "playing", false); }
 
-        internal static GSGeoPolyline3D* gsgeopolyline3d_new() => Make<GSGeoPolyline3D>("GSGeoPolyline3D");
+        internal static double gsgeopoint3d_getx(GSGeoPoint3D* p) => GeoXYZ(p)[0];
+        internal static void gsgeopoint3d_setx(GSGeoPoint3D* p, double v) => GeoSetXYZ(p, 0, v);
+        internal static double gsgeopoint3d_gety(GSGeoPoint3D* p) => GeoXYZ(p)[1];
+        internal static void gsgeopoint3d_sety(GSGeoPoint3D* p, double v) => GeoSetXYZ(p, 1, v);
+        internal static double gsgeopoint3d_getz(GSGeoPoint3D* p) => GeoXYZ(p)[2];
+        internal static void gsgeopoint3d_setz(GSGeoPoint3D* p, double v) => GeoSetXYZ(p, 2, v);
+        internal static GSString* gsgeomarker_gettext(GSGeoMarker* p) => GeoString(Get(p, "Text", ""));
+
+        internal static GSGeoPolyline3D* gsgeopolyline3d_new() => GeoNew(Make<GSGeoPolyline3D>("GSGeoPolyline3D"));
         internal static int gsgeopolyline3d_getpartcount(GSGeoPolyline3D* p) => GeoParts(p).Length;
         internal static int gsgeopolyline3d_getpartpointcount(GSGeoPolyline3D* p, int i) => (GeoPart(p, i)?.Length ?? 0) / 3;
         internal static GSPoint3d* gsgeopolyline3d_getpartpoints(GSGeoPolyline3D* p, int i) => GeoBlock(p, i);
@@ -201,7 +231,7 @@ public static unsafe partial class NativeCore
         internal static int gsgeopolyline3d_removepart(GSGeoPolyline3D* p, int i) => GeoRemovePart(p, i);
         internal static GSGeoPolyline3D* gsgeopolyline3d_getextendprolne(GSGeoPolyline3D* p) => null;
 
-        internal static GSGeoPolygon3D* gsgeopolygon3d_new() => Make<GSGeoPolygon3D>("GSGeoPolygon3D");
+        internal static GSGeoPolygon3D* gsgeopolygon3d_new() => GeoNew(Make<GSGeoPolygon3D>("GSGeoPolygon3D"));
         internal static double gsgeopolyon3d_getarea(GSGeoPolygon3D* p)
         {
             bool latlon = gsgeometry_islatloncoord((GSGeometry*)p) != 0;
@@ -223,4 +253,112 @@ public static unsafe partial class NativeCore
             return 1;
         }
     }
+
+    public partial struct GSGeoArrow
+    {
+        static GSGeoArrow* Self(ref GSGeoArrow a) { fixed (GSGeoArrow* p = &a) return p; }
+        public GSGeoPolyline3D* GetControlLine() => (GSGeoPolyline3D*)Ptr(Self(ref this), "ControlLine");
+        public void SetControlLine(GSGeoPolyline3D* v) => DLLImport.GeoOwn(Self(ref this), "ControlLine", v);
+        public double GetMaxWidth() => Get(Self(ref this), "MaxWidth", 0.0);
+        public void SetMaxWidth(double v) => Set(Self(ref this), "MaxWidth", v);
+        public double GetMinWidth() => Get(Self(ref this), "MinWidth", 0.0);
+        public void SetMinWidth(double v) => Set(Self(ref this), "MinWidth", v);
+        public double GetHeadWidth() => Get(Self(ref this), "HeadWidth", 0.0);
+        public void SetHeadWidth(double v) => Set(Self(ref this), "HeadWidth", v);
+        public double GetHeadHeight() => Get(Self(ref this), "HeadHeight", 0.0);
+        public void SetHeadHeight(double v) => Set(Self(ref this), "HeadHeight", v);
+        public double GetHeadInnerOffset() => Get(Self(ref this), "HeadInnerOffset", 0.0);
+        public void SetHeadInnerOffset(double v) => Set(Self(ref this), "HeadInnerOffset", v);
+        public double GetTailInnerOffset() => Get(Self(ref this), "TailInnerOffset", 0.0);
+        public void SetTailInnerOffset(double v) => Set(Self(ref this), "TailInnerOffset", v);
+        public int GetHeadNumber() => Get(Self(ref this), "HeadNumber", 0);
+        public void SetHeadNumber(int v) => Set(Self(ref this), "HeadNumber", v);
+        public byte GetWidthUnitDegree() => (byte)Flag(Self(ref this), "WidthUnitDegree");
+        public void SetWidthUnitDegree(byte v) => Set(Self(ref this), "WidthUnitDegree", v != 0);
+        public byte GetAutoCalcWidth() => (byte)Flag(Self(ref this), "AutoCalcWidth");
+        public void SetAutoCalcWidth(byte v) => Set(Self(ref this), "AutoCalcWidth", v != 0);
+        public byte GetArrowFocus() => (byte)Flag(Self(ref this), "ArrowFocus");
+        public void SetArrowFocus(byte v) => Set(Self(ref this), "ArrowFocus", v != 0);
+        public byte GetTailSmooth() => (byte)Flag(Self(ref this), "TailSmooth");
+        public void SetTailSmooth(byte v) => Set(Self(ref this), "TailSmooth", v != 0);
+    }
+
+    internal static double GSGeoPie_StartAngle_Get(GSGeoPie* p) => Get(p, "StartAngle", 0.0);
+    internal static void GSGeoPie_StartAngle_Set(GSGeoPie* p, double v) => Set(p, "StartAngle", v);
+    internal static double GSGeoPie_EndAngle_Get(GSGeoPie* p) => Get(p, "EndAngle", 0.0);
+    internal static void GSGeoPie_EndAngle_Set(GSGeoPie* p, double v) => Set(p, "EndAngle", v);
+    internal static double GSGeoEllipsePie_StartAngle_Get(GSGeoEllipsePie* p) => Get(p, "StartAngle", 0.0);
+    internal static void GSGeoEllipsePie_StartAngle_Set(GSGeoEllipsePie* p, double v) => Set(p, "StartAngle", v);
+    internal static double GSGeoEllipsePie_EndAngle_Get(GSGeoEllipsePie* p) => Get(p, "EndAngle", 0.0);
+    internal static void GSGeoEllipsePie_EndAngle_Set(GSGeoEllipsePie* p, double v) => Set(p, "EndAngle", v);
+    internal static double GSGeoRectangle_Width_Get(GSGeoRectangle* p) => Get(p, "Width", 0.0);
+    internal static void GSGeoRectangle_Width_Set(GSGeoRectangle* p, double v) => Set(p, "Width", v);
+    internal static double GSGeoRectangle_Height_Get(GSGeoRectangle* p) => Get(p, "Height", 0.0);
+    internal static void GSGeoRectangle_Height_Set(GSGeoRectangle* p, double v) => Set(p, "Height", v);
+
+    internal static double GSGeoScreenImage_Width_Get(GSGeoScreenImage* p) => Get(p, "Width", 0.0);
+    internal static void GSGeoScreenImage_Width_Set(GSGeoScreenImage* p, double v) => Set(p, "Width", v);
+    internal static double GSGeoScreenImage_Height_Get(GSGeoScreenImage* p) => Get(p, "Height", 0.0);
+    internal static void GSGeoScreenImage_Height_Set(GSGeoScreenImage* p, double v) => Set(p, "Height", v);
+    internal static byte GSGeoScreenImage_WidthFixed_Get(GSGeoScreenImage* p) => (byte)Flag(p, "WidthFixed");
+    internal static void GSGeoScreenImage_WidthFixed_Set(GSGeoScreenImage* p, byte v) => Set(p, "WidthFixed", v != 0);
+    internal static byte GSGeoScreenImage_HeightFixed_Get(GSGeoScreenImage* p) => (byte)Flag(p, "HeightFixed");
+    internal static void GSGeoScreenImage_HeightFixed_Set(GSGeoScreenImage* p, byte v) => Set(p, "HeightFixed", v != 0);
+    internal static GSTextStyle* GSGeoScreenText_TextStyle_Get(GSGeoScreenText* p) => (GSTextStyle*)Ptr(p, "TextStyle");
+    internal static void GSGeoScreenText_TextStyle_Set(GSGeoScreenText* p, GSTextStyle* v) => DLLImport.GeoOwn(p, "TextStyle", v);
+
+    internal static double GSGeoPolygon3D_Rotation_Get(GSGeoPolygon3D* p) => DLLImport.gsgeopolygon3d_getrotate(p);
+    internal static double GSGeoGroundOverlay_Altitude_Get(GSGeoGroundOverlay* p) => Get(p, "Altitude", 0.0);
+
+    internal static int GSGeoFountain_Steps_Get(GSGeoFountain* p) => Get(p, "Steps", 0);
+    internal static void GSGeoFountain_Steps_Set(GSGeoFountain* p, int v) => Set(p, "Steps", v);
+    internal static int GSGeoFountain_RaysPerStep_Get(GSGeoFountain* p) => Get(p, "RaysPerStep", 0);
+    internal static void GSGeoFountain_RaysPerStep_Set(GSGeoFountain* p, int v) => Set(p, "RaysPerStep", v);
+    internal static int GSGeoFountain_DropsPerRay_Get(GSGeoFountain* p) => Get(p, "DropsPerRay", 0);
+    internal static void GSGeoFountain_DropsPerRay_Set(GSGeoFountain* p, int v) => Set(p, "DropsPerRay", v);
+    internal static float GSGeoFountain_DropSize_Get(GSGeoFountain* p) => Get(p, "DropSize", 0f);
+    internal static void GSGeoFountain_DropSize_Set(GSGeoFountain* p, float v) => Set(p, "DropSize", v);
+    internal static float GSGeoFountain_AngleOfDeepestStep_Get(GSGeoFountain* p) => Get(p, "AngleOfDeepestStep", 0f);
+    internal static void GSGeoFountain_AngleOfDeepestStep_Set(GSGeoFountain* p, float v) => Set(p, "AngleOfDeepestStep", v);
+    internal static float GSGeoFountain_AccFactor_Get(GSGeoFountain* p) => Get(p, "AccFactor", 0f);
+    internal static void GSGeoFountain_AccFactor_Set(GSGeoFountain* p, float v) => Set(p, "AccFactor", v);
+
+    internal static GSGeometry* GSGeoDynamicRoute_ActorGeometry_Get(GSGeoDynamicRoute* p) => (GSGeometry*)Ptr(p, "ActorGeometry");
+    internal static void GSGeoDynamicRoute_ActorGeometry_Set(GSGeoDynamicRoute* p, GSGeometry* v) => DLLImport.GeoOwn(p, "ActorGeometry", v);
+    internal static GSRoute* GSGeoDynamicRoute_Route_Get(GSGeoDynamicRoute* p) => (GSRoute*)Ptr(p, "Route");
+    internal static void GSGeoDynamicRoute_Route_Set(GSGeoDynamicRoute* p, GSRoute* v) => DLLImport.GeoOwn(p, "Route", v);
+    internal static GSRoute* GSRoute_Clone(GSRoute* p) => Clone(p);
+
+    internal static GSString* GSGeoFrameAnimation_FilePath_Get(GSGeoFrameAnimation* p) => GeoText(p, "FilePath");
+    internal static GSString* GSGeoFrameAnimation_MD2TexturePath_Get(GSGeoFrameAnimation* p) => GeoText(p, "MD2TexturePath");
+    internal static int GSGeoFrameAnimation_StartAnimationFrag_Get(GSGeoFrameAnimation* p) => Get(p, "StartAnimationFrag", -1);
+    internal static void GSGeoFrameAnimation_StartAnimationFrag_Set(GSGeoFrameAnimation* p, int v) => Set(p, "StartAnimationFrag", v);
+    internal static int GSGeoFrameAnimation_EndAnimationFrag_Get(GSGeoFrameAnimation* p) => Get(p, "EndAnimationFrag", -1);
+    internal static void GSGeoFrameAnimation_EndAnimationFrag_Set(GSGeoFrameAnimation* p, int v) => Set(p, "EndAnimationFrag", v);
+    internal static byte GSGeoFrameAnimation_IsSlerpPlayed_Get(GSGeoFrameAnimation* p) => (byte)Flag(p, "IsSlerpPlayed");
+    internal static void GSGeoFrameAnimation_IsSlerpPlayed_Set(GSGeoFrameAnimation* p, byte v) => Set(p, "IsSlerpPlayed", v != 0);
+    internal static void GSGeoFrameAnimation_SetAnimationFragSpeed(GSGeoFrameAnimation* p, byte i, byte fps) => Set(p, "FragSpeed" + i, (int)fps);
+    internal static int GSGeoFrameAnimation_GetAnimationFragSpeed(GSGeoFrameAnimation* p, byte i) => Get(p, "FragSpeed" + i, 0);
+    internal static void GSGeoFrameAnimation_LoadCFACoordInfo(GSGeoFrameAnimation* p) { }
+    internal static void GSGeoFrameAnimation_LoadCFABaseInfo(GSGeoFrameAnimation* p) { }
+    internal static void GSGeoFrameAnimation_Load(GSGeoFrameAnimation* p) { }
+    internal static byte GSGeoFrameAnimation_IsCoordInfoValid(GSGeoFrameAnimation* p) => (byte)Flag(p, "CoordInfoValid");
+    internal static byte GSGeoFrameAnimation_IsLoaded(GSGeoFrameAnimation* p) => (byte)Flag(p, "Loaded");
+    internal static GSString* GSGeoSkeletonAnimation_FilePath_Get(GSGeoSkeletonAnimation* p) => GeoText(p, "FilePath");
+
+    internal static GSString* GSGeoModel_FilePath_Get(GSGeoModel* p) => GeoText(p, "FilePath");
+    internal static byte GSGeoModel_IsCoordInfoValid(GSGeoModel* p) => (byte)Flag(p, "CoordInfoValid");
+    internal static byte GSGeoModel_IsLoaded(GSGeoModel* p) => (byte)Flag(p, "Loaded");
+    internal static void GSGeoModel_Load(GSGeoModel* p) { }
+    internal static GSString* GSGeoModelLOD_FilePath_Get(GSGeoModelLOD* p) => GeoText(p, "FilePath");
+
+    internal static void GSGeoMultiGeometry_Add(GSGeoMultiGeometry* p, GSGeometry* g) { if (St(p) != null && St(g) != null) List(p, "Children").Add((IntPtr)DLLImport.gsgeometry_clone(g)); }
+    internal static GSStyle* GSGeoMultiGeometry_GetValidSubStyle(GSGeoMultiGeometry* p)
+    {
+        foreach (IntPtr q in List(p, "Children")) { GSStyle* v = Is((void*)q, "GSGeoMultiGeometry") ? GSGeoMultiGeometry_GetValidSubStyle((GSGeoMultiGeometry*)q) : (GSStyle*)Ptr((void*)q, "SubStyle"); if (v != null) return v; }
+        return null;
+    }
+    internal static void GSGeoMultiGeometry_SetAllSubStyle(GSGeoMultiGeometry* p, GSStyle* v) { foreach (IntPtr q in List(p, "Children")) if (Is((void*)q, "GSGeoMultiGeometry")) GSGeoMultiGeometry_SetAllSubStyle((GSGeoMultiGeometry*)q, v); else DLLImport.GeoOwn((void*)q, "SubStyle", v); }
+
+    static GSString* GeoText(void* p, string key) => DLLImport.GeoString(Get(p, key, ""));
 }

@@ -4,6 +4,7 @@ using static NativeCore;
 
 internal static unsafe partial class NativeMethods
 {
+    internal static GSSimpleMesh* SimpleMeshCreate() => Make<GSSimpleMesh>("GSSimpleMesh");
     internal static GSSimpleMesh* SimpleMeshClone(GSSimpleMesh* p) => Clone(p);
     internal static void SimpleMeshAssign(GSSimpleMesh* dst, GSSimpleMesh* src) => CopyState(dst, src);
     internal static int SimpleMeshGetMaterialID(GSSimpleMesh* p) => Get(p, "MaterialID", -1);

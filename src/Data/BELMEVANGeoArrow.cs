@@ -429,6 +429,33 @@ namespace ZalveTia.Data
             }
 
             /// <summary>
+            /// Constructs a new arrow.
+            /// </summary>
+            public unsafe BELMEVANGeoArrow()
+            {
+                m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoArrow);
+                m_bDisposable = true;
+            }
+
+            /// <summary>
+            /// Constructs a deep copy of the given arrow.
+            /// </summary>
+            public unsafe BELMEVANGeoArrow(BELMEVANGeoArrow geometry)
+            {
+                m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+                m_bDisposable = true;
+            }
+
+            /// <summary>
+            /// With bClone set the wrapper owns a copy of the native arrow; otherwise it borrows the pointer.
+            /// </summary>
+            internal unsafe BELMEVANGeoArrow(NativeCore.GSGeoArrow* pGeometry, bool bClone)
+            {
+                m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+                m_bDisposable = bClone;
+            }
+
+            /// <summary>
             /// Copying is left to the copy constructor.
             /// </summary>
             public override BELMEVANGeometry Clone()

@@ -90,6 +90,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new dynamic route.
+        /// </summary>
+        public unsafe BELMEVANGeoDynamicRoute()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoDynamicRoute);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given dynamic route.
+        /// </summary>
+        public unsafe BELMEVANGeoDynamicRoute(BELMEVANGeoDynamicRoute geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native dynamic route; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoDynamicRoute(NativeCore.GSGeoDynamicRoute* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Copy-constructs a new dynamic route.
         /// </summary>
         public override BELMEVANGeometry Clone()

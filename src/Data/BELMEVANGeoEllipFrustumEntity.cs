@@ -252,6 +252,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new elliptic frustum.
+        /// </summary>
+        public unsafe BELMEVANGeoEllipFrustumEntity()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoEllipFrustumEntity);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given elliptic frustum.
+        /// </summary>
+        public unsafe BELMEVANGeoEllipFrustumEntity(BELMEVANGeoEllipFrustumEntity geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native elliptic frustum; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoEllipFrustumEntity(NativeCore.GSGeoEllipFrustumEntity* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Clone goes through the copy constructor, so the copy is a new wrapper built from this
         /// instance instead of a second reference to the same object.
         /// </summary>

@@ -64,6 +64,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new ellipse pie.
+        /// </summary>
+        public unsafe BELMEVANGeoEllipsePie()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoEllipsePie);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given ellipse pie.
+        /// </summary>
+        public unsafe BELMEVANGeoEllipsePie(BELMEVANGeoEllipsePie geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native ellipse pie; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoEllipsePie(NativeCore.GSGeoEllipsePie* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the ellipse pie, angles included.
         /// </summary>
         public override BELMEVANGeometry Clone()

@@ -175,6 +175,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new fountain.
+        /// </summary>
+        public unsafe BELMEVANGeoFountain()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoFountain);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given fountain.
+        /// </summary>
+        public unsafe BELMEVANGeoFountain(BELMEVANGeoFountain geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native fountain; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoFountain(NativeCore.GSGeoFountain* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the fountain along with its particle settings.
         /// </summary>
         public override BELMEVANGeometry Clone()

@@ -245,6 +245,33 @@ namespace ZalveTia.Data
 
 
         /// <summary>
+        /// Constructs a new frame animation.
+        /// </summary>
+        public unsafe BELMEVANGeoFrameAnimation()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoFrameAnimation);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given frame animation.
+        /// </summary>
+        public unsafe BELMEVANGeoFrameAnimation(BELMEVANGeoFrameAnimation geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native frame animation; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoFrameAnimation(NativeCore.GSGeoFrameAnimation* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the frame animation.
         /// </summary>
         public override BELMEVANGeometry Clone()

@@ -41,6 +41,33 @@ namespace ZalveTia.Data
 
 
         /// <summary>
+        /// Constructs a new ground overlay.
+        /// </summary>
+        public unsafe BELMEVANGeoGroundOverlay()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoGroundOverlay);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given ground overlay.
+        /// </summary>
+        public unsafe BELMEVANGeoGroundOverlay(BELMEVANGeoGroundOverlay geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native ground overlay; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoGroundOverlay(NativeCore.GSGeoGroundOverlay* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the ground overlay.
         /// </summary>
         public override BELMEVANGeometry Clone()

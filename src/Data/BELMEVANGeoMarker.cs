@@ -43,6 +43,31 @@ namespace ZalveTia.Data
 		#region Public functions
 
 		/// <summary>
+		/// Constructs a new marker.
+		/// </summary>
+		public unsafe BELMEVANGeoMarker()
+			: base((NativeCore.GSGeoPoint3D*)NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoMarker), false)
+		{
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// Constructs a deep copy of the given marker.
+		/// </summary>
+		public BELMEVANGeoMarker(BELMEVANGeoMarker geometry)
+			: base(geometry)
+		{
+		}
+
+		/// <summary>
+		/// With bClone set the wrapper owns a copy of the native marker; otherwise it borrows the pointer.
+		/// </summary>
+		internal unsafe BELMEVANGeoMarker(NativeCore.GSGeoMarker* pGeometry, bool bClone)
+			: base((NativeCore.GSGeoPoint3D*)pGeometry, bClone)
+		{
+		}
+
+		/// <summary>
 		/// Clones this geometry.
 		/// </summary>
 		/// <returns>The cloned geometry</returns>

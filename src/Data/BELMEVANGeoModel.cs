@@ -1,6 +1,4 @@
 using System;
-using ZalveTia.Geometry;
-using ZalveTia.Display;
 using ZalveTia.Globe;
 using ZalveTia.Data;
 namespace ZalveTia.Data
@@ -122,6 +120,33 @@ namespace ZalveTia.Data
         }
 
         #region BELMEVANGeometry Members
+
+        /// <summary>
+        /// Constructs a new model.
+        /// </summary>
+        public unsafe BELMEVANGeoModel()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoModel);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given model.
+        /// </summary>
+        public unsafe BELMEVANGeoModel(BELMEVANGeoModel geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native model; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoModel(NativeCore.GSGeoModel* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
 
         public  override BELMEVANGeometry Clone()
         {

@@ -70,6 +70,33 @@ namespace ZalveTia.Data
 
 
         /// <summary>
+        /// Constructs a new model bag.
+        /// </summary>
+        public unsafe BELMEVANGeoModelBag()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoModelBag);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given model bag.
+        /// </summary>
+        public unsafe BELMEVANGeoModelBag(BELMEVANGeoModelBag geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native model bag; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoModelBag(NativeCore.GSGeoModel* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the model bag.
         /// </summary>
         public override BELMEVANGeometry Clone()

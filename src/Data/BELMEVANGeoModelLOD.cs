@@ -24,6 +24,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new LOD model.
+        /// </summary>
+        public unsafe BELMEVANGeoModelLOD()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoModelLOD);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given LOD model.
+        /// </summary>
+        public unsafe BELMEVANGeoModelLOD(BELMEVANGeoModelLOD geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native LOD model; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoModelLOD(NativeCore.GSGeoModelLOD* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the LOD model.
         /// </summary>
         public override BELMEVANGeometry Clone()

@@ -43,6 +43,33 @@ namespace ZalveTia.Data
 
 
         /// <summary>
+        /// Constructs a new multi-geometry.
+        /// </summary>
+        public unsafe BELMEVANGeoMultiGeometry()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoMultiGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given multi-geometry.
+        /// </summary>
+        public unsafe BELMEVANGeoMultiGeometry(BELMEVANGeoMultiGeometry geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native multi-geometry; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoMultiGeometry(NativeCore.GSGeoMultiGeometry* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the multi-geometry.
         /// </summary>
         public override BELMEVANGeometry Clone()

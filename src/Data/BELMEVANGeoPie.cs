@@ -65,6 +65,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new pie.
+        /// </summary>
+        public unsafe BELMEVANGeoPie()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoPie);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given pie.
+        /// </summary>
+        public unsafe BELMEVANGeoPie(BELMEVANGeoPie geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native pie; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoPie(NativeCore.GSGeoPie* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the pie.
         /// </summary>
         public override BELMEVANGeometry Clone()

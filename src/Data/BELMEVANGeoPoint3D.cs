@@ -72,6 +72,33 @@ namespace ZalveTia.Data
 		#region public functions
 
 		/// <summary>
+		/// Constructs a new point.
+		/// </summary>
+		public unsafe BELMEVANGeoPoint3D()
+		{
+			m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoPoint3D);
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// Constructs a deep copy of the given point.
+		/// </summary>
+		public unsafe BELMEVANGeoPoint3D(BELMEVANGeoPoint3D geometry)
+		{
+			m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+			m_bDisposable = true;
+		}
+
+		/// <summary>
+		/// With bClone set the wrapper owns a copy of the native point; otherwise it borrows the pointer.
+		/// </summary>
+		internal unsafe BELMEVANGeoPoint3D(NativeCore.GSGeoPoint3D* pGeometry, bool bClone)
+		{
+			m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+			m_bDisposable = bClone;
+		}
+
+		/// <summary>
 		/// Clones this geometry.
 		/// </summary>
 		/// <returns>The cloned geometry</returns>

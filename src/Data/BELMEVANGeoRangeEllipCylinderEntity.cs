@@ -90,6 +90,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new range elliptic cylinder.
+        /// </summary>
+        public unsafe BELMEVANGeoRangeEllipCylinderEntity()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoRangeEllipCylinderEntity);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given range elliptic cylinder.
+        /// </summary>
+        public unsafe BELMEVANGeoRangeEllipCylinderEntity(BELMEVANGeoRangeEllipCylinderEntity geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native range elliptic cylinder; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoRangeEllipCylinderEntity(NativeCore.GSGeoRangeEllipCylinderEntity* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Clone builds a separate wrapper through the copy constructor.
         /// </summary>
         public override BELMEVANGeometry Clone()

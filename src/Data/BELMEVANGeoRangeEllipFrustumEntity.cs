@@ -90,6 +90,31 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new range elliptic frustum.
+        /// </summary>
+        public unsafe BELMEVANGeoRangeEllipFrustumEntity()
+            : base((NativeCore.GSGeoEllipFrustumEntity*)NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoRangeEllipFrustumEntity), false)
+        {
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given range elliptic frustum.
+        /// </summary>
+        public BELMEVANGeoRangeEllipFrustumEntity(BELMEVANGeoRangeEllipFrustumEntity geometry)
+            : base(geometry)
+        {
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native range elliptic frustum; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoRangeEllipFrustumEntity(NativeCore.GSGeoRangeEllipFrustumEntity* pGeometry, bool bClone)
+            : base((NativeCore.GSGeoEllipFrustumEntity*)pGeometry, bClone)
+        {
+        }
+
+        /// <summary>
         /// Returns a new range frustum wrapper built by the copy constructor.
         /// </summary>
         public override BELMEVANGeometry Clone()

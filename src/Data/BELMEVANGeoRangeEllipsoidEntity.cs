@@ -163,6 +163,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new range ellipsoid.
+        /// </summary>
+        public unsafe BELMEVANGeoRangeEllipsoidEntity()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoRangeEllipsoidEntity);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given range ellipsoid.
+        /// </summary>
+        public unsafe BELMEVANGeoRangeEllipsoidEntity(BELMEVANGeoRangeEllipsoidEntity geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native range ellipsoid; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoRangeEllipsoidEntity(NativeCore.GSGeoRangeEllipsoidEntity* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a new wrapper built by the copy constructor, so range bounds are carried only as
         /// far as that constructor copies them.
         /// </summary>

@@ -63,6 +63,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new rectangle.
+        /// </summary>
+        public unsafe BELMEVANGeoRectangle()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoRectangle);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given rectangle.
+        /// </summary>
+        public unsafe BELMEVANGeoRectangle(BELMEVANGeoRectangle geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native rectangle; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoRectangle(NativeCore.GSGeoRectangle* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the rectangle, size included.
         /// </summary>
         public override BELMEVANGeometry Clone()

@@ -126,6 +126,33 @@ namespace ZalveTia.Data
 
 
         /// <summary>
+        /// Constructs a new screen image.
+        /// </summary>
+        public unsafe BELMEVANGeoScreenImage()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoScreenImage);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given screen image.
+        /// </summary>
+        public unsafe BELMEVANGeoScreenImage(BELMEVANGeoScreenImage geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native screen image; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoScreenImage(NativeCore.GSGeoScreenImage* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the screen image.
         /// </summary>
         public override BELMEVANGeometry Clone()

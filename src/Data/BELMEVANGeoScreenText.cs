@@ -54,6 +54,33 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
+        /// Constructs a new screen text.
+        /// </summary>
+        public unsafe BELMEVANGeoScreenText()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoScreenText);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given screen text.
+        /// </summary>
+        public unsafe BELMEVANGeoScreenText(BELMEVANGeoScreenText geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native screen text; otherwise it borrows the pointer.
+        /// </summary>
+        internal unsafe BELMEVANGeoScreenText(NativeCore.GSGeoScreenText* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((NativeCore.GSGeometry*)pGeometry) : (NativeCore.GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
         /// Returns a copy of the screen text.
         /// </summary>
         public override BELMEVANGeometry Clone()

@@ -15,7 +15,7 @@ namespace ZalveTia.Data
 		/// <summary>
 		/// The gscb handle
 		/// </summary>
-		private protected unsafe NativeCore.GSGeometry* m_pGeometry;
+		internal unsafe NativeCore.GSGeometry* m_pGeometry;
 
 		/// <summary>
 		/// True when this wrapper owns the native geometry and deletes it on release.
@@ -612,6 +612,56 @@ namespace ZalveTia.Data
 					return new BELMEVANGeoPolyline3D((NativeCore.GSGeoPolyline3D*)pGSGeometry, bClone);
 				case NativeCore.GSGeometry.GSEGeometryType.GSGeoPolygon3D:
 					return new BELMEVANGeoPolygon3D((NativeCore.GSGeoPolygon3D*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoPoint3D:
+					return new BELMEVANGeoPoint3D((NativeCore.GSGeoPoint3D*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoMarker:
+					return new BELMEVANGeoMarker((NativeCore.GSGeoMarker*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoDynamicPoint3D:
+					return new BELMEVANGeoDynamicPoint3D((NativeCore.GSGeoPoint3D*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoDynamicMarker:
+					return new BELMEVANGeoDynamicMarker((NativeCore.GSGeoMarker*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoDynamicImagePolyline3D:
+					return new BELMEVANGeoDynamicImagePolyline3D((NativeCore.GSGeoPolyline3D*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoDynamicImagePolygon3D:
+					return new BELMEVANGeoDynamicImagePolygon3D((NativeCore.GSGeoPolygon3D*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoArrow:
+					return new BELMEVANGeoArrow((NativeCore.GSGeoArrow*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoRectangle:
+					return new BELMEVANGeoRectangle((NativeCore.GSGeoRectangle*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoPie:
+					return new BELMEVANGeoPie((NativeCore.GSGeoPie*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoEllipsePie:
+					return new BELMEVANGeoEllipsePie((NativeCore.GSGeoEllipsePie*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoEllipFrustumEntity:
+					return new BELMEVANGeoEllipFrustumEntity((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoRangeEllipFrustumEntity:
+					return new BELMEVANGeoRangeEllipFrustumEntity((NativeCore.GSGeoRangeEllipFrustumEntity*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoRangeEllipsoidEntity:
+					return new BELMEVANGeoRangeEllipsoidEntity((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoRangeEllipCylinderEntity:
+					return new BELMEVANGeoRangeEllipCylinderEntity((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoScreenImage:
+					return new BELMEVANGeoScreenImage((NativeCore.GSGeoScreenImage*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoScreenText:
+					return new BELMEVANGeoScreenText((NativeCore.GSGeoScreenText*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoGroundOverlay:
+					return new BELMEVANGeoGroundOverlay((NativeCore.GSGeoGroundOverlay*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoFountain:
+					return new BELMEVANGeoFountain((NativeCore.GSGeoFountain*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoDynamicRoute:
+					return new BELMEVANGeoDynamicRoute((NativeCore.GSGeoDynamicRoute*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoFrameAnimation:
+					return new BELMEVANGeoFrameAnimation((NativeCore.GSGeoFrameAnimation*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoSkeletonAnimation:
+					return new BELMEVANGeoSkeletonAnimation((NativeCore.GSGeoSkeletonAnimation*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoModel:
+					return new BELMEVANGeoModel((NativeCore.GSGeoModel*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoModelBag:
+					return new BELMEVANGeoModelBag((NativeCore.GSGeoModel*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoModelLOD:
+					return new BELMEVANGeoModelLOD((NativeCore.GSGeoModelLOD*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoMultiGeometry:
+					return new BELMEVANGeoMultiGeometry((NativeCore.GSGeoMultiGeometry*)pGSGeometry, bClone);
 				default:
 					return null;
 			}

@@ -248,6 +248,32 @@ namespace ZalveTia.Data
             return new BELMEVANMaterial(pMaterial, bCloned);
         }
 
+        /// <summary>
+        /// Converts n native colour components (red, green, blue, then alpha; 0 to 1) to a colour.
+        /// </summary>
+        internal static unsafe Color ToColor(float* pColor, int n)
+        {
+            int[] c = { 255, 255, 255, 255 };
+            for (int i = 0; i < n && i < 4; i++)
+            {
+                c[i] = (int)Math.Round(Math.Max(0f, Math.Min(1f, pColor[i])) * 255);
+            }
+            return Color.FromArgb(c[3], c[0], c[1], c[2]);
+        }
+
+        /// <summary>
+        /// Converts a colour to a native array of red, green, blue and alpha (0 to 1); the caller frees it with AGlobe.free.
+        /// </summary>
+        internal static unsafe float* ToGSfloatArray(Color color)
+        {
+            float* pColor = (float*)AGlobe.@new(4 * sizeof(float));
+            pColor[0] = color.R / 255f;
+            pColor[1] = color.G / 255f;
+            pColor[2] = color.B / 255f;
+            pColor[3] = color.A / 255f;
+            return pColor;
+        }
+
         #endregion
         #region Tear off methods
 

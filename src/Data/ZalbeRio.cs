@@ -14,6 +14,14 @@ namespace ZalveTia.Data {
 
 		// 构造器
 		/// <summary>
+		/// Creates a new empty mesh owned by this wrapper.
+		/// </summary>
+		public unsafe BELMEVANSimpleMesh()
+		{
+			m_pSimpleMesh = NativeMethods.SimpleMeshCreate();
+			m_isDisposable = true;
+		}
+		/// <summary>
 		/// With bCloned the wrapper owns a native copy; otherwise it borrows pMesh.
 		/// </summary>
 		internal unsafe BELMEVANSimpleMesh(NativeCore.GSSimpleMesh* pMesh, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bCloned)
