@@ -1,23 +1,44 @@
 namespace ZalveTia.Data
 {
-    /// <summary>
-    /// A flight route of the scene.
-    /// </summary>
-    public unsafe class BELMEVANRoute
-    {
-        private NativeCore.GSRoute* m_pRoute;
+    using System;
 
-        internal NativeCore.GSRoute* gscHandle
+    /// <summary>
+    /// <para>飞行路径。</para>
+    /// </summary>
+    public partial class BELMEVANRoute : IDisposable
+    {
+        private unsafe NativeCore.GSRoute* m_pRoute;
+        private bool m_bDisposable;
+
+        internal unsafe NativeCore.GSRoute* gscHandle
         {
             get { return m_pRoute; }
         }
 
         /// <summary>
-        /// Borrows the native route; the flag is not used.
+        /// With bClone set the wrapper owns a copy of the native route; otherwise it borrows the pointer.
         /// </summary>
-        internal BELMEVANRoute(NativeCore.GSRoute* pRoute, byte bDisposable)
+        internal unsafe BELMEVANRoute(NativeCore.GSRoute* pRoute, bool bClone)
         {
-            m_pRoute = pRoute;
+            m_pRoute = bClone ? NativeCore.GSRoute_Clone(pRoute) : pRoute;
+            m_bDisposable = bClone;
+        }
+
+        internal unsafe BELMEVANRoute(NativeCore.GSRoute* pRoute, byte bClone)
+            : this(pRoute, bClone != 0)
+        {
+        }
+
+        /// <summary>
+        /// Frees the native route only when this wrapper owns it.
+        /// </summary>
+        public unsafe void Dispose()
+        {
+            if (m_bDisposable && m_pRoute != null)
+            {
+                Module1.delete(m_pRoute);
+            }
+            m_pRoute = null;
         }
     }
 }
