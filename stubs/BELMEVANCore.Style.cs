@@ -4,7 +4,7 @@ using static NativeCore;
 internal static unsafe partial class BELMEVANCore
 {
     internal static GSIconPointStyle3D* GX_GSCreateIconPointStyle3D() => Make<GSIconPointStyle3D>("GSIconPointStyle3D");
-    internal static GSStyle* GX_GSCreateIconPointStyle3DFromStyle(GSStyle* p) => Clone(p);
+    internal static GSStyle* GX_GSCreateIconPointStyle3DFromStyle(GSStyle* p) => (GSStyle*)StyleDeepClone(p);
     internal static uint GX_GSIconPointStyle3D_GetIconColor(GSIconPointStyle3D* p) => Get(p, "IconColor", 0xFFFFFFFFu);
     internal static float GX_GSIconPointStyle3D_GetIconScale(GSIconPointStyle3D* p) => Get(p, "IconScale", 1f);
     internal static void GX_GSIconPointStyle3D_SetIconScale(GSIconPointStyle3D* p, float v) => Set(p, "IconScale", v);

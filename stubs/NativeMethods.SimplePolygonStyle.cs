@@ -3,7 +3,7 @@ using static NativeCore;
 
 internal static unsafe partial class NativeMethods
 {
-    internal static GSStyle* StyleClone(GSStyle* p) => Clone(p);
+    internal static GSStyle* StyleClone(GSStyle* p) => (GSStyle*)StyleDeepClone(p);
     internal static uint SimplePolygonStyleGetFillColor(GSSimplePolygonStyle3D* p) => Get(p, "FillColor", 0xFFFFFFFFu);
     internal static GSTextureParam* SimplePolygonStyleGetTextureParam(GSSimplePolygonStyle3D* p) => (GSTextureParam*)Ptr(p, "TextureParam");
     internal static void SimplePolygonStyleSetTextureParam(GSSimplePolygonStyle3D* p, GSTextureParam* t) => SetPtr(p, "TextureParam", Clone(t));

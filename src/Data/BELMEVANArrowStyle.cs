@@ -35,6 +35,34 @@ namespace ZalveTia.Data
             }
         }
 
+        /// <summary>
+        /// The copy owns a native copy of the source's arrow style.
+        /// </summary>
+        public unsafe BELMEVANArrowStyle(BELMEVANArrowStyle style)
+        {
+            m_pArrowStyle = NativeCore.GSArrowStyle_Clone(style.m_pArrowStyle);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bCloned the wrapper owns a native copy; otherwise it borrows pArrowStyle.
+        /// </summary>
+        internal unsafe BELMEVANArrowStyle(NativeCore.GSArrowStyle* pArrowStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+        {
+            m_pArrowStyle = bCloned ? NativeCore.GSArrowStyle_Clone(pArrowStyle) : pArrowStyle;
+            m_bDisposable = bCloned;
+        }
+
+        /// <summary>
+        /// Frees the native arrow style only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void Dispose_clean_up()
+        {
+            if (m_bDisposable)
+                Module1.delete(m_pArrowStyle);
+            m_pArrowStyle = null;
+        }
+
         private void MakeSureCanDispose()
         {
             // Disposing a wrapper that does not own its native object is rejected here, so memory

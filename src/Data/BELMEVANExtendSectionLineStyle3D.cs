@@ -215,7 +215,7 @@ namespace ZalveTia.Data
 				if (pStyle != null)
 				{
 					int num = Module1.afyc((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
-					System.Drawing.Color color = BELMEVANConverter.ToColor(num);
+					System.Drawing.Color color = BELMEVANConverter.ToColor((uint)num);
 					System.GC.KeepAlive(this);
 					result = color;
 				}

@@ -10,7 +10,7 @@ namespace ZalveTia.Data
 		/// <summary>
 		/// Copies the source's native style, so this instance owns the copy and must free it.
 		/// </summary>
-		public unsafe BELMEVANMarkerStyle3D(BELMEVANMarkerStyle3D style3D)
+		public unsafe BELMEVANMarkerStyle3D(BELMEVANMarkerStyle3D style3D) : base(null, false)
 		{
 			bool flag = false;
 			try
@@ -30,7 +30,7 @@ namespace ZalveTia.Data
 			}
 		}
 
-		internal unsafe BELMEVANMarkerStyle3D(NativeCore.GSMarkerStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
+		internal unsafe BELMEVANMarkerStyle3D(NativeCore.GSMarkerStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned) : base(null, false)
 		{
 			bool flag = false;
 			try

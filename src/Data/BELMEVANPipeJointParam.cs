@@ -37,6 +37,16 @@ namespace ZalveTia.Data
             Dispose_clean_up();
         }
 
+        /// <summary>
+        /// Frees the native parameters only when this wrapper owns them, then clears the pointer.
+        /// </summary>
+        private unsafe void Dispose_clean_up()
+        {
+            if (m_bDisposable)
+                Module1.delete(m_pJointParam);
+            m_pJointParam = null;
+        }
+
 
 
         public unsafe bool IsDiffRadius
@@ -115,9 +125,7 @@ namespace ZalveTia.Data
                 NativeCore.GSPipeJointParam* pPipeJointParam = m_pJointParam;
                 if (pPipeJointParam == null) return "";
                 
-                // The name is read through aitd, the same native call used by ExtentField and
-                // JointPointField below.
-                string strName = BELMEVANConverter.ToString(Module1.aitd(pPipeJointParam));
+                string strName = BELMEVANConverter.ToString(Module1.aitf(pPipeJointParam));
 
                 GC.KeepAlive(this);
                 return strName;
@@ -131,9 +139,7 @@ namespace ZalveTia.Data
                 NativeCore.GSPipeJointParam* pPipeJointParam = m_pJointParam;
                 if (pPipeJointParam == null) return ""; 
                 
-                // This getter calls aitd, the same call used by JointRadiusField, so both return
-                // the same string.
-                string strName = BELMEVANConverter.ToString(Module1.aitd(pPipeJointParam));
+                string strName = BELMEVANConverter.ToString(Module1.aite(pPipeJointParam));
 
                 GC.KeepAlive(this);
                 return strName;
@@ -147,8 +153,6 @@ namespace ZalveTia.Data
                 NativeCore.GSPipeJointParam* pPipeJointParam = m_pJointParam;
                 if (pPipeJointParam == null) return ""; 
 
-                // This also goes through aitd, so the three field-name getters read the same
-                // native value.
                 string strName = BELMEVANConverter.ToString(Module1.aitd(pPipeJointParam));
 
                 GC.KeepAlive(this);

@@ -80,7 +80,7 @@ namespace ZalveTia.Data
 				if (pStyle != null)
 				{
 					int color = Module1.aity((NativeCore.GSPipeLineStyle3D*)pStyle);
-					System.Drawing.Color color2 = BELMEVANConverter.ToColor(color);
+					System.Drawing.Color color2 = BELMEVANConverter.ToColor((uint)color);
 					// KeepAlive keeps this wrapper reachable until the native call has returned,
 					// so a finalizer cannot free m_pStyle mid-call.
 					System.GC.KeepAlive(this);

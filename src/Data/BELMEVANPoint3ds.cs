@@ -33,6 +33,15 @@ namespace ZalveTia.Data
             m_bDisposable = false;
         }
 
+        /// <summary>
+        /// The copy owns a native copy of the source's points.
+        /// </summary>
+        public unsafe BELMEVANPoint3ds(BELMEVANPoint3ds points)
+        {
+            m_pPoint3ds = NativeCore.NativePoint3dVector_Clone(points.m_pPoint3ds);
+            m_bDisposable = true;
+        }
+
         private void MakeSureCanDispose()
         {
             Dispose_clean_up();

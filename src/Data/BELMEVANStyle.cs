@@ -42,14 +42,32 @@ namespace ZalveTia.Data
         /// </summary>
         internal unsafe static BELMEVANStyle CreateInstance(NativeCore.GSStyle* pStyle, bool bCloned)
         {
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSEntityStyle3D") != 0)
+                return new BELMEVANEntityStyle3D((NativeCore.GSEntityStyle3D*)pStyle, bCloned);
             if (NativeCore.GSStyle_IsKindOf(pStyle, "GSSimplePolygonStyle3D") != 0)
                 return new BELMEVANSimplePolygonStyle3D((NativeCore.GSSimplePolygonStyle3D*)pStyle, bCloned);
             if (NativeCore.GSStyle_IsKindOf(pStyle, "GSPolygonStyle3D") != 0)
                 return new BELMEVANPolygonStyle3D((NativeCore.GSPolygonStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSMarkerStyle3D") != 0)
+                return new BELMEVANMarkerStyle3D((NativeCore.GSMarkerStyle3D*)pStyle, bCloned);
             if (NativeCore.GSStyle_IsKindOf(pStyle, "GSIconPointStyle3D") != 0)
                 return new BELMEVANIconPointStyle3D((NativeCore.GSIconPointStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSSimplePointStyle3D") != 0)
+                return new BELMEVANSimplePointStyle3D((NativeCore.GSSimplePointStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSModelPointStyle3D") != 0)
+                return new BELMEVANModelPointStyle3D((NativeCore.GSModelPointStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSGeometryPointStyle3D") != 0)
+                return new BELMEVANGeometryPointStyle3D((NativeCore.GSGeometryPointStyle3D*)pStyle, bCloned);
             if (NativeCore.GSStyle_IsKindOf(pStyle, "GSPointStyle3D") != 0)
                 return new BELMEVANPointStyle3D((NativeCore.GSPointStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSElecLineStyle3D") != 0)
+                return new BELMEVANElecLineStyle3D((NativeCore.GSElecLineStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSPipeLineStyle3D") != 0)
+                return new BELMEVANPipeLineStyle3D((NativeCore.GSPipeLineStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSSimpleLineStyle3D") != 0)
+                return new BELMEVANSimpleLineStyle3D((NativeCore.GSSimpleLineStyle3D*)pStyle, bCloned);
+            if (NativeCore.GSStyle_IsKindOf(pStyle, "GSExtendSectionLineStyle3D") != 0)
+                return new BELMEVANExtendSectionLineStyle3D((NativeCore.GSExtendSectionLineStyle3D*)pStyle, bCloned);
             if (NativeCore.GSStyle_IsKindOf(pStyle, "GSLineStyle3D") != 0)
                 return new BELMEVANLineStyle3D((NativeCore.GSLineStyle3D*)pStyle, bCloned);
             if (NativeCore.GSStyle_IsKindOf(pStyle, "GSStyle3D") != 0)

@@ -21,11 +21,13 @@ namespace ZalveTia.Data
         }
 
         /// <summary>
-        /// Wraps a native theme style, without owning it, in the managed class of its kind. No
-        /// theme style kind has a managed class in this assembly yet, so this gives null.
+        /// Wraps a native theme style, without owning it, in the managed class of its kind; an
+        /// unknown kind gives null.
         /// </summary>
         internal unsafe static BELMEVANThemeStyle CreateManagedInstance(NativeCore.GSThemeStyle* pThemeStyle)
         {
+            if (NativeCore.GSThemeStyle_IsKindOf(pThemeStyle, "GSUniqueThemeStyle") != 0)
+                return new BELMEVANUniqueThemeStyle((NativeCore.GSUniqueThemeStyle*)pThemeStyle, false);
             return null;
         }
 

@@ -291,6 +291,10 @@ using global::ZalveTia.Engine;
             return result;
         }
         
+        public static unsafe global::ZalveTia.Data.BELMEVANPoint3ds ToPoint3ds(NativeCore.GSPoint3Ds* points) {
+            return points == null ? null : new global::ZalveTia.Data.BELMEVANPoint3ds((NativeCore.NativePoint3dVector*)points);
+        }
+        
         public static unsafe global::System.DateTime ToDateTime(NativeCore.GSTime* value) {
             global::System.DateTime result = new global::System.DateTime();
             // Only whole seconds are carried over; milliseconds and DateTimeKind are lost. The
