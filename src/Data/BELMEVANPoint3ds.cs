@@ -38,7 +38,7 @@ namespace ZalveTia.Data
         /// </summary>
         public unsafe BELMEVANPoint3ds(BELMEVANPoint3ds points)
         {
-            m_pPoint3ds = points == null ? null : Module1.Point3dsClone(points.m_pPoint3ds);
+            m_pPoint3ds = points == null ? null : NativeCore.NativePoint3dVector_Clone(points.m_pPoint3ds);
             m_bDisposable = true;
         }
 
