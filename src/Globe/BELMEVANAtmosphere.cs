@@ -55,6 +55,18 @@ namespace ZalveTia.Globe
 		}
 
 		/// <summary>
+		/// Frees the native atmosphere only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void Destroy()
+		{
+			if (this.m_bDisposable && this.m_pAtmosphere != null)
+			{
+				Module1.delete(this.m_pAtmosphere);
+			}
+			this.m_pAtmosphere = null;
+		}
+
+		/// <summary>
 		/// Only explicit disposal frees anything; no finalizer is declared in this file.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

@@ -59,9 +59,8 @@ namespace ZalveTia.Globe
 		{
 			get
 			{
-				// The native opacity lies in 0..1 and is truncated to a percent, so 0.555 reads
-				// back as 55.
-				int result = (int)(Module1.ahpl((NativeCore.GSHudControl*)this.m_pControlPanel) * 100.0);
+				// The native opacity lies in 0..1 and is rounded to the nearest percent.
+				int result = (int)Math.Round(Module1.ahpl((NativeCore.GSHudControl*)this.m_pControlPanel) * 100.0);
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -83,7 +82,7 @@ namespace ZalveTia.Globe
 					}
 					else
 					{
-						// Writing 37 stores 0.37, though float rounding may read it back as 36.
+						// Writing 37 stores 0.37.
 						fOpaque = (float)value / 100f;
 					}
 				}
@@ -97,7 +96,7 @@ namespace ZalveTia.Globe
 		{
 			get
 			{
-				int result = (int)(Module1.ahpj((NativeCore.GSHudControl*)this.m_pControlPanel) * 100.0);
+				int result = (int)Math.Round(Module1.ahpj((NativeCore.GSHudControl*)this.m_pControlPanel) * 100.0);
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -135,6 +134,18 @@ namespace ZalveTia.Globe
 				GC.KeepAlive(this);
 				return result;
 			}
+		}
+
+		/// <summary>
+		/// Frees the native control panel only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void Destroy()
+		{
+			if (this.m_bDisposable && this.m_pControlPanel != null)
+			{
+				Module1.delete(this.m_pControlPanel);
+			}
+			this.m_pControlPanel = null;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

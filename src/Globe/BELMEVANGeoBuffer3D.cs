@@ -233,6 +233,18 @@ namespace ZalveTia.Globe
             }
         }
 
+        /// <summary>
+        /// Frees the native buffer and clears the pointer.
+        /// </summary>
+        private unsafe void ReleaseBuffer()
+        {
+            if (this.m_pGeoBuffer != null)
+            {
+                Module1.delete(this.m_pGeoBuffer);
+            }
+            this.m_pGeoBuffer = null;
+        }
+
         // protected 
         protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

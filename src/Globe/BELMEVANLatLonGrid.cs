@@ -83,6 +83,18 @@ namespace ZalveTia.Globe
 		}
 
 		/// <summary>
+		/// Frees the native grid only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void Destroy()
+		{
+			if (this.m_bDisposable && this.m_pLatLonGrid != null)
+			{
+				Module1.delete(this.m_pLatLonGrid);
+			}
+			this.m_pLatLonGrid = null;
+		}
+
+		/// <summary>
 		/// Disposal with false frees nothing, so a grid that is never disposed keeps its native
 		/// object.
 		/// </summary>

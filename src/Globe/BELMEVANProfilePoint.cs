@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml.Serialization;
-using ZalveTia.Geometry;
 using ZalveTia.Data;
 
 namespace ZalveTia.Globe

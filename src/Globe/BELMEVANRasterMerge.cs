@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
+using GSC = NativeCore;
 
 namespace ZalveTia.Globe
 {
@@ -62,6 +63,18 @@ namespace ZalveTia.Globe
 			{
 				m_stepped(null, args);
 			}
+		}
+
+		/// <summary>
+		/// Frees the native raster merge only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void FreeNativeResources()
+		{
+			if (this.m_bDisposable && this.m_pRasterMerge != null)
+			{
+				Module1.delete(this.m_pRasterMerge);
+			}
+			this.m_pRasterMerge = null;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -24,6 +24,18 @@ namespace ZalveTia.Globe
 		}
 
 		/// <summary>
+		/// Frees the native sky box only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void Destroy()
+		{
+			if (this.m_bDisposable && this.m_pSkyBox != null)
+			{
+				Module1.delete(this.m_pSkyBox);
+			}
+			this.m_pSkyBox = null;
+		}
+
+		/// <summary>
 		/// Only explicit disposal releases the sky box; the ownership flag is checked elsewhere.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Security;
-using ZalveTia.Geometry;
 using ZalveTia.Data;
 
 namespace ZalveTia.Globe

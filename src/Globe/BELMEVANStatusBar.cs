@@ -183,6 +183,18 @@ namespace ZalveTia.Globe
 			GC.KeepAlive(this);
 		}
 
+		/// <summary>
+		/// Frees the native status bar only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void Destroy()
+		{
+			if (this.m_bDisposable && this.m_pStatusBar != null)
+			{
+				Module1.delete(this.m_pStatusBar);
+			}
+			this.m_pStatusBar = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
 			if (A_0)

@@ -103,6 +103,18 @@ namespace ZalveTia.Globe
 			}
 		}
 
+		/// <summary>
+		/// Frees the native floor only when this wrapper owns it, then clears the pointer.
+		/// </summary>
+		private unsafe void Destroy()
+		{
+			if (this.m_bDisposable && this.m_pUnderGroundFloor != null)
+			{
+				Module1.delete(this.m_pUnderGroundFloor);
+			}
+			this.m_pUnderGroundFloor = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
 			if (A_0)

@@ -159,6 +159,18 @@ namespace ZalveTia.Globe
 			GC.KeepAlive(this);
 		}
 
+		/// <summary>
+		/// Frees the native camera and clears the pointer.
+		/// </summary>
+		private unsafe void akqu()
+		{
+			if (m_pVideoCamera != null)
+			{
+				Module1.delete(m_pVideoCamera);
+			}
+			m_pVideoCamera = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Native release runs only on an explicit Dispose call, where disposing is true.

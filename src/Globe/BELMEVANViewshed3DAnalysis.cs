@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Security;
-using ZalveTia.Geometry;
 using ZalveTia.Data;
 using System.Security.Permissions;
 
@@ -174,6 +173,18 @@ namespace ZalveTia.Globe
         }
 
         #endregion
+
+        /// <summary>
+        /// Frees the native analysis and clears the pointer.
+        /// </summary>
+        private unsafe void Free()
+        {
+            if (m_pViewshed3DAnalysis != null)
+            {
+                Module1.delete(m_pViewshed3DAnalysis);
+            }
+            m_pViewshed3DAnalysis = null;
+        }
 
         /// <summary>
         /// Free runs only for an explicit Dispose; the finalizer path (disposing false) releases
