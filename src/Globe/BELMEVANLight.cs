@@ -239,6 +239,19 @@ namespace ZalveTia.Globe
         {
             this.ReleaseHandle();
         }
+
+        /// <summary>
+        /// 释放环境光的指针，然后清空指针。
+        /// </summary>
+        private void ReleaseHandle()
+        {
+            NativeCore.GSLight* pLight = this.m_pLight;
+            if (pLight != null)
+            {
+                Module1.delete(pLight);
+            }
+            this.m_pLight = null;
+        }
         #endregion IDisposable
 
         #endregion 公共成员函数

@@ -1,0 +1,10 @@
+namespace ZalveTia.Globe
+{
+    /// <summary>
+    /// 光源模式。
+    /// </summary>
+    public enum EnumLightMode
+    {
+        Object = 0,
+    }
+}

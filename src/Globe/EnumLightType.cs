@@ -1,0 +1,10 @@
+namespace ZalveTia.Globe
+{
+    /// <summary>
+    /// 光源类型。
+    /// </summary>
+    public enum EnumLightType
+    {
+        Parallel = 0,
+    }
+}
