@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 public static unsafe partial class NativeCore
 {
-    public partial struct GSGeometry { public enum GSEGeometryType { GSGeoUnknown, GSGeoPolyline3D, GSGeoPolygon3D, GSGeoPoint3D, GSGeoMarker, GSGeoDynamicPoint3D, GSGeoDynamicMarker, GSGeoDynamicImagePolyline3D, GSGeoDynamicImagePolygon3D, GSGeoArrow, GSGeoRectangle, GSGeoPie, GSGeoEllipsePie, GSGeoEllipFrustumEntity, GSGeoRangeEllipFrustumEntity, GSGeoRangeEllipsoidEntity, GSGeoRangeEllipCylinderEntity, GSGeoScreenImage, GSGeoScreenText, GSGeoGroundOverlay, GSGeoFountain, GSGeoDynamicRoute, GSGeoFrameAnimation, GSGeoSkeletonAnimation, GSGeoModel, GSGeoModelBag, GSGeoModelLOD, GSGeoMultiGeometry } }
+    public partial struct GSGeometry { public enum GSEGeometryType { GSGeoUnknown, GSGeoPolyline3D, GSGeoPolygon3D, GSGeoPoint3D, GSGeoMarker, GSGeoDynamicPoint3D, GSGeoDynamicMarker, GSGeoDynamicImagePolyline3D, GSGeoDynamicImagePolygon3D, GSGeoArrow, GSGeoRectangle, GSGeoPie, GSGeoEllipsePie, GSGeoEllipFrustumEntity, GSGeoRangeEllipFrustumEntity, GSGeoRangeEllipsoidEntity, GSGeoRangeEllipCylinderEntity, GSGeoScreenImage, GSGeoScreenText, GSGeoGroundOverlay, GSGeoFountain, GSGeoDynamicRoute, GSGeoFrameAnimation, GSGeoSkeletonAnimation, GSGeoModel, GSGeoModelBag, GSGeoModelLOD, GSGeoMultiGeometry, GSGeoRain, GSGeoSnow } }
 
     internal static partial class DLLImport
     {
@@ -54,7 +54,7 @@ public static unsafe partial class NativeCore
         }
 
         static void GeoFreeBlocks(void* p) { lock (geoBlocks) { if (geoBlocks.TryGetValue((IntPtr)p, out var m)) foreach (var b in m.Values) Free((void*)b.blk); geoBlocks.Remove((IntPtr)p); } }
-        static readonly string[] geoOwnedPtrs = { "extrudestyle", "camerastate", "label", "visibleconditionregion", "ControlLine", "ActorGeometry", "Route", "TextStyle", "SubStyle" }, geoOwnedLists = { "Children", "Meshes" };
+        static readonly string[] geoOwnedPtrs = { "extrudestyle", "camerastate", "label", "visibleconditionregion", "ControlLine", "ActorGeometry", "Route", "TextStyle", "SubStyle", "Area" }, geoOwnedLists = { "Children", "Meshes" };
         static void GeoFreeChildren(void* p)
         {
             if (St(p) == null) return;

@@ -662,6 +662,10 @@ namespace ZalveTia.Data
 					return new BELMEVANGeoModelLOD((NativeCore.GSGeoModelLOD*)pGSGeometry, bClone);
 				case NativeCore.GSGeometry.GSEGeometryType.GSGeoMultiGeometry:
 					return new BELMEVANGeoMultiGeometry((NativeCore.GSGeoMultiGeometry*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoRain:
+					return new ZalveTia.Globe.BELMEVANGeoRain((NativeCore.GSGeoRain*)pGSGeometry, bClone);
+				case NativeCore.GSGeometry.GSEGeometryType.GSGeoSnow:
+					return new ZalveTia.Globe.BELMEVANGeoSnow((NativeCore.GSGeoSnow*)pGSGeometry, bClone);
 				default:
 					return null;
 			}

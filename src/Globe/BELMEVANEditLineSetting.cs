@@ -6,6 +6,21 @@ namespace ZalveTia.Globe
 	// 线对象编辑设置
 	public class BELMEVANEditLineSetting : BELMEVANEditObjectSetting
 	{
+		/// <summary>
+		/// Constructs an empty setting with no native setting attached.
+		/// </summary>
+		public unsafe BELMEVANEditLineSetting()
+		{
+		}
+
+		/// <summary>
+		/// Wraps an existing native line setting without owning it.
+		/// </summary>
+		internal unsafe BELMEVANEditLineSetting(NativeCore.GSEditLineSetting* pEditLineSetting)
+			: base((NativeCore.GSEditObjectSetting*)pEditLineSetting)
+		{
+		}
+
 		// 一段线的标签显示方式
 		public unsafe EnumEditSeg EditSegLableVisible
 		{

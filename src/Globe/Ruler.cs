@@ -245,6 +245,18 @@ namespace ZalveTia.Globe
         }
 
         /// <summary>
+        /// Frees the native object only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            if (m_bDisposable && m_pRulerDistance != null)
+            {
+                Module1.delete(m_pRulerDistance);
+            }
+            m_pRulerDistance = null;
+        }
+
+        /// <summary>
         /// The native object is only released on the explicit Dispose path. When disposing is false
         /// nothing is destroyed here.
         /// </summary>
@@ -408,6 +420,18 @@ namespace ZalveTia.Globe
             return retVal;
         }
 
+        /// <summary>
+        /// Frees the native object only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            if (m_bDisposable && m_pRulerArea != null)
+            {
+                Module1.delete(m_pRulerArea);
+            }
+            m_pRulerArea = null;
+        }
+
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
@@ -489,6 +513,18 @@ namespace ZalveTia.Globe
             GC.KeepAlive(this);
         }
 
+        /// <summary>
+        /// Frees the native object only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            if (m_bDisposable && m_pRulerHeight != null)
+            {
+                Module1.delete(m_pRulerHeight);
+            }
+            m_pRulerHeight = null;
+        }
+
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
@@ -567,6 +603,18 @@ namespace ZalveTia.Globe
         {
             NativeMethods.gscSetSunPositionByTime(this.gscHandle, nYear, nMonth, nDate, nHour, nMinitus, nSeconds);
             GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Frees the native object only when this wrapper owns it, then clears the pointer.
+        /// </summary>
+        private unsafe void DestroyNative()
+        {
+            if (m_bDisposable && m_pSunRenderer != null)
+            {
+                Module1.delete(m_pSunRenderer);
+            }
+            m_pSunRenderer = null;
         }
 
         protected virtual void Dispose(bool disposing)
@@ -727,6 +775,41 @@ namespace ZalveTia.Globe
     /// </summary>
     public unsafe class BELMEVANGeoRain : BELMEVANGeoParticle
     {
+        /// <summary>
+        /// Constructs a new rain geometry.
+        /// </summary>
+        public BELMEVANGeoRain()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoRain);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given rain geometry.
+        /// </summary>
+        public BELMEVANGeoRain(BELMEVANGeoRain geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native rain; otherwise it borrows the pointer.
+        /// </summary>
+        internal BELMEVANGeoRain(GSGeoRain* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((GSGeometry*)pGeometry) : (GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
+        /// Returns a copy of the rain along with its settings.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoRain(this);
+        }
+
         public float EmitPerSec
         {
             get
@@ -941,6 +1024,41 @@ namespace ZalveTia.Globe
     /// </summary>
     public unsafe class BELMEVANGeoSnow : BELMEVANGeoParticle
     {
+        /// <summary>
+        /// Constructs a new snow geometry.
+        /// </summary>
+        public BELMEVANGeoSnow()
+        {
+            m_pGeometry = NativeCore.DLLImport.gsgeometry_new(NativeCore.GSGeometry.GSEGeometryType.GSGeoSnow);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// Constructs a deep copy of the given snow geometry.
+        /// </summary>
+        public BELMEVANGeoSnow(BELMEVANGeoSnow geometry)
+        {
+            m_pGeometry = (geometry == null) ? null : NativeCore.DLLImport.gsgeometry_clone(geometry.m_pGeometry);
+            m_bDisposable = true;
+        }
+
+        /// <summary>
+        /// With bClone set the wrapper owns a copy of the native snow; otherwise it borrows the pointer.
+        /// </summary>
+        internal BELMEVANGeoSnow(GSGeoSnow* pGeometry, bool bClone)
+        {
+            m_pGeometry = bClone ? NativeCore.DLLImport.gsgeometry_clone((GSGeometry*)pGeometry) : (GSGeometry*)pGeometry;
+            m_bDisposable = bClone;
+        }
+
+        /// <summary>
+        /// Returns a copy of the snow along with its settings.
+        /// </summary>
+        public override BELMEVANGeometry Clone()
+        {
+            return new BELMEVANGeoSnow(this);
+        }
+
         public float EmitPerSec
         {
             get
