@@ -28,7 +28,7 @@ internal static unsafe partial class AGlobe
     internal static void GSMaterialSetShininess(GSMaterial* p, float v) => Set(p, "Shininess", v);
     internal static float GSMaterialGetTexRotation(GSMaterial* p) => Get(p, "TexRotation", 0f);
     internal static void GSMaterialSetTexRotation(GSMaterial* p, float v) => Set(p, "TexRotation", v);
-    internal static GSString* GSMaterialGetTexturePath(GSMaterial* p) => DLLImport.GeoString(Get(p, "TexturePath", ""));
+    internal static GSString* GSMaterialGetTexturePath(GSMaterial* p) => Str(Get(p, "TexturePath", ""));
     internal static byte GSMaterialIsTextureChange(GSMaterial* p) => (byte)Flag(p, "TextureChange");
     internal static void GSMaterialSetTextureChange(GSMaterial* p, byte v) => Set(p, "TextureChange", v != 0);
 

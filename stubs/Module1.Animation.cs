@@ -6,14 +6,6 @@ using static NativeCore;
 
 internal unsafe partial class Module1
 {
-    static readonly Dictionary<string, IntPtr> aniStrings = new Dictionary<string, IntPtr>();
-
-    static GSString* AniString(string s)
-    {
-        if (!aniStrings.TryGetValue(s, out IntPtr p)) { GSString* g = Make<GSString>("GSString"); g->m_pText = Marshal.StringToHGlobalUni(s); aniStrings[s] = p = (IntPtr)g; }
-        return (GSString*)p;
-    }
-
     static T AniType<T>(void* p, string prefix) where T : struct => KindOf(p) is string k && k.StartsWith(prefix) && Enum.TryParse(k.Substring(prefix.Length), out T t) ? t : (T)Enum.ToObject(typeof(T), -1);
     static byte AniFlag(void* p, string key, bool def = false) => (byte)(Get(p, key, def) ? 1 : 0);
     static void AniCopy(void* dst, void* src) { string kind = KindOf(dst); CopyState(dst, src); if (St(dst) != null) St(dst).Kind = kind; AniOwn(dst); }
@@ -25,7 +17,7 @@ internal unsafe partial class Module1
     internal static GSAniEffect.GSEAniEffectType AniEffect_GetType(GSAniEffect* p) => AniType<GSAniEffect.GSEAniEffectType>(p, "GSAniEffect");
     internal static GSAniEffect* AniEffect_Clone(GSAniEffect* p) => Clone(p);
     internal static void afna(GSAniEffect* src, GSAniEffect* dst) => AniCopy(dst, src);
-    internal static GSString* afmt(GSAniEffect* p) => AniString(Get(p, "Name", ""));
+    internal static GSString* afmt(GSAniEffect* p) => Str(Get(p, "Name", ""));
     internal static byte afmz(GSAniEffect* p) => AniFlag(p, "IsSmooth");
     internal static void afmy(GSAniEffect* p, byte v) => Set(p, "IsSmooth", v != 0);
     internal static float afmx(GSAniEffect* p) => Get(p, "RepeatCount", 1f);
@@ -80,7 +72,7 @@ internal unsafe partial class Module1
     internal static GSTerrain* afqf(GSAniTerrain* p) => (GSTerrain*)Ptr(p, "Terrain");
     internal static void afqe(GSAniTerrain* p, GSTerrain* v) => SetPtr(p, "Terrain", v);
     internal static void afqc(GSAniScene* p, GSAniScene.SceneElement v) => Set(p, "Element", v);
-    internal static GSString* afpy(GSAniAudio* p) => AniString(Get(p, "AudioPath", ""));
+    internal static GSString* afpy(GSAniAudio* p) => Str(Get(p, "AudioPath", ""));
 
     internal static GSAniObject* AniObjGroup_GetAt(GSAniObjGroup* p, int i) => (GSAniObject*)At(p, "Objects", i);
     internal static int AniObjGroup_GetLength(GSAniObjGroup* p) => List(p, "Objects").Count;

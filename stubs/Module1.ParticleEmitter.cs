@@ -23,9 +23,9 @@ internal unsafe partial class Module1
     internal static GSParticleEmitter* aiqb(GSParticleEmitter* p) => OParticle_Module.CloneParticleEmitter(p);
     internal static void aiqb(GSParticleEmitter* src, GSParticleEmitter* dst) { if (St(src) == null || St(dst) == null || src == dst) return; aiqf(dst); CopyState(dst, src); OParticle_Module.ParticleEmitterOwnEffectors(dst); }
 
-    internal static GSString* aisz(GSParticleEmitter* p) => NativeMethods.ParticleString(Get(p, "TexturePath", ""));
+    internal static GSString* aisz(GSParticleEmitter* p) => Str(Get(p, "TexturePath", ""));
     internal static GSString* aita(GSString* s) => s;
-    internal static GSString* aitc(GSParticleEmitter* p) => NativeMethods.ParticleString(Get(p, "Name", ""));
+    internal static GSString* aitc(GSParticleEmitter* p) => Str(Get(p, "Name", ""));
 
     internal static float aisx(GSParticleEmitter* p) => Get<float>(p, "VelFix");
     internal static void aisw(GSParticleEmitter* p, float v) => Set(p, "VelFix", v);

@@ -11,7 +11,6 @@ public static unsafe partial class NativeCore
     internal static partial class DLLImport
     {
         static readonly Dictionary<IntPtr, Dictionary<int, (double[] src, IntPtr blk)>> geoBlocks = new Dictionary<IntPtr, Dictionary<int, (double[] src, IntPtr blk)>>();
-        static readonly Dictionary<string, IntPtr> geoStrings = new Dictionary<string, IntPtr>();
 
         static double[][] GeoParts(void* p) => Get<double[][]>(p, "parts") ?? new double[0][];
         static double[] GeoPart(void* p, int i) { double[][] a = GeoParts(p); return i >= 0 && i < a.Length ? a[i] : null; }
@@ -73,12 +72,6 @@ public static unsafe partial class NativeCore
         static double[] GeoXYZ(void* p) => GeoPart(p, 0) ?? new double[3];
         static void GeoSetXYZ(void* p, int c, double v) { double[] a = (double[])GeoXYZ(p).Clone(); a[c] = v; Set(p, "parts", new[] { a }); }
         static List<IntPtr> GeoUV(void* p) => List(p, "uvparams").ToList();
-
-        internal static GSString* GeoString(string s)
-        {
-            if (!geoStrings.TryGetValue(s, out IntPtr p)) { GSString* g = Make<GSString>("GSString"); g->m_pText = Marshal.StringToHGlobalUni(s); geoStrings[s] = p = (IntPtr)g; }
-            return (GSString*)p;
-        }
 
         static List<double[]> GeoDedup(List<double[]> l, double xy, bool ignoreZ, double z)
         {
@@ -173,7 +166,7 @@ public static unsafe partial class NativeCore
         internal static long gsgeometry_getid(GSGeometry* p) => Get(p, "id", 0L);
         internal static int gsgeometry_getcustomid(GSGeometry* p) => Get(p, "customid", 0);
         internal static void gsgeometry_setcustomid(GSGeometry* p, int v) => Set(p, "customid", v);
-        internal static GSString* gsgeometry_getname(GSGeometry* p) => GeoString(Get(p, "name", ""));
+        internal static GSString* gsgeometry_getname(GSGeometry* p) => Str(Get(p, "name", ""));
         internal static GSExtrudeStyle* gsgeometry_getextrudestyle(GSGeometry* p) => (GSExtrudeStyle*)Ptr(p, "extrudestyle");
         internal static void gsgeometry_setextrudestyle(GSGeometry* p, GSExtrudeStyle* v) => GeoOwn(p, "extrudestyle", v);
         internal static GSCameraState* gsgeometry_getcamerastate(GSGeometry* p) => (GSCameraState*)Ptr(p, "camerastate");
@@ -216,7 +209,7 @@ public static unsafe partial class NativeCore
         internal static void gsgeopoint3d_sety(GSGeoPoint3D* p, double v) => GeoSetXYZ(p, 1, v);
         internal static double gsgeopoint3d_getz(GSGeoPoint3D* p) => GeoXYZ(p)[2];
         internal static void gsgeopoint3d_setz(GSGeoPoint3D* p, double v) => GeoSetXYZ(p, 2, v);
-        internal static GSString* gsgeomarker_gettext(GSGeoMarker* p) => GeoString(Get(p, "Text", ""));
+        internal static GSString* gsgeomarker_gettext(GSGeoMarker* p) => Str(Get(p, "Text", ""));
 
         internal static GSGeoPolyline3D* gsgeopolyline3d_new() => GeoNew(Make<GSGeoPolyline3D>("GSGeoPolyline3D"));
         internal static int gsgeopolyline3d_getpartcount(GSGeoPolyline3D* p) => GeoParts(p).Length;
@@ -360,5 +353,5 @@ public static unsafe partial class NativeCore
     }
     internal static void GSGeoMultiGeometry_SetAllSubStyle(GSGeoMultiGeometry* p, GSStyle* v) { foreach (IntPtr q in List(p, "Children")) if (Is((void*)q, "GSGeoMultiGeometry")) GSGeoMultiGeometry_SetAllSubStyle((GSGeoMultiGeometry*)q, v); else DLLImport.GeoOwn((void*)q, "SubStyle", v); }
 
-    static GSString* GeoText(void* p, string key) => DLLImport.GeoString(Get(p, key, ""));
+    static GSString* GeoText(void* p, string key) => Str(Get(p, key, ""));
 }

@@ -14,6 +14,7 @@ public static unsafe partial class NativeCore
     }
 
     static readonly Dictionary<IntPtr, State> states = new Dictionary<IntPtr, State>();
+    static readonly Dictionary<string, IntPtr> strings = new Dictionary<string, IntPtr>();
 
     internal static void* Alloc(ulong size)
     {
@@ -77,6 +78,15 @@ public static unsafe partial class NativeCore
         void* c = Alloc(64);
         CopyState(c, p);
         return c;
+    }
+
+    internal static GSString* Str(string s)
+    {
+        lock (strings)
+        {
+            if (!strings.TryGetValue(s, out IntPtr p)) { GSString* g = Make<GSString>("GSString"); g->m_pText = Marshal.StringToHGlobalUni(s); strings[s] = p = (IntPtr)g; }
+            return (GSString*)p;
+        }
     }
 
     internal static T* Clone<T>(T* p) where T : unmanaged => (T*)Clone((void*)p);

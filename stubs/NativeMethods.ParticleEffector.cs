@@ -15,8 +15,6 @@ public static unsafe partial class NativeCore
 
 internal static unsafe partial class NativeMethods
 {
-    static readonly Dictionary<string, IntPtr> particleStrings = new Dictionary<string, IntPtr>();
-
     static T* ParticleEffectorMake<T>(T* p, string kind) where T : unmanaged { St(p).Kind = kind; return p; }
 
     internal static void* @new(ulong size) => Alloc(size);
@@ -36,16 +34,7 @@ internal static unsafe partial class NativeMethods
     internal static void CopyParticleEffector(GSParticleEffector* src, GSParticleEffector* dst) => CopyState(dst, src);
     internal static void DestroyParticleEffector(GSParticleEffector* p) { }
 
-    internal static GSString* GetName(GSParticleEffector* p) => ParticleString(Get(p, "Name", ""));
-
-    internal static GSString* ParticleString(string s)
-    {
-        lock (particleStrings)
-        {
-            if (!particleStrings.TryGetValue(s, out IntPtr g)) { GSString* n = Make<GSString>("GSString"); n->m_pText = Marshal.StringToHGlobalUni(s); particleStrings[s] = g = (IntPtr)n; }
-            return (GSString*)g;
-        }
-    }
+    internal static GSString* GetName(GSParticleEffector* p) => Str(Get(p, "Name", ""));
 
     internal static float GetStartTime(GSParticleEffector* p) => Get<float>(p, "StartTime");
     internal static void SetStartTime(GSParticleEffector* p, float v) => Set(p, "StartTime", v);
