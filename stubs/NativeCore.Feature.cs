@@ -8,11 +8,11 @@ public static unsafe partial class NativeCore
 
     public partial struct GSFeatureFolder
     {
-        public GSFeatureList* GetFeatureList() => Is(LayerSelf(ref this), "GSFeatureFolder") ? (GSFeatureList*)LayerSelf(ref this) : null;
+        public GSFeatureList* GetFeatureList() => Is(Self(ref this), "GSFeatureFolder") ? (GSFeatureList*)Self(ref this) : null;
     }
 
     public partial struct GSFeatureList
     {
-        public int GetCount() => List(LayerSelf(ref this), "Features").Count;
+        public int GetCount() => List(Self(ref this), "Features").Count;
     }
 }

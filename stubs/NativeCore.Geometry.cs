@@ -249,7 +249,6 @@ public static unsafe partial class NativeCore
 
     public partial struct GSGeoArrow
     {
-        static GSGeoArrow* Self(ref GSGeoArrow a) { fixed (GSGeoArrow* p = &a) return p; }
         public GSGeoPolyline3D* GetControlLine() => (GSGeoPolyline3D*)Ptr(Self(ref this), "ControlLine");
         public void SetControlLine(GSGeoPolyline3D* v) => DLLImport.GeoOwn(Self(ref this), "ControlLine", v);
         public double GetMaxWidth() => Get(Self(ref this), "MaxWidth", 0.0);

@@ -15,7 +15,6 @@ public static unsafe partial class NativeCore
         return a;
     }
 
-    internal static void* LayerSelf<T>(ref T s) where T : unmanaged { fixed (T* p = &s) return p; }
 
     static int LayerRegionSet(void* l, GSGeoPolygon3D* g, int i)
     {
@@ -31,13 +30,13 @@ public static unsafe partial class NativeCore
 
     public partial struct GSImageLayer
     {
-        public GSColorDictTable* GetColorDictionary() => (GSColorDictTable*)Ptr(LayerSelf(ref this), "ColorDictionary");
-        public void SetColorDictionary(GSColorDictTable* t) => SetPtr(LayerSelf(ref this), "ColorDictionary", t);
+        public GSColorDictTable* GetColorDictionary() => (GSColorDictTable*)Ptr(Self(ref this), "ColorDictionary");
+        public void SetColorDictionary(GSColorDictTable* t) => SetPtr(Self(ref this), "ColorDictionary", t);
     }
 
     public partial struct GSColorDictTable
     {
-        public GSColorDictTable* Construct() { void* p = LayerSelf(ref this); lock (states) states[(IntPtr)p] = new State { Kind = "GSColorDictTable" }; return (GSColorDictTable*)p; }
+        public GSColorDictTable* Construct() { void* p = Self(ref this); lock (states) states[(IntPtr)p] = new State { Kind = "GSColorDictTable" }; return (GSColorDictTable*)p; }
     }
 
     public static void GSColorDictTable_Reset(GSColorDictTable* p, GSColorDictTable* src) { if (St(src) != null) CopyState(p, src); else if (St(p) != null) { St(p).Bag.Clear(); St(p).Lists.Clear(); } }
@@ -47,17 +46,17 @@ public static unsafe partial class NativeCore
         static byte layerSupportProjection;
         public static byte GetSupportProjection() => layerSupportProjection;
         public static void SetSupportProjection(byte v) => layerSupportProjection = v;
-        public int GetFlattenPolygon3DCount() => List(LayerSelf(ref this), "FlattenRegions").Count;
-        public int GetClipPolygon3DCount() => List(LayerSelf(ref this), "ClipRegions").Count;
-        public int SetFlattenRegion(GSGeoPolygon3D* g, int i, byte bModifyName) => LayerRegionSet(LayerSelf(ref this), g, i);
-        public void ClearFlattenPolygon3Ds() => List(LayerSelf(ref this), "FlattenRegions").Clear();
-        public int RemoveFlattenPolygon3D(int i) => LayerRegionRemove(LayerSelf(ref this), "FlattenRegions", i);
-        public int SetFlattenPolygon3DEnable(int i, byte v) => LayerRegionEnable(LayerSelf(ref this), "FlattenRegions", i, v);
-        public int IsFlattenPolygon3DEnable(int i) => LayerRegionEnabled(LayerSelf(ref this), "FlattenRegions", i);
-        public void ClearClipPolygon3Ds() => List(LayerSelf(ref this), "ClipRegions").Clear();
-        public int RemoveClipPolygon3D(int i) => LayerRegionRemove(LayerSelf(ref this), "ClipRegions", i);
-        public int SetClipPolygon3DEnable(int i, byte v) => LayerRegionEnable(LayerSelf(ref this), "ClipRegions", i, v);
-        public int IsClipPolygon3DEnable(int i) => LayerRegionEnabled(LayerSelf(ref this), "ClipRegions", i);
+        public int GetFlattenPolygon3DCount() => List(Self(ref this), "FlattenRegions").Count;
+        public int GetClipPolygon3DCount() => List(Self(ref this), "ClipRegions").Count;
+        public int SetFlattenRegion(GSGeoPolygon3D* g, int i, byte bModifyName) => LayerRegionSet(Self(ref this), g, i);
+        public void ClearFlattenPolygon3Ds() => List(Self(ref this), "FlattenRegions").Clear();
+        public int RemoveFlattenPolygon3D(int i) => LayerRegionRemove(Self(ref this), "FlattenRegions", i);
+        public int SetFlattenPolygon3DEnable(int i, byte v) => LayerRegionEnable(Self(ref this), "FlattenRegions", i, v);
+        public int IsFlattenPolygon3DEnable(int i) => LayerRegionEnabled(Self(ref this), "FlattenRegions", i);
+        public void ClearClipPolygon3Ds() => List(Self(ref this), "ClipRegions").Clear();
+        public int RemoveClipPolygon3D(int i) => LayerRegionRemove(Self(ref this), "ClipRegions", i);
+        public int SetClipPolygon3DEnable(int i, byte v) => LayerRegionEnable(Self(ref this), "ClipRegions", i, v);
+        public int IsClipPolygon3DEnable(int i) => LayerRegionEnabled(Self(ref this), "ClipRegions", i);
     }
 
     public partial struct GSLayer

@@ -13,16 +13,15 @@ public static unsafe partial class NativeCore
     public partial struct GSHudImgWebView { }
     public partial struct GSOverviewControl
     {
-        void* HudSelf() { fixed (GSOverviewControl* p = &this) return p; }
-        internal float getWidth() => Get<float>(HudSelf(), "Width");
-        internal void setWidth(float v) => Set(HudSelf(), "Width", v);
-        internal float getHeight() => Get<float>(HudSelf(), "Height");
-        internal void setHeight(float v) => Set(HudSelf(), "Height", v);
-        internal int widthFixed() => Get<byte>(HudSelf(), "WidthFixed");
-        internal void setWidthFixed(byte v) => Set(HudSelf(), "WidthFixed", v);
-        internal int heightFixed() => Get<byte>(HudSelf(), "HeightFixed");
-        internal void setHeightFixed(byte v) => Set(HudSelf(), "HeightFixed", v);
-        internal void setEagleEyeBounds(float l, float r, float t, float b) => Set(HudSelf(), "EagleEyeBounds", new[] { l, r, t, b });
+        internal float getWidth() => Get<float>(Self(ref this), "Width");
+        internal void setWidth(float v) => Set(Self(ref this), "Width", v);
+        internal float getHeight() => Get<float>(Self(ref this), "Height");
+        internal void setHeight(float v) => Set(Self(ref this), "Height", v);
+        internal int widthFixed() => Get<byte>(Self(ref this), "WidthFixed");
+        internal void setWidthFixed(byte v) => Set(Self(ref this), "WidthFixed", v);
+        internal int heightFixed() => Get<byte>(Self(ref this), "HeightFixed");
+        internal void setHeightFixed(byte v) => Set(Self(ref this), "HeightFixed", v);
+        internal void setEagleEyeBounds(float l, float r, float t, float b) => Set(Self(ref this), "EagleEyeBounds", new[] { l, r, t, b });
     }
 
     public enum GSEnumAlign { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }

@@ -49,6 +49,8 @@ public static unsafe partial class NativeCore
 
     internal static int Flag(void* p, string key) => Get(p, key, false) ? 1 : 0;
 
+    internal static void* Self<T>(ref T s) where T : unmanaged { fixed (T* p = &s) return p; }
+
     internal static void* Ptr(void* p, string key) => (void*)Get(p, key, IntPtr.Zero);
 
     internal static void SetPtr(void* p, string key, void* v) => Set(p, key, (IntPtr)v);
