@@ -143,7 +143,7 @@ namespace ZalveTia.Globe
                 {
                     // A new dataset wrapper is made on every read, so two reads give different
                     // managed objects for the same native dataset.
-                    ZalveTia.Engine.BELMEVANDataset dataset = ZalveTia.Engine.BELMEVANDataset.CreateManagedInstance(Module1.aizo(pTerrain));
+                    ZalveTia.Engine.BELMEVANDataset dataset = new ZalveTia.Engine.BELMEVANDataset(Module1.aizo(pTerrain));
                     GC.KeepAlive(this);
                     return dataset;
                 }

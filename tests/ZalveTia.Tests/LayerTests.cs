@@ -165,7 +165,7 @@ namespace ZalveTia.Tests
             var group = NativeCore.Make<NativeCore.GSTerrain>("GSTerrainGroup");
             NativeCore.SetPtr(terrain.gscHandle, "Parent", group);
             Assert.True(terrain.Parent.gscHandle == group);
-            Assert.IsType<BELMEVANRasterDataset>(terrain.Dataset);
+            Assert.True(terrain.Dataset.gscHandle == raster.gscHandle);
             Assert.Null(terrain.Dataset.DataSource);
 
             var source = new BELMEVANDataSource(NativeCore.Make<NativeCore.GSDataSource>("GSDataSource"));
