@@ -7,7 +7,6 @@ using static NativeCore;
 internal unsafe partial class Module1
 {
     static T AniType<T>(void* p, string prefix) where T : struct => KindOf(p) is string k && k.StartsWith(prefix) && Enum.TryParse(k.Substring(prefix.Length), out T t) ? t : (T)Enum.ToObject(typeof(T), -1);
-    static byte AniFlag(void* p, string key, bool def = false) => (byte)(Get(p, key, def) ? 1 : 0);
     static void AniCopy(void* dst, void* src) { string kind = KindOf(dst); CopyState(dst, src); if (St(dst) != null) St(dst).Kind = kind; AniOwn(dst); }
     static void AniOwn(void* p) { List<IntPtr> l = List(p, "Objects"); for (int i = 0; i < l.Count; i++) l[i] = (IntPtr)Clone((void*)l[i]); foreach (IntPtr q in l) AniOwn((void*)q); }
     static int AniRemove(void* p, string key, int i) { void* q = At(p, key, i); if (q == null) return 0; List(p, key).RemoveAt(i); Free(q); return 1; }
@@ -18,16 +17,16 @@ internal unsafe partial class Module1
     internal static GSAniEffect* AniEffect_Clone(GSAniEffect* p) => Clone(p);
     internal static void afna(GSAniEffect* src, GSAniEffect* dst) => AniCopy(dst, src);
     internal static GSString* afmt(GSAniEffect* p) => Str(Get(p, "Name", ""));
-    internal static byte afmz(GSAniEffect* p) => AniFlag(p, "IsSmooth");
+    internal static byte afmz(GSAniEffect* p) => (byte)Flag(p, "IsSmooth");
     internal static void afmy(GSAniEffect* p, byte v) => Set(p, "IsSmooth", v != 0);
     internal static float afmx(GSAniEffect* p) => Get(p, "RepeatCount", 1f);
     internal static void afmw(GSAniEffect* p, float v) => Set(p, "RepeatCount", v);
     internal static int afmv(GSAniEffect* p) => Get(p, "FrameCount", 1);
     internal static void afmu(GSAniEffect* p, int v) => Set(p, "FrameCount", v);
 
-    internal static byte afmq(GSAniEffectVisibility* p) => AniFlag(p, "Visible");
+    internal static byte afmq(GSAniEffectVisibility* p) => (byte)Flag(p, "Visible");
     internal static void afmp(GSAniEffectVisibility* p, byte v) => Set(p, "Visible", v != 0);
-    internal static byte afly(GSAniEffectTimeChange* p) => AniFlag(p, "RealTimeUsed");
+    internal static byte afly(GSAniEffectTimeChange* p) => (byte)Flag(p, "RealTimeUsed");
     internal static void aflx(GSAniEffectTimeChange* p, byte v) => Set(p, "RealTimeUsed", v != 0);
     internal static GSStyle* aflk(GSAniEffectStyleChange* p) => (GSStyle*)Ptr(p, "StartStyle");
     internal static void aflj(GSAniEffectStyleChange* p, GSStyle* v) => SetPtr(p, "StartStyle", v);
@@ -47,9 +46,9 @@ internal unsafe partial class Module1
     internal static void afkr(GSAniEffectValueChange* p, double v) => Set(p, "EndValue", v);
     internal static GSFeature* afkp(GSAniEffectLineGrow* p) => (GSFeature*)Ptr(p, "ActorFeature");
     internal static void afko(GSAniEffectLineGrow* p, GSFeature* v) => SetPtr(p, "ActorFeature", v);
-    internal static byte afkl(GSAniEffectLineGrow* p) => AniFlag(p, "GrowByLen", true);
+    internal static byte afkl(GSAniEffectLineGrow* p) => (byte)Flag(p, "GrowByLen", true);
     internal static void afkk(GSAniEffectLineGrow* p, byte v) => Set(p, "GrowByLen", v != 0);
-    internal static byte afkj(GSAniEffectLineGrow* p) => AniFlag(p, "ActorDirAlongLine", true);
+    internal static byte afkj(GSAniEffectLineGrow* p) => (byte)Flag(p, "ActorDirAlongLine", true);
     internal static void afki(GSAniEffectLineGrow* p, byte v) => Set(p, "ActorDirAlongLine", v != 0);
     internal static double afkg(GSAniEffectClipGrow* p) => Get(p, "ClipAngle", 0f);
     internal static void afkf(GSAniEffectClipGrow* p, float v) => Set(p, "ClipAngle", v);

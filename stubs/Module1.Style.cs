@@ -5,7 +5,6 @@ using static NativeCore;
 
 internal unsafe partial class Module1
 {
-    static byte StyleFlag(void* p, string key, bool def = false) => (byte)(Get(p, key, def) ? 1 : 0);
     static void StyleCopy(void* dst, void* src) { string kind = KindOf(dst); CopyState(dst, src); StyleOwnChildren(dst); if (St(dst) != null) St(dst).Kind = kind; }
     static void StyleLine(void* p, GSELineType t, ushort pattern) { Set(p, "LineType", t); Set(p, "LinePattern", pattern); }
     static void* StyleChild(void* p, string key, string kind) { if (St(p) != null && !St(p).Bag.ContainsKey(key)) SetPtr(p, key, Make(kind)); return Ptr(p, key); }
@@ -13,29 +12,29 @@ internal unsafe partial class Module1
     internal static GSStyle* afxi(GSStyle* p) => (GSStyle*)StyleDeepClone(p);
     internal static void aiyu(GSStyle* src, GSStyle* dst) => StyleCopy(dst, src);
 
-    internal static byte aizh(GSStyle3D* p) => StyleFlag(p, "UsingDepthTest");
+    internal static byte aizh(GSStyle3D* p) => (byte)Flag(p, "UsingDepthTest");
     internal static void afiz(GSStyle3D* p, byte v) => Set(p, "UsingDepthTest", v != 0);
-    internal static byte aizg(GSStyle3D* p) => StyleFlag(p, "UsingTexture", true);
+    internal static byte aizg(GSStyle3D* p) => (byte)Flag(p, "UsingTexture", true);
     internal static void aizf(GSStyle3D* p, byte v) => Set(p, "UsingTexture", v != 0);
-    internal static byte aize(GSStyle3D* p) => StyleFlag(p, "UsingLight", true);
+    internal static byte aize(GSStyle3D* p) => (byte)Flag(p, "UsingLight", true);
     internal static void aizd(GSStyle3D* p, byte v) => Set(p, "UsingLight", v != 0);
-    internal static byte aizc(GSStyle3D* p) => StyleFlag(p, "UsingSingleColor", true);
+    internal static byte aizc(GSStyle3D* p) => (byte)Flag(p, "UsingSingleColor", true);
     internal static void aizb(GSStyle3D* p, byte v) => Set(p, "UsingSingleColor", v != 0);
-    internal static byte aiza(GSStyle3D* p) => StyleFlag(p, "UsingSecondaryColor", true);
+    internal static byte aiza(GSStyle3D* p) => (byte)Flag(p, "UsingSecondaryColor", true);
     internal static void aiyz(GSStyle3D* p, byte v) => Set(p, "UsingSecondaryColor", v != 0);
-    internal static byte aiyy(GSStyle3D* p) => StyleFlag(p, "UsingBothFace", true);
+    internal static byte aiyy(GSStyle3D* p) => (byte)Flag(p, "UsingBothFace", true);
     internal static void aiyx(GSStyle3D* p, byte v) => Set(p, "UsingBothFace", v != 0);
-    internal static byte aiyw(GSStyle3D* p) => StyleFlag(p, "UsingBlur", true);
+    internal static byte aiyw(GSStyle3D* p) => (byte)Flag(p, "UsingBlur", true);
     internal static void aiyv(GSStyle3D* p, byte v) => Set(p, "UsingBlur", v != 0);
 
-    internal static byte aiiw(GSLineStyle3D* p) => StyleFlag(p, "VertexVisible");
+    internal static byte aiiw(GSLineStyle3D* p) => (byte)Flag(p, "VertexVisible");
     internal static void aiiv(GSLineStyle3D* p, byte v) => Set(p, "VertexVisible", v != 0);
-    internal static byte aiiu(GSLineStyle3D* p) => StyleFlag(p, "ArrowVisible");
+    internal static byte aiiu(GSLineStyle3D* p) => (byte)Flag(p, "ArrowVisible");
     internal static void aiit(GSLineStyle3D* p, byte v) => Set(p, "ArrowVisible", v != 0);
 
-    internal static byte aivf(GSPolygonStyle3D* p) => StyleFlag(p, "OutLineVisible");
+    internal static byte aivf(GSPolygonStyle3D* p) => (byte)Flag(p, "OutLineVisible");
     internal static void aive(GSPolygonStyle3D* p, byte v) => Set(p, "OutLineVisible", v != 0);
-    internal static byte aivd(GSPolygonStyle3D* p) => StyleFlag(p, "Fill");
+    internal static byte aivd(GSPolygonStyle3D* p) => (byte)Flag(p, "Fill");
     internal static void aivc(GSPolygonStyle3D* p, byte v) => Set(p, "Fill", v != 0);
 
     internal static float ajcw(GSTextureParam* p) => Get(p, "StartU", 0f);
@@ -52,11 +51,11 @@ internal unsafe partial class Module1
     internal static void ajdf(GSTextureParam* p, GSTextureParam.GSETextureSizeType v) => Set(p, "USizeType", v);
     internal static GSTextureParam.GSETextureSizeType ajde(GSTextureParam* p) => Get(p, "VSizeType", GSTextureParam.GSETextureSizeType.RepeatCount);
     internal static void ajdd(GSTextureParam* p, GSTextureParam.GSETextureSizeType v) => Set(p, "VSizeType", v);
-    internal static byte ajdo(GSTextureParam* p) => StyleFlag(p, "IsMipMapUsed");
+    internal static byte ajdo(GSTextureParam* p) => (byte)Flag(p, "IsMipMapUsed");
     internal static void ajdn(GSTextureParam* p, byte v) => Set(p, "IsMipMapUsed", v != 0);
-    internal static byte ajdm(GSTextureParam* p) => StyleFlag(p, "IsAnisotropyUsed");
+    internal static byte ajdm(GSTextureParam* p) => (byte)Flag(p, "IsAnisotropyUsed");
     internal static void ajdl(GSTextureParam* p, byte v) => Set(p, "IsAnisotropyUsed", v != 0);
-    internal static byte ajdk(GSTextureParam* p) => StyleFlag(p, "IsDataAsynLoaded");
+    internal static byte ajdk(GSTextureParam* p) => (byte)Flag(p, "IsDataAsynLoaded");
     internal static void ajdj(GSTextureParam* p, byte v) => Set(p, "IsDataAsynLoaded", v != 0);
     internal static void ajdq(GSTextureParam* dst, GSTextureParam* src) => StyleCopy(dst, src);
 
@@ -64,11 +63,11 @@ internal unsafe partial class Module1
     internal static void afzc(GSExtrudeStyle* p, GSEExtrudeType v) => Set(p, "ExtrudeType", v);
     internal static double afyv(GSExtrudeStyle* p) => Get(p, "ExtrudeValue", 0.0);
     internal static void afyu(GSExtrudeStyle* p, double v) => Set(p, "ExtrudeValue", v);
-    internal static byte afzb(GSExtrudeStyle* p) => StyleFlag(p, "TailPartVisible");
+    internal static byte afzb(GSExtrudeStyle* p) => (byte)Flag(p, "TailPartVisible");
     internal static void afza(GSExtrudeStyle* p, byte v) => Set(p, "TailPartVisible", v != 0);
-    internal static byte afyz(GSExtrudeStyle* p) => StyleFlag(p, "HeadPartVisible");
+    internal static byte afyz(GSExtrudeStyle* p) => (byte)Flag(p, "HeadPartVisible");
     internal static void afyy(GSExtrudeStyle* p, byte v) => Set(p, "HeadPartVisible", v != 0);
-    internal static byte afyx(GSExtrudeStyle* p) => StyleFlag(p, "BodyPartVisible");
+    internal static byte afyx(GSExtrudeStyle* p) => (byte)Flag(p, "BodyPartVisible");
     internal static void afyw(GSExtrudeStyle* p, byte v) => Set(p, "BodyPartVisible", v != 0);
     internal static GSString* afyt(GSExtrudeStyle* p) => (GSString*)Ptr(p, "ExtrudeField");
     internal static GSStyle* afyo(GSExtrudeStyle* p) => (GSStyle*)Ptr(p, "BodyStyle");
@@ -81,7 +80,7 @@ internal unsafe partial class Module1
     internal static GSLabel* aibx(GSLabel* p) { St(p).Kind = "GSLabel"; return p; }
     internal static void aibw(GSLabel* dst, GSLabel* src) => StyleCopy(dst, src);
     internal static void aibv(GSLabel* p) => St(p)?.Bag.Clear();
-    internal static byte aibu(GSLabel* p) => StyleFlag(p, "Visible");
+    internal static byte aibu(GSLabel* p) => (byte)Flag(p, "Visible");
     internal static void aibt(GSLabel* p, byte v) => Set(p, "Visible", v != 0);
     internal static GSLabelStyle* aibo(GSLabel* p) => (GSLabelStyle*)StyleChild(p, "Style", "GSLabelStyle");
     internal static void aibn(GSLabel* p, GSLabelStyle* v) => SetPtr(p, "Style", StyleDeepClone(v));
@@ -110,9 +109,9 @@ internal unsafe partial class Module1
     internal static void aici(GSLabelStyle* p, double v) => Set(p, "MinVisibleDistance", v);
     internal static double aich(GSLabelStyle* p) => Get(p, "MaxVisibleDistance", 0.0);
     internal static void aicg(GSLabelStyle* p, double v) => Set(p, "MaxVisibleDistance", v);
-    internal static byte aicd(GSLabelStyle* p) => StyleFlag(p, "IsSizeFixed");
+    internal static byte aicd(GSLabelStyle* p) => (byte)Flag(p, "IsSizeFixed");
     internal static void aicc(GSLabelStyle* p, byte v) => Set(p, "IsSizeFixed", v != 0);
-    internal static byte aicb(GSLabelStyle* p) => StyleFlag(p, "HasTracktionLine");
+    internal static byte aicb(GSLabelStyle* p) => (byte)Flag(p, "HasTracktionLine");
     internal static void aica(GSLabelStyle* p, byte v) => Set(p, "HasTracktionLine", v != 0);
     internal static GSTextStyle* aibz(GSLabelStyle* p) => (GSTextStyle*)StyleChild(p, "TextStyle", "GSTextStyle");
     internal static void aiby(GSLabelStyle* p, GSTextStyle* v) => SetPtr(p, "TextStyle", StyleDeepClone(v));
@@ -141,7 +140,7 @@ internal unsafe partial class Module1
     internal static void afst(GSArrowStyle* p, float v) => Set(p, "HeadWidth", v);
     internal static float afss(GSArrowStyle* p) => Get(p, "ArrowGap", 0f);
     internal static void afsr(GSArrowStyle* p, float v) => Set(p, "ArrowGap", v);
-    internal static byte aftd(GSArrowStyle* p) => StyleFlag(p, "IsPlaying");
+    internal static byte aftd(GSArrowStyle* p) => (byte)Flag(p, "IsPlaying");
     internal static void afrs(GSArrowStyle* p) => Set(p, "IsPlaying", true);
     internal static void afrr(GSArrowStyle* p) => Set(p, "IsPlaying", false);
     internal static float afrv(GSArrowStyle* p) => Get(p, "OutlineWidth", 0f);
@@ -149,15 +148,15 @@ internal unsafe partial class Module1
     internal static GSELineType afry(GSArrowStyle* p) => Get(p, "LineType", GSELineType.Solid);
     internal static ushort afrw(GSArrowStyle* p) => Get(p, "LinePattern", (ushort)0xFFFF);
     internal static void afrx(GSArrowStyle* p, GSELineType t, ushort pattern) => StyleLine(p, t, pattern);
-    internal static byte afsk(GSArrowStyle* p) => StyleFlag(p, "UsingDepthTest");
+    internal static byte afsk(GSArrowStyle* p) => (byte)Flag(p, "UsingDepthTest");
     internal static void afsj(GSArrowStyle* p, byte v) => Set(p, "UsingDepthTest", v != 0);
-    internal static byte afsi(GSArrowStyle* p) => StyleFlag(p, "UsingPixelLen");
+    internal static byte afsi(GSArrowStyle* p) => (byte)Flag(p, "UsingPixelLen");
     internal static void afsh(GSArrowStyle* p, byte v) => Set(p, "UsingPixelLen", v != 0);
-    internal static byte afsg(GSArrowStyle* p) => StyleFlag(p, "IsNegtiveDir");
+    internal static byte afsg(GSArrowStyle* p) => (byte)Flag(p, "IsNegtiveDir");
     internal static void afsf(GSArrowStyle* p, byte v) => Set(p, "IsNegtiveDir", v != 0);
-    internal static byte afse(GSArrowStyle* p) => StyleFlag(p, "OutlineVisible");
+    internal static byte afse(GSArrowStyle* p) => (byte)Flag(p, "OutlineVisible");
     internal static void afsd(GSArrowStyle* p, byte v) => Set(p, "OutlineVisible", v != 0);
-    internal static byte afsc(GSArrowStyle* p) => StyleFlag(p, "IsAlongCenter");
+    internal static byte afsc(GSArrowStyle* p) => (byte)Flag(p, "IsAlongCenter");
     internal static void afsb(GSArrowStyle* p, byte v) => Set(p, "IsAlongCenter", v != 0);
     internal static GSString* afsa(GSArrowStyle* p) => (GSString*)Ptr(p, "DirField");
     internal static int afrt(GSArrowStyle* p) => Get(p, "TimerInterval", 0);
@@ -188,13 +187,13 @@ internal unsafe partial class Module1
     internal static PolygonMode afxk(GSEntityStyle3D* p) => Get(p, "PolygonMode", PolygonMode.Solid);
     internal static void afxj(GSEntityStyle3D* p, PolygonMode v) => Set(p, "PolygonMode", v);
 
-    internal static byte afyk(GSExtendSectionLineStyle3D* p) => StyleFlag(p, "IsClosed", true);
+    internal static byte afyk(GSExtendSectionLineStyle3D* p) => (byte)Flag(p, "IsClosed", true);
     internal static void afyj(GSExtendSectionLineStyle3D* p, byte v) => Set(p, "IsClosed", v != 0);
-    internal static byte afyi(GSExtendSectionLineStyle3D* p) => StyleFlag(p, "IsEndsClosed", true);
+    internal static byte afyi(GSExtendSectionLineStyle3D* p) => (byte)Flag(p, "IsEndsClosed", true);
     internal static void afyh(GSExtendSectionLineStyle3D* p, byte v) => Set(p, "IsEndsClosed", v != 0);
-    internal static byte afyg(GSExtendSectionLineStyle3D* p) => StyleFlag(p, "IsNormalSmooth", true);
+    internal static byte afyg(GSExtendSectionLineStyle3D* p) => (byte)Flag(p, "IsNormalSmooth", true);
     internal static void afyf(GSExtendSectionLineStyle3D* p, byte v) => Set(p, "IsNormalSmooth", v != 0);
-    internal static byte afye(GSExtendSectionLineStyle3D* p) => StyleFlag(p, "IsConerSmooth", true);
+    internal static byte afye(GSExtendSectionLineStyle3D* p) => (byte)Flag(p, "IsConerSmooth", true);
     internal static void afyd(GSExtendSectionLineStyle3D* p, byte v) => Set(p, "IsConerSmooth", v != 0);
     internal static int afyc(GSExtendSectionLineStyle3D* p) => (int)Get(p, "LineColor", 0xFFFFFFFFu);
     internal static double afya(GSExtendSectionLineStyle3D* p) => Get(p, "CornerAxisOffset", 0.0);
@@ -220,14 +219,14 @@ internal unsafe partial class Module1
     internal static GSTextStyle* aijg(GSMarkerStyle3D* p) => (GSTextStyle*)StyleChild(p, "TextStyle", "GSTextStyle");
     internal static void aijf(GSMarkerStyle3D* p, GSTextStyle* v) => SetPtr(p, "TextStyle", v);
     internal static void aije(GSMarkerStyle3D* p, GSTextStyle* v) => SetPtr(p, "TextStyle", StyleDeepClone(v));
-    internal static byte aijd(GSMarkerStyle3D* p) => StyleFlag(p, "TextAvoidance");
+    internal static byte aijd(GSMarkerStyle3D* p) => (byte)Flag(p, "TextAvoidance");
     internal static void aijc(GSMarkerStyle3D* p, byte v) => Set(p, "TextAvoidance", v != 0);
-    internal static byte aijb(GSMarkerStyle3D* p) => StyleFlag(p, "TextVisible");
+    internal static byte aijb(GSMarkerStyle3D* p) => (byte)Flag(p, "TextVisible");
     internal static void aija(GSMarkerStyle3D* p, byte v) => Set(p, "TextVisible", v != 0);
-    internal static byte aiiz(GSMarkerStyle3D* p) => StyleFlag(p, "IconVisible");
+    internal static byte aiiz(GSMarkerStyle3D* p) => (byte)Flag(p, "IconVisible");
     internal static void aiiy(GSMarkerStyle3D* p, byte v) => Set(p, "IconVisible", v != 0);
 
-    internal static byte aitm(GSPipeJointParam* p) => StyleFlag(p, "IsDiffRadius");
+    internal static byte aitm(GSPipeJointParam* p) => (byte)Flag(p, "IsDiffRadius");
     internal static void aitl(GSPipeJointParam* p, byte v) => Set(p, "IsDiffRadius", v != 0);
     internal static float aitk(GSPipeJointParam* p) => Get(p, "Extent", 0f);
     internal static void aitj(GSPipeJointParam* p, float v) => Set(p, "Extent", v);

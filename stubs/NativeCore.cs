@@ -47,7 +47,7 @@ public static unsafe partial class NativeCore
 
     internal static void Set(void* p, string key, object v) { State s = St(p); if (s != null) s.Bag[key] = v; }
 
-    internal static int Flag(void* p, string key) => Get(p, key, false) ? 1 : 0;
+    internal static int Flag(void* p, string key, bool def = false) => Get(p, key, def) ? 1 : 0;
 
     internal static void* Self<T>(ref T s) where T : unmanaged { fixed (T* p = &s) return p; }
 
