@@ -7,7 +7,7 @@ using static NativeCore;
 internal unsafe partial class Module1
 {
     static T AniType<T>(void* p, string prefix) where T : struct => KindOf(p) is string k && k.StartsWith(prefix) && Enum.TryParse(k.Substring(prefix.Length), out T t) ? t : (T)Enum.ToObject(typeof(T), -1);
-    static void AniCopy(void* dst, void* src) { string kind = KindOf(dst); CopyState(dst, src); if (St(dst) != null) St(dst).Kind = kind; AniOwn(dst); }
+    static void AniCopy(void* dst, void* src) { CopyState(dst, src, true); AniOwn(dst); }
     static void AniOwn(void* p) { List<IntPtr> l = List(p, "Objects"); for (int i = 0; i < l.Count; i++) l[i] = (IntPtr)Clone((void*)l[i]); foreach (IntPtr q in l) AniOwn((void*)q); }
     static int AniRemove(void* p, string key, int i) { void* q = At(p, key, i); if (q == null) return 0; List(p, key).RemoveAt(i); Free(q); return 1; }
     static void AniRemoveAll(void* p, string key) { foreach (IntPtr q in List(p, key)) Free((void*)q); List(p, key).Clear(); }

@@ -5,7 +5,7 @@ using static NativeCore;
 
 internal unsafe partial class Module1
 {
-    static void StyleCopy(void* dst, void* src) { string kind = KindOf(dst); CopyState(dst, src); StyleOwnChildren(dst); if (St(dst) != null) St(dst).Kind = kind; }
+    static void StyleCopy(void* dst, void* src) { CopyState(dst, src, true); StyleOwnChildren(dst); }
     static void StyleLine(void* p, GSELineType t, ushort pattern) { Set(p, "LineType", t); Set(p, "LinePattern", pattern); }
     static void* StyleChild(void* p, string key, string kind) { if (St(p) != null && !St(p).Bag.ContainsKey(key)) SetPtr(p, key, Make(kind)); return Ptr(p, key); }
 

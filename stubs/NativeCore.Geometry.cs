@@ -53,11 +53,12 @@ public static unsafe partial class NativeCore
         }
 
         static void GeoFreeBlocks(void* p) { lock (geoBlocks) { if (geoBlocks.TryGetValue((IntPtr)p, out var m)) foreach (var b in m.Values) Free((void*)b.blk); geoBlocks.Remove((IntPtr)p); } }
-        static readonly string[] geoOwnedPtrs = { "extrudestyle", "camerastate", "label", "visibleconditionregion", "ControlLine", "ActorGeometry", "Route", "TextStyle", "SubStyle", "Area" }, geoOwnedLists = { "Children", "Meshes" };
+        static readonly string[] geoOwnedPtrs = { "extrudestyle", "camerastate", "label", "visibleconditionregion", "ControlLine", "ActorGeometry", "Route", "TextStyle", "SubStyle", "Area", "Style" }, geoOwnedLists = { "Children", "Meshes" };
+        static void GeoFreeUV(void* p) { if (St(p) == null) return; List<IntPtr> l = List(p, "uvparams"); foreach (IntPtr q in l) Free((void*)q); l.Clear(); }
         static void GeoFreeChildren(void* p)
         {
             if (St(p) == null) return;
-            List<IntPtr> l = List(p, "uvparams"); foreach (IntPtr q in l) Free((void*)q); l.Clear();
+            GeoFreeUV(p);
             foreach (string k in geoOwnedPtrs) { gsgeometry_delete((GSGeometry*)Ptr(p, k)); Set(p, k, null); }
             foreach (string k in geoOwnedLists) { foreach (IntPtr q in List(p, k)) gsgeometry_delete((GSGeometry*)q); List(p, k).Clear(); }
         }
@@ -157,7 +158,7 @@ public static unsafe partial class NativeCore
 
         internal static GSGeometry.GSEGeometryType gsgeometry_gettype(GSGeometry* p) => Enum.TryParse(KindOf(p), out GSGeometry.GSEGeometryType t) ? t : GSGeometry.GSEGeometryType.GSGeoUnknown;
         internal static GSGeometry* gsgeometry_clone(GSGeometry* p) { GSGeometry* c = Clone(p); GeoOwnChildren(c); return St(p)?.Bag.ContainsKey("id") == true ? GeoNew(c) : c; }
-        internal static void gsgeometry_copyto(GSGeometry* src, GSGeometry* dst) { if (St(src) == null || St(dst) == null) return; long id = Get(dst, "id", 0L); GeoFreeChildren(dst); CopyState(dst, src); GeoOwnChildren(dst); Set(dst, "id", id); }
+        internal static void gsgeometry_copyto(GSGeometry* src, GSGeometry* dst) { if (St(src) == null || St(dst) == null) return; long id = Get(dst, "id", 0L); GeoFreeChildren(dst); CopyState(dst, src, true); GeoOwnChildren(dst); Set(dst, "id", id); }
         internal static void gsgeometry_delete(GSGeometry* p) { GeoFreeChildren(p); GeoFreeBlocks(p); Free(p); }
         static long geoLastID;
         static T* GeoNew<T>(T* p) where T : unmanaged { Set(p, "id", ++geoLastID); return p; }
@@ -191,7 +192,7 @@ public static unsafe partial class NativeCore
         internal static GSSMeshUVMoveParam* gsgeometry_getmeshuvmoveparambymeshid(GSGeometry* p, int id) { foreach (GSSMeshUVMoveParam* q in GeoUV(p)) if (q->m_nMeshID == id) return q; return null; }
         internal static int gsgeometry_removemeshuvmoveparambyindex(GSGeometry* p, int i) { void* q = At(p, "uvparams", i); if (q == null) return 0; List(p, "uvparams").RemoveAt(i); Free(q); return 1; }
         internal static int gsgeometry_removemeshuvmoveparambymeshid(GSGeometry* p, int id) { GSSMeshUVMoveParam* q = gsgeometry_getmeshuvmoveparambymeshid(p, id); if (q == null) return 0; List(p, "uvparams").Remove((IntPtr)q); Free(q); return 1; }
-        internal static void gsgeometry_removeallmeshuvmoveparam(GSGeometry* p) => GeoFreeChildren(p);
+        internal static void gsgeometry_removeallmeshuvmoveparam(GSGeometry* p) => GeoFreeUV(p);
         internal static void gsgeometry_setmeshuvmoveparam(GSGeometry* p, int id, float u, float v)
         {
             GSSMeshUVMoveParam* q = gsgeometry_getmeshuvmoveparambymeshid(p, id);
@@ -344,7 +345,7 @@ public static unsafe partial class NativeCore
     internal static void GSGeoModel_Load(GSGeoModel* p) { }
     internal static GSString* GSGeoModelLOD_FilePath_Get(GSGeoModelLOD* p) => GeoText(p, "FilePath");
 
-    internal static void GSGeoMultiGeometry_Add(GSGeoMultiGeometry* p, GSGeometry* g) { if (St(p) != null && St(g) != null) List(p, "Children").Add((IntPtr)DLLImport.gsgeometry_clone(g)); }
+    internal static byte GSGeoMultiGeometry_Add(GSGeoMultiGeometry* p, GSGeometry* g) { if (St(p) == null || St(g) == null) return 0; List(p, "Children").Add((IntPtr)DLLImport.gsgeometry_clone(g)); return 1; }
     internal static GSStyle* GSGeoMultiGeometry_GetValidSubStyle(GSGeoMultiGeometry* p)
     {
         foreach (IntPtr q in List(p, "Children")) { GSStyle* v = Is((void*)q, "GSGeoMultiGeometry") ? GSGeoMultiGeometry_GetValidSubStyle((GSGeoMultiGeometry*)q) : (GSStyle*)Ptr((void*)q, "SubStyle"); if (v != null) return v; }

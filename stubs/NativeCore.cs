@@ -65,13 +65,15 @@ public static unsafe partial class NativeCore
 
     internal static void* At(void* p, string key, int i) { List<IntPtr> l = List(p, key); return i >= 0 && i < l.Count ? (void*)l[i] : null; }
 
-    internal static void CopyState(void* dst, void* src)
+    // With keepKind the target stays its own kind; from another kind it takes the source's values over its own.
+    internal static void CopyState(void* dst, void* src, bool keepKind = false)
     {
         State d = St(dst), s = St(src);
         if (d == null || s == null) return;
-        d.Kind = s.Kind;
-        d.Bag = s.Bag.ToDictionary(e => e.Key, e => e.Value is Array a ? a.Clone() : e.Value);
-        d.Lists = s.Lists.ToDictionary(e => e.Key, e => new List<IntPtr>(e.Value));
+        bool merge = keepKind && d.Kind != s.Kind;
+        if (!keepKind) d.Kind = s.Kind;
+        d.Bag = (merge ? d.Bag.Where(e => !s.Bag.ContainsKey(e.Key)).Concat(s.Bag) : s.Bag).ToDictionary(e => e.Key, e => e.Value is Array a ? a.Clone() : e.Value);
+        d.Lists = (merge ? d.Lists.Where(e => !s.Lists.ContainsKey(e.Key)).Concat(s.Lists) : s.Lists).ToDictionary(e => e.Key, e => new List<IntPtr>(e.Value));
     }
 
     internal static void* Clone(void* p)

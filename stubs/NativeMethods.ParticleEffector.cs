@@ -31,7 +31,7 @@ internal static unsafe partial class NativeMethods
 
     internal static GSParticleEffector.EffectorType GetEffectorType(GSParticleEffector* p) => Enum.TryParse(KindOf(p), out GSParticleEffector.EffectorType t) ? t : GSParticleEffector.EffectorType.Unknown;
     internal static GSParticleEffector* CloneParticleEffector(GSParticleEffector* p) => Clone(p);
-    internal static void CopyParticleEffector(GSParticleEffector* src, GSParticleEffector* dst) => CopyState(dst, src);
+    internal static void CopyParticleEffector(GSParticleEffector* src, GSParticleEffector* dst) => CopyState(dst, src, true);
     internal static void DestroyParticleEffector(GSParticleEffector* p) { }
 
     internal static GSString* GetName(GSParticleEffector* p) => Str(Get(p, "Name", ""));

@@ -27,11 +27,9 @@ namespace ZalveTia.Data
                     NativeCore.GSGeoMultiGeometry* ptr1 = (NativeCore.GSGeoMultiGeometry*)this.m_pGeometry;
                     if (ptr1 != null)
                     {
-                        // The return value of the native add is ignored; true only means the call
-                        // was made.
-                        NativeCore.GSGeoMultiGeometry_Add(ptr1, ptr);
+                        bool added = NativeCore.GSGeoMultiGeometry_Add(ptr1, ptr) != 0;
                         GC.KeepAlive(this);
-                        return true;
+                        return added;
                     }
                     // This path returns without calling GC.KeepAlive.
                     return false;

@@ -116,10 +116,8 @@ namespace ZalveTia.Data
 				//POSTCONDITION: 
 				if (NativeCore.DLLImport.gsgeopolyline3d_setpartpoints(pGSGeoPolyline3D, nIndex, pPoint2Ds, pointCount) != 0)
 				{
-					// The closed check uses nIndex + 1 rather than nIndex, so with nIndex 2 it
-					// queries part 3.
 					bool ret = (NativeCore.DLLImport.gsgeopolyline3d_ispartclosewithheadtail(
-						pGSGeoPolyline3D, nIndex + 1) == 1) ? true : false;
+						pGSGeoPolyline3D, nIndex) == 1) ? true : false;
 
 					GC.KeepAlive(this);
 

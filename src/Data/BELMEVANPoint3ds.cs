@@ -107,11 +107,9 @@ namespace ZalveTia.Data
             NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
             if (pPoint3ds != null)
             {
-                // The native return value is ignored, and true only means that a vector existed,
-                // not that an element was removed.
-                Module1.unf(pPoint3ds, index, 1);
+                int nRemoved = Module1.unf(pPoint3ds, index, 1);
                 GC.KeepAlive(this);
-                return true;
+                return nRemoved > 0;
             }
             else
             {

@@ -289,11 +289,15 @@ namespace ZalveTia.Data {
 			}
 			// Element i goes to index + i, keeping the array order: inserting {a, b} at 3 puts a
 			// at 3 and b at 4.
+			int inserted = 0;
 			for (int i = 0; i < meshes.Length; i++)
 			{
-				Insert(index + i, meshes[i]);
+				if (Insert(index + i, meshes[i]))
+				{
+					inserted++;
+				}
 			}
-			return meshes.Length;
+			return inserted;
 		}
 		public unsafe int RemoveRange(int index, int count)
 		{

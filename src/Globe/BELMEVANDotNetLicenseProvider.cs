@@ -18,7 +18,7 @@ namespace ZalveTia.Globe
             }
             if (allowExceptions)
             {
-                throw new LicenseException(type, instance);
+                throw instance == null ? new LicenseException(type) : new LicenseException(type, instance);
             }
             return null;
         }

@@ -138,6 +138,8 @@ namespace ZalveTia.Tests
             Assert.True(model.SimpleMeshes.Remove(0));
             Assert.Equal(0, model.SimpleMeshes.Count);
             Assert.Equal(2, copy.SimpleMeshes[0].MaterialID);
+            Assert.Equal(0, model.SimpleMeshes.InsertRange(99, new[] { mesh, mesh }));
+            Assert.Equal(0, model.SimpleMeshes.Count);
 
             var material = new BELMEVANMaterial { Diffuse = Color.FromArgb(128, 255, 0, 0), Shininess = 8, TexRotation = 90, isTextureChange = true };
             var twin = material.Clone();
@@ -164,6 +166,12 @@ namespace ZalveTia.Tests
             inner.Add(Tracked(false, Square));
             Assert.True(multi.Add(inner));
             Assert.Equal(new[] { -5.0, 20, 10, 0 }, Box(multi));
+            multi.RemoveAllMeshUVMoveParam();
+            Assert.Equal(new[] { -5.0, 20, 10, 0 }, Box(multi));
+            var gone = new BELMEVANGeoPoint3D();
+            var stale = BELMEVANGeometry.CreateInstance(gone.gscHandle, false);
+            gone.Dispose();
+            Assert.False(multi.Add(stale));
             multi.SetAllSubStyle(new BELMEVANPolygonStyle3D(NativeCore.Make<NativeCore.GSPolygonStyle3D>("GSPolygonStyle3D"), true));
             Assert.IsType<BELMEVANPolygonStyle3D>(multi.GetValidSubStyle());
             multi.SetAllSubStyle(null);
@@ -180,9 +188,11 @@ namespace ZalveTia.Tests
             Assert.Equal("plot", g.Name);
 
             var label = new BELMEVANLabel { Visible = true };
+            label.Style.Opaque = 0.25;
             g.Label = label;
+            label.Style.Opaque = 0.5;
             label.Dispose();
-            Assert.True(g.Label.Visible);
+            Assert.True(g.Label.Visible && g.Label.Style.Opaque == 0.25);
             var extrude = new BELMEVANExtrudeStyle(NativeCore.Make<NativeCore.GSExtrudeStyle>("GSExtrudeStyle"), 0) { ExtrudeValue = 7 };
             g.ExtrudeStyle = extrude;
             g.CameraState = new BELMEVANCameraState(NativeCore.Make<NativeCore.GSCameraState>("GSCameraState"), 0);
@@ -265,6 +275,9 @@ namespace ZalveTia.Tests
                 Assert.Equal(t, g.Clone().GetType());
             }
             Assert.Null(BELMEVANGeometry.CreateInstance(null, false));
+            var polygon = new BELMEVANGeoPolygon3D();
+            polygon.Copy(new BELMEVANGeoPoint3D { X = 4 });
+            Assert.IsType<BELMEVANGeoPolygon3D>(BELMEVANGeometry.CreateInstance(polygon.gscHandle, false));
             Assert.Null(BELMEVANGeometry.CreateInstance((NativeCore.GSGeometry*)NativeCore.Make("GSGeoUnheardOf"), false));
         }
     }

@@ -53,7 +53,7 @@ namespace ZalveTia.Tests
         }
 
         [Fact]
-        public void MoveEffectorAccelerationSettersKeepTheOtherEnd()
+        public void MoveEffectorKeepsItsOwnValuesThroughSettersAndACopyFromAnotherKind()
         {
             using (var move = new BELMEVANMoveParticleEffector())
             {
@@ -62,6 +62,9 @@ namespace ZalveTia.Tests
                 Assert.Equal((3f, 5f), (move.StartAcceleration, move.EndAcceleration));
                 move.EndAcceleration = 8;
                 Assert.Equal((3f, 8f), (move.StartAcceleration, move.EndAcceleration));
+                move.AngleXY = 6;
+                move.Copy(new BELMEVANRotParticleEffector { Rotation = 2, StartTime = 0.4f });
+                Assert.Equal((6f, 0.4f), (move.AngleXY, move.StartTime));
             }
         }
 

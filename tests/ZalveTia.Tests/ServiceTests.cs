@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using Xunit;
 using ZalveTia.Data;
 using ZalveTia.Engine;
@@ -30,6 +31,7 @@ namespace ZalveTia.Tests
             BELMEVANLicenseCheck.ReLoadHardLic();
             BELMEVANLicenseCheck.ReLoadNetLic();
             Assert.Equal(EnumLicType.None, BELMEVANLicenseCheck.GetLicType());
+            Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(BELMEVANGlobeControl)));
         }
 
         [Fact]

@@ -97,7 +97,9 @@ namespace ZalveTia.Tests
 
             var c = (BELMEVANExtendSectionLineStyle3D)s.Clone();
             s.CreateSectionPoints(1, 6);
-            Assert.Equal(6, s.GetSectionPoints().RemoveRange(0, 10));
+            Assert.True(s.GetSectionPoints().Remove(5) && !s.GetSectionPoints().Remove(5));
+            Assert.Equal(5, s.GetSectionPoints().RemoveRange(0, 10));
+            Assert.False(s.GetSectionPoints().Remove(0));
             Assert.Empty(SectionPoints(s));
             Assert.Equal(12, SectionPoints(c).Length);
 
