@@ -37,17 +37,16 @@ namespace ZalveTia.Data
         {
             if (value != null && value.m_pFeature != null)
             {
-                // The managed mirror is updated before the native list is checked, so it can gain
-                // the item even when the method then returns false.
-                if (this.m_features != null)
-                {
-                    this.m_features.Add(value);
-                }
                 unsafe
                 {
                     NativeCore.GSFeatureList* pFeatureList = ((NativeCore.GSFeatureFolder*)m_pFeature)->GetFeatureList();
                     if (pFeatureList != null)
                     {
+                        // The managed mirror gains the item only when the native list does.
+                        if (this.m_features != null)
+                        {
+                            this.m_features.Add(value);
+                        }
                         // The trailing 1 is passed on to the engine as given.
                         GSEngine.FeatureListAdd(pFeatureList, value.m_pFeature, 1);
                         // Keeps this wrapper alive until the native call has returned, so a

@@ -212,10 +212,10 @@ namespace ZalveTia.Data
         /// <param name="material">Other instance of BELMEVANMaterial.</param>
         internal unsafe void Reset(BELMEVANMaterial material)
         {
-            // A null source detaches this wrapper without freeing its current material.
+            // A null source detaches this wrapper, freeing its current material when it owns it.
             if (material.m_pMaterial == (void *)0)
             {
-                m_pMaterial = (NativeCore.GSMaterial*)0;
+                Free();
             }
             else
             {

@@ -860,9 +860,8 @@ namespace ZalveTia.Data
                     var ptr = this.m_pParticleEmitter;
                     if (ptr == null)
                     {
-                        // With no handle, all four flag getters report true, not false. Callers
-                        // cannot tell a disposed emitter from one whose flag is set.
-                        return true;
+                        // With no handle, all four flag getters report false.
+                        return false;
                     }
                     // The native flag is a byte, so any nonzero value reads as true.
                     bool val = (Module1.aiqx(ptr) != 0);
@@ -897,7 +896,7 @@ namespace ZalveTia.Data
                     var ptr = this.m_pParticleEmitter;
                     if (ptr == null)
                     {
-                        return true;
+                        return false;
                     }
                     bool val = (Module1.aiqv(ptr) != 0);
 					GC.KeepAlive(this);
@@ -930,7 +929,7 @@ namespace ZalveTia.Data
                     var ptr = this.m_pParticleEmitter;
                     if (ptr == null)
                     {
-                        return true;
+                        return false;
                     }
                     bool val = (Module1.aiqt(ptr) != 0);
 					GC.KeepAlive(this);
@@ -963,7 +962,7 @@ namespace ZalveTia.Data
                     var ptr = this.m_pParticleEmitter;
                     if (ptr == null)
                     {
-                        return true;
+                        return false;
                     }
                     bool val = (Module1.aiqr(ptr) != 0);
 					GC.KeepAlive(this);

@@ -336,8 +336,12 @@ namespace ZalveTia.Data {
 		/// Each element is replaced by a new wrapper, so the returned array does not share wrapper
 		/// objects with this list.
 		/// </summary>
-		public BELMEVANSimpleMesh[] ToArray()
+		public unsafe BELMEVANSimpleMesh[] ToArray()
 		{
+			if (m_pGeoModel == null)
+			{
+				return new BELMEVANSimpleMesh[0];
+			}
 			BELMEVANSimpleMesh[] meshes = m_meshes.ToArray();
 			for (int i = 0; i < meshes.Length; i++)
 			{

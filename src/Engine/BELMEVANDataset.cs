@@ -247,7 +247,7 @@ namespace ZalveTia.Engine
         #endregion
 
         /// <summary>
-        /// Unlike the other members, this method has no KeepAlive after its native call.
+        /// As the other members, this method keeps the wrapper alive through its native call.
         /// </summary>
         public unsafe void ClearKMZAppendFiles()
         {
@@ -261,6 +261,7 @@ namespace ZalveTia.Engine
                     }
                 }
             }
+            GC.KeepAlive(this);
         }
     }
 

@@ -89,9 +89,8 @@ namespace ZalveTia.Globe
             {
                 if (this.m_pGeoBuffer != null)
                 {
-                    // A null value throws NullReferenceException here, unlike other setters that
-                    // pass a null native pointer.
-                    NativeCore.GSFeatureRenderer_Geometry_Set((NativeCore.GSFeatureRenderer*)this.m_pGeoBuffer, value.gscHandle);
+                    // A null value passes a null native pointer, as the other setters do.
+                    NativeCore.GSFeatureRenderer_Geometry_Set((NativeCore.GSFeatureRenderer*)this.m_pGeoBuffer, value != null ? value.gscHandle : null);
                 }
                 GC.KeepAlive(this);
                 return;

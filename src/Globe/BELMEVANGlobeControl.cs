@@ -1925,10 +1925,12 @@ namespace ZalveTia.Globe
 				// With the numbers above, the image is drawn at (28, 26), which places its (4, 6)
 				// pixel at (32, 32), the centre of the 64x64 canvas.
 				graphics.DrawImage(cursor, cursor.Width - nHotX, cursor.Height - nHotY, cursor.Width, cursor.Height);
+				graphics.Dispose();
 
 				// The icon handle is created from the padded canvas rather than from the source
-				// image, so the centring step takes effect.
+				// image, so the centring step takes effect. The cursor owns the handle.
 				System.IntPtr resHandle = newBitmap.GetHicon();
+				newBitmap.Dispose();
 				this.Cursor = new Cursor(resHandle);
 				GC.KeepAlive(this);
 			}
@@ -1966,6 +1968,7 @@ namespace ZalveTia.Globe
 			// invisible in the result.
 			graphics.Clear(clearColor);
 			graphics.DrawImage(bitMap, fNewRect, 0, 0, bitMap.Width, bitMap.Height, GraphicsUnit.Pixel);
+			graphics.Dispose();
 			GC.KeepAlive(this);
 			return newBitmap;
 		}
@@ -1988,7 +1991,9 @@ namespace ZalveTia.Globe
 			// The cursor is drawn stretched to fill the whole new rectangle, and its icon handle
 			// is taken from that bitmap.
 			srcCursor.DrawStretched(graphics, fNewRect);
+			graphics.Dispose();
 			Cursor	returnValue = new Cursor(newBitmap.GetHicon());
+			newBitmap.Dispose();
 			GC.KeepAlive(this);
 			return returnValue;
 		}
@@ -2017,13 +2022,17 @@ namespace ZalveTia.Globe
 				// hot spot at (10, 3), it is drawn at (22, 29) on a 64x64 canvas, which puts (10,
 				// 3) at (32, 32).
 				graphics.DrawImage(newBitmap, newBitmapWidth - width, newBitmapHeight - height, newBitmapWidth, newBitmapHeight);
+				graphics.Dispose();
+				newBitmap.Dispose();
 				System.IntPtr resHandle = newBitmap1.GetHicon();
+				newBitmap1.Dispose();
 				this.Cursor = new Cursor(resHandle);
 				GC.KeepAlive(this);
 			}
 			else
 			{
 				System.IntPtr resHandle = newBitmap.GetHicon();
+				newBitmap.Dispose();
 				this.Cursor = new Cursor(resHandle);
 				GC.KeepAlive(this);
 			}

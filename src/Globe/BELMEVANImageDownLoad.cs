@@ -201,8 +201,15 @@ namespace ZalveTia.Globe
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
+			Module1.delete((void*)m_DataDownLoad);
+			m_DataDownLoad = null;
+		}
+
+		~BELMEVANImageDownLoad()
+		{
+			Dispose(false);
 		}
 
 		public void Dispose()

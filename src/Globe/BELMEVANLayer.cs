@@ -291,7 +291,11 @@ namespace ZalveTia.Globe
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                NativeCore.GSLayer.globePlus_GSLayer_IsOverride(this.m_pLayer, (value ? GSConstant.GS_TRUE : GSConstant.GS_FALSE));
+                NativeCore.GSLayer* pLayer = this.m_pLayer;
+                if (pLayer != null)
+                {
+                    NativeCore.GSLayer.globePlus_GSLayer_IsOverride(pLayer, (value ? GSConstant.GS_TRUE : GSConstant.GS_FALSE));
+                }
                 GC.KeepAlive(this);
             }
         }

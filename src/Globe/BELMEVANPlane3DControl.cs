@@ -115,13 +115,17 @@ namespace ZalveTia.Globe
 					Icon icon = (Icon)resourceManager.GetObject("Cursor_Draw");
 					// The hot spot is the icon's bottom-left corner (x 0, y = icon height), the
 					// tip of the drawing cursor.
-					this.SetBitmapCursor(icon.ToBitmap(), 0, icon.Height);
+					Bitmap drawBitmap = icon.ToBitmap();
+					this.SetBitmapCursor(drawBitmap, 0, icon.Height);
+					drawBitmap.Dispose();
+					icon.Dispose();
 					break;
 				}
 				case 10:
 				{
 					Bitmap bitmap = (Bitmap)resourceManager.GetObject("Cursor_SelectObject");
 					this.SetBitmapCursor(bitmap, 3, 3);
+					bitmap.Dispose();
 					break;
 				}
 				case 11:
@@ -133,9 +137,9 @@ namespace ZalveTia.Globe
 				case 12:
 				{
 					Bitmap bitmap2 = (Bitmap)resourceManager.GetObject("Cursor_RotateObject");
-					// GetHicon creates a native icon handle that the Cursor built from it does not
-					// own.
+					// GetHicon creates a native icon handle that the Cursor built from it owns.
 					IntPtr hicon = bitmap2.GetHicon();
+					bitmap2.Dispose();
 					this.Cursor = new Cursor(hicon);
 					break;
 				}
@@ -149,6 +153,7 @@ namespace ZalveTia.Globe
 				{
 					Bitmap bitmap3 = (Bitmap)resourceManager.GetObject("Cursor_ScaleObject");
 					IntPtr hicon2 = bitmap3.GetHicon();
+					bitmap3.Dispose();
 					this.Cursor = new Cursor(hicon2);
 					break;
 				}
@@ -156,6 +161,7 @@ namespace ZalveTia.Globe
 				{
 					Bitmap bitmap4 = (Bitmap)resourceManager.GetObject("Arrow3D2");
 					this.SetBitmapCursor(bitmap4, 3, 3);
+					bitmap4.Dispose();
 					break;
 				}
 				}
@@ -220,7 +226,9 @@ namespace ZalveTia.Globe
 				// The padding must be fully transparent, or it would show around the cursor.
 				graphics.Clear(Color.FromArgb(0, 0, 0, 0));
 				graphics.DrawImage(cursor, cursor.Width - nHotX, cursor.Height - nHotY, cursor.Width, cursor.Height);
+				graphics.Dispose();
 				IntPtr hicon = bitmap.GetHicon();
+				bitmap.Dispose();
 				this.Cursor = new Cursor(hicon);
 				GC.KeepAlive(this);
 			}
@@ -246,13 +254,17 @@ namespace ZalveTia.Globe
 				Graphics graphics = Graphics.FromImage(bitmap2);
 				graphics.Clear(Color.FromArgb(0, 0, 0, 0));
 				graphics.DrawImage(bitmap, bitmap.Width - nHotX, bitmap.Height - nHotY, bitmap.Width, bitmap.Height);
+				graphics.Dispose();
+				bitmap.Dispose();
 				IntPtr hicon = bitmap2.GetHicon();
+				bitmap2.Dispose();
 				this.Cursor = new Cursor(hicon);
 				GC.KeepAlive(this);
 			}
 			else
 			{
 				IntPtr hicon2 = bitmap.GetHicon();
+				bitmap.Dispose();
 				this.Cursor = new Cursor(hicon2);
 				GC.KeepAlive(this);
 			}
@@ -287,6 +299,7 @@ namespace ZalveTia.Globe
 			{
 				NativeModule.WindowSetActiveRender((NativeCore.GS3DWindow*)this.m_plane3DScene.GetGSPlane3DWindow(), 1);
 			}
+			base.OnGotFocus(e);
 			GC.KeepAlive(this);
 		}
 

@@ -525,9 +525,9 @@ namespace ZalveTia.Globe
                     return result;
                 }
                 GC.KeepAlive(this);
-                // With no native timeline this getter reports true. The other getters here fall
-                // back to zero, false or null instead.
-                return true;
+                // With no native timeline this getter reports false, as the other getters here
+                // fall back to zero, false or null.
+                return false;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -624,7 +624,7 @@ namespace ZalveTia.Globe
             {
                 NativeCore.GSAniKeyFrame* pKey = Module1.AniObjTimeLine_GetTailKeyFrame(pAniObjTimeLine);
                 GC.KeepAlive(this);
-                return new BELMEVANAniKeyFrame(pKey);
+                return pKey != null ? new BELMEVANAniKeyFrame(pKey) : null;
             }
             return null;
         }

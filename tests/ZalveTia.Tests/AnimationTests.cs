@@ -165,5 +165,14 @@ namespace ZalveTia.Tests
             Assert.False(group.RemoveTail());
             Assert.Equal(typeof(BELMEVANAniSun), copy[0].GetType());
         }
+
+        [Fact]
+        public void TimelineTailIsItsLastKeyFrameOrNull()
+        {
+            var timeline = new BELMEVANAniObjTimeLine(NativeCore.Make<NativeCore.GSAniObjTimeLine>("GSAniObjTimeLine"));
+            Assert.Null(timeline.GetTailKeyFrame());
+            NativeCore.List(timeline.gscHandle, "KeyFrames").Add((IntPtr)NativeCore.Make<NativeCore.GSAniKeyFrame>("GSAniKeyFrame"));
+            Assert.NotNull(timeline.GetTailKeyFrame());
+        }
     }
 }

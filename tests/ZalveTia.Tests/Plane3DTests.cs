@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -104,6 +105,15 @@ namespace ZalveTia.Tests
             control.Cursor = Cursors.No;
             control.OnLoadCursor(17);
             Assert.Same(Cursors.No, control.Cursor);
+        }
+
+        [Fact]
+        public void GotFocusReachesSubscribers()
+        {
+            int raised = 0;
+            control.GotFocus += (s, e) => raised++;
+            typeof(Control).GetMethod("OnGotFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            Assert.Equal(1, raised);
         }
     }
 }

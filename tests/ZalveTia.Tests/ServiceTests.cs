@@ -10,6 +10,11 @@ namespace ZalveTia.Tests
 {
     public unsafe class ServiceTests
     {
+        private class DownLoadProbe : BELMEVANImageDownLoad
+        {
+            public void* Block => m_DataDownLoad;
+        }
+
         private static BELMEVANGeoPolygon3D Polygon(params double[] xy)
         {
             var polygon = new BELMEVANGeoPolygon3D();
@@ -93,7 +98,7 @@ namespace ZalveTia.Tests
         {
             var steps = new List<string>();
             SteppedEventHandler handler = (s, e) => steps.Add(e.Message);
-            var download = new BELMEVANImageDownLoad();
+            var download = new DownLoadProbe();
             download.Stepped += handler;
             try
             {
@@ -108,6 +113,9 @@ namespace ZalveTia.Tests
             {
                 download.Stepped -= handler;
             }
+            void* block = download.Block;
+            download.Dispose();
+            Assert.Null(NativeCore.St(block));
         }
 
         [Fact]
