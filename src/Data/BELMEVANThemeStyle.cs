@@ -44,7 +44,7 @@ namespace ZalveTia.Data
             m_pThemeStyle = null;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             Dispose_clean_up();
         }

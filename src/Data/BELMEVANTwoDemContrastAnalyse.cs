@@ -295,10 +295,9 @@ namespace ZalveTia.Data
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag = A_0;
-			if (flag)
+			if (disposing)
 			{
 				this.DisposedErrorDispose();
 			}
