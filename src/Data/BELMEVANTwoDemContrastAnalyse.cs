@@ -25,36 +25,34 @@ namespace ZalveTia.Data
 			this.m_bDisposable = true;
 			// The native object is allocated as 320 bytes and then constructed in place.
 			// Destruction in WorkDispose must free the same 320 bytes.
-			NativeCore.GSTwoDemContrastAnalyse* ptr = (NativeCore.GSTwoDemContrastAnalyse*)NativeModule.@new(320UL);
-			bool flag = false;
-			NativeCore.GSTwoDemContrastAnalyse* ptr2;
+			NativeCore.GSTwoDemContrastAnalyse* pMemory = (NativeCore.GSTwoDemContrastAnalyse*)NativeModule.@new(320UL);
+			bool constructed = false;
+			NativeCore.GSTwoDemContrastAnalyse* pAnalyse;
 			try
 			{
-				bool flag2 = ptr != null;
-				if (flag2)
+				if (pMemory != null)
 				{
-					ptr2 = NativeModule.TwoDemContrastAnalyseConstruct(ptr);
-					flag = true;
+					pAnalyse = NativeModule.TwoDemContrastAnalyseConstruct(pMemory);
+					constructed = true;
 				}
 				else
 				{
 					// A failed allocation leaves the pointer null. Every getter then returns 0 and
 					// Analyse does nothing, with no error raised.
-					ptr2 = null;
-					flag = true;
+					pAnalyse = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// If the native constructor throws, the raw allocation is freed so it is not
 				// leaked.
-				bool flag3 = !flag;
-				if (flag3)
+				if (!constructed)
 				{
-					NativeModule.delete(ptr, 320UL);
+					NativeModule.delete(pMemory, 320UL);
 				}
 			}
-			this.m_pTwoDemContrastAnalyse = ptr2;
+			this.m_pTwoDemContrastAnalyse = pAnalyse;
 			GC.KeepAlive(this);
 		}
 
@@ -71,8 +69,7 @@ namespace ZalveTia.Data
 		private void DisposedErrorDispose()
 		{
 			// Explicit disposal of a borrowed handle is refused rather than silently ignored.
-			bool flag = !this.m_bDisposable;
-			if (flag)
+			if (!this.m_bDisposable)
 			{
 				throw new InvalidOperationException(InternationalResources.GetString(InternationalResources.CannotDispose));
 			}
@@ -81,17 +78,15 @@ namespace ZalveTia.Data
 
 		private unsafe void WorkDispose()
 		{
-			bool bDisposable = this.m_bDisposable;
-			if (bDisposable)
+			if (this.m_bDisposable)
 			{
-				NativeCore.GSTwoDemContrastAnalyse* ptr = this.m_pTwoDemContrastAnalyse;
-				bool flag = ptr != null;
-				if (flag)
+				NativeCore.GSTwoDemContrastAnalyse* pAnalyse = this.m_pTwoDemContrastAnalyse;
+				if (pAnalyse != null)
 				{
 					// The destructor runs before the memory is freed, matching construction then
 					// allocation in reverse.
-					NativeModule.TwoDemContrastAnalyseDestruct(ptr);
-					NativeModule.delete(ptr, 320UL);
+					NativeModule.TwoDemContrastAnalyseDestruct(pAnalyse);
+					NativeModule.delete(pAnalyse, 320UL);
 				}
 			}
 			// The pointer is cleared even when the object is not owned, so later calls see null
@@ -108,13 +103,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalDigVolum(pTwoDemContrastAnalyse);
+					double volume = NativeModule.TwoDemContrastAnalyseGetTotalDigVolum(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = volume;
 				}
 				else
 				{
@@ -130,13 +124,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalFillVolum(pTwoDemContrastAnalyse);
+					double volume = NativeModule.TwoDemContrastAnalyseGetTotalFillVolum(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = volume;
 				}
 				else
 				{
@@ -152,13 +145,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalDigArea(pTwoDemContrastAnalyse);
+					double area = NativeModule.TwoDemContrastAnalyseGetTotalDigArea(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = area;
 				}
 				else
 				{
@@ -174,13 +166,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalFillArea(pTwoDemContrastAnalyse);
+					double area = NativeModule.TwoDemContrastAnalyseGetTotalFillArea(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = area;
 				}
 				else
 				{
@@ -200,13 +191,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalDigVolum1(pTwoDemContrastAnalyse);
+					double volume = NativeModule.TwoDemContrastAnalyseGetTotalDigVolum1(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = volume;
 				}
 				else
 				{
@@ -222,13 +212,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalFillVolum1(pTwoDemContrastAnalyse);
+					double volume = NativeModule.TwoDemContrastAnalyseGetTotalFillVolum1(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = volume;
 				}
 				else
 				{
@@ -244,13 +233,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalDigArea1(pTwoDemContrastAnalyse);
+					double area = NativeModule.TwoDemContrastAnalyseGetTotalDigArea1(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = area;
 				}
 				else
 				{
@@ -266,13 +254,12 @@ namespace ZalveTia.Data
 			get
 			{
 				NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-				bool flag = pTwoDemContrastAnalyse != null;
 				double result;
-				if (flag)
+				if (pTwoDemContrastAnalyse != null)
 				{
-					double num = NativeModule.TwoDemContrastAnalyseGetTotalFillArea1(pTwoDemContrastAnalyse);
+					double area = NativeModule.TwoDemContrastAnalyseGetTotalFillArea1(pTwoDemContrastAnalyse);
 					GC.KeepAlive(this);
-					result = num;
+					result = area;
 				}
 				else
 				{
@@ -286,8 +273,7 @@ namespace ZalveTia.Data
 		public unsafe void Analyse()
 		{
 			NativeCore.GSTwoDemContrastAnalyse* pTwoDemContrastAnalyse = this.m_pTwoDemContrastAnalyse;
-			bool flag = pTwoDemContrastAnalyse != null;
-			if (flag)
+			if (pTwoDemContrastAnalyse != null)
 			{
 				NativeModule.TwoDemContrastAnalyseAnalyse(pTwoDemContrastAnalyse);
 			}
