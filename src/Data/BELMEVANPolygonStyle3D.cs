@@ -39,10 +39,9 @@ namespace ZalveTia.Data
 				bool result;
 				if (pStyle != null)
 				{
-					int num = (Module1.aivf((NativeCore.GSPolygonStyle3D*)pStyle) != 0) ? 1 : 0;
-					bool flag = num != 0;
+					bool visible = Module1.aivf((NativeCore.GSPolygonStyle3D*)pStyle) != 0;
 					System.GC.KeepAlive(this);
-					result = flag;
+					result = visible;
 				}
 				else
 				{
@@ -72,10 +71,9 @@ namespace ZalveTia.Data
 				bool result;
 				if (pStyle != null)
 				{
-					int num = (Module1.aivd((NativeCore.GSPolygonStyle3D*)pStyle) != 0) ? 1 : 0;
-					bool flag = num != 0;
+					bool fill = Module1.aivd((NativeCore.GSPolygonStyle3D*)pStyle) != 0;
 					System.GC.KeepAlive(this);
-					result = flag;
+					result = fill;
 				}
 				else
 				{
@@ -102,8 +100,7 @@ namespace ZalveTia.Data
 		/// </summary>
 		public override unsafe BELMEVANStyle Clone()
 		{
-			bool flag = this.m_pStyle == null;
-			if (flag)
+			if (this.m_pStyle == null)
 			{
 				throw new System.ObjectDisposedException("BELMEVANPolygonStyle3D", InternationalResources.GetString(InternationalResources.InnerHandelNull));
 			}

@@ -10,14 +10,14 @@ namespace ZalveTia.Data
 	{
 		public unsafe BELMEVANSimpleLineStyle3D(BELMEVANSimpleLineStyle3D style3D)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
-			{m_pStyle =  Module1.afxi((NativeCore.GSStyle*)style3D.m_pStyle); 
+			{m_pStyle =  Module1.afxi(style3D.m_pStyle); 
 			m_bDisposable = true;
-			flag = true; }
+			constructed = true; }
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					this.Dispose(true);
 				}
@@ -29,25 +29,25 @@ namespace ZalveTia.Data
 		/// </summary>
 		internal unsafe BELMEVANSimpleLineStyle3D(NativeCore.GSSimpleLineStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				if (bCloned)
 				{
-					this.m_pStyle = (NativeCore.GSStyle*)Module1.afxi((NativeCore.GSStyle*)pStyle);
+					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					this.m_pStyle = (NativeCore.GSStyle*)pStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					this.Dispose(true);
 				}
@@ -63,8 +63,7 @@ namespace ZalveTia.Data
 				{
 					// The native color is converted to a System.Drawing color; a released style
 					// reports White.
-					NativeCore.GSColor gSColor = Module1.aixy((NativeCore.GSSimpleLineStyle3D*)this.m_pStyle);
-					System.Drawing.Color color = BELMEVANConverter.ToColor(gSColor);
+					System.Drawing.Color color = BELMEVANConverter.ToColor(Module1.aixy((NativeCore.GSSimpleLineStyle3D*)this.m_pStyle));
 					GC.KeepAlive(this);
 					result = color;
 				}
@@ -85,9 +84,9 @@ namespace ZalveTia.Data
 				double result;
 				if (this.m_pStyle != null)
 				{
-					double num = Module1.aixw((NativeCore.GSSimpleLineStyle3D*)this.m_pStyle);
+					double width = Module1.aixw((NativeCore.GSSimpleLineStyle3D*)this.m_pStyle);
 					GC.KeepAlive(this);
-					result = num;
+					result = width;
 				}
 				else
 				{
@@ -132,7 +131,7 @@ namespace ZalveTia.Data
 				{
 					// Setting a line type also resets the dash pattern to 65535, so any custom
 					// pattern is lost.
-					Module1.aixt((NativeCore.GSSimpleLineStyle3D*)this.m_pStyle, (NativeCore.GSELineType)((int)value), 65535);
+					Module1.aixt((NativeCore.GSSimpleLineStyle3D*)this.m_pStyle, (NativeCore.GSELineType)value, 65535);
 				}
 				GC.KeepAlive(this);
 			}
@@ -171,8 +170,7 @@ namespace ZalveTia.Data
 
 		public override unsafe BELMEVANStyle Clone()
 		{
-			bool flag = this.m_pStyle == null;
-			if (flag)
+			if (this.m_pStyle == null)
 			{
 				// Cloning a released style throws instead of returning a wrapper with no handle.
 				throw new System.ObjectDisposedException("BELMEVANSimpleLineStyle3D", InternationalResources.GetString(InternationalResources.InnerHandelNull));

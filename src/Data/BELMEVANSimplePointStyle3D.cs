@@ -12,20 +12,18 @@ namespace ZalveTia.Data
 		/// </summary>
 		public unsafe BELMEVANSimplePointStyle3D(BELMEVANSimplePointStyle3D style3D)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
-				NativeCore.GSStyle* ptr = style3D.m_pStyle;
-				this.m_pStyle = NativeModule.StyleClone(ptr);
+				this.m_pStyle = NativeModule.StyleClone(style3D.m_pStyle);
 				this.m_bDisposable = true;
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
 				// If cloning throws, the partly built object is disposed at once, so no
 				// half-initialised wrapper is left behind.
-				bool flag2 = !flag;
-				if (flag2)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -38,27 +36,25 @@ namespace ZalveTia.Data
 		/// </summary>
 		internal unsafe BELMEVANSimplePointStyle3D(NativeCore.GSSimplePointStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
-				bool flag2 = bCloned;
-				if (flag2)
+				if (bCloned)
 				{
 					this.m_pStyle = NativeModule.StyleClone((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					this.m_pStyle = (NativeCore.GSStyle*)pStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				bool flag3 = !flag;
-				if (flag3)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -69,21 +65,20 @@ namespace ZalveTia.Data
 		{
 			get
 			{
-				NativeCore.GSStyle* ptr = this.m_pStyle;
-				bool flag = ptr != null;
+				NativeCore.GSStyle* pStyle = this.m_pStyle;
 				Color result;
-				if (flag)
+				if (pStyle != null)
 				{
-					Color color = BELMEVANConverter.ToColor(NativeModule.SimplePointStyle3DGetPointColor((NativeCore.GSSimplePointStyle3D*)ptr));
+					Color color = BELMEVANConverter.ToColor(NativeModule.SimplePointStyle3DGetPointColor((NativeCore.GSSimplePointStyle3D*)pStyle));
 					GC.KeepAlive(this);
 					result = color;
 				}
 				else
 				{
 					// A wrapper without a native style reports white rather than throwing.
-					Color color2 = Color.White;
+					Color color = Color.White;
 					GC.KeepAlive(this);
-					result = color2;
+					result = color;
 				}
 				return result;
 			}
@@ -93,14 +88,13 @@ namespace ZalveTia.Data
 		{
 			get
 			{
-				NativeCore.GSStyle* ptr = this.m_pStyle;
-				bool flag = ptr != null;
+				NativeCore.GSStyle* pStyle = this.m_pStyle;
 				double result;
-				if (flag)
+				if (pStyle != null)
 				{
-					double num = (double)NativeModule.SimplePointStyle3DGetPointSize((NativeCore.GSSimplePointStyle3D*)ptr);
+					double size = NativeModule.SimplePointStyle3DGetPointSize((NativeCore.GSSimplePointStyle3D*)pStyle);
 					GC.KeepAlive(this);
-					result = num;
+					result = size;
 				}
 				else
 				{
@@ -112,13 +106,12 @@ namespace ZalveTia.Data
 			}
 			set
 			{
-				NativeCore.GSStyle* ptr = this.m_pStyle;
-				bool flag = ptr != null;
-				if (flag)
+				NativeCore.GSStyle* pStyle = this.m_pStyle;
+				if (pStyle != null)
 				{
 					// The native size is a float, so doubles lose precision on the way in. Setting
 					// the size with no native style does nothing.
-					NativeModule.SimplePointStyle3DSetPointSize((NativeCore.GSSimplePointStyle3D*)ptr, (float)value);
+					NativeModule.SimplePointStyle3DSetPointSize((NativeCore.GSSimplePointStyle3D*)pStyle, (float)value);
 				}
 				GC.KeepAlive(this);
 			}

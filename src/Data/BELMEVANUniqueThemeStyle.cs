@@ -8,19 +8,17 @@ namespace ZalveTia.Data
 	{
 		public unsafe BELMEVANUniqueThemeStyle(BELMEVANUniqueThemeStyle style3D)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				// The copy holds its own native clone and always owns it.
-				NativeCore.GSThemeStyle* ptr = style3D.m_pThemeStyle;
-				this.m_pThemeStyle = NativeModule.ThemeStyleClone(ptr);
+				this.m_pThemeStyle = NativeModule.ThemeStyleClone(style3D.m_pThemeStyle);
 				this.m_bDisposable = true;
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				bool flag3 = !flag;
-				if (flag3)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -33,27 +31,25 @@ namespace ZalveTia.Data
 		/// </summary>
 		internal unsafe BELMEVANUniqueThemeStyle(NativeCore.GSUniqueThemeStyle* pThemeStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
-				bool flag2 = bCloned;
-				if (flag2)
+				if (bCloned)
 				{
 					this.m_pThemeStyle = NativeModule.ThemeStyleClone((NativeCore.GSThemeStyle*)pThemeStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					this.m_pThemeStyle = (NativeCore.GSThemeStyle*)pThemeStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				bool flag4 = !flag;
-				if (flag4)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -63,8 +59,7 @@ namespace ZalveTia.Data
 		public unsafe void RemoveAll()
 		{
 			NativeCore.GSThemeStyle* pThemeStyle = this.m_pThemeStyle;
-			bool flag = pThemeStyle != null;
-			if (flag)
+			if (pThemeStyle != null)
 			{
 				NativeModule.UniqueThemeStyleRemoveAll((NativeCore.GSUniqueThemeStyle*)pThemeStyle);
 			}
@@ -77,8 +72,7 @@ namespace ZalveTia.Data
 		public unsafe void RemoveAt(int nIndex)
 		{
 			NativeCore.GSThemeStyle* pThemeStyle = this.m_pThemeStyle;
-			bool flag = pThemeStyle != null;
-			if (flag)
+			if (pThemeStyle != null)
 			{
 				NativeModule.UniqueThemeStyleRemoveAt((NativeCore.GSUniqueThemeStyle*)pThemeStyle, nIndex);
 			}
@@ -88,13 +82,12 @@ namespace ZalveTia.Data
 		public unsafe int GetCount()
 		{
 			NativeCore.GSThemeStyle* pThemeStyle = this.m_pThemeStyle;
-			bool flag = pThemeStyle != null;
 			int result;
-			if (flag)
+			if (pThemeStyle != null)
 			{
-				int num = NativeModule.UniqueThemeStyleGetCount((NativeCore.GSUniqueThemeStyle*)pThemeStyle);
+				int count = NativeModule.UniqueThemeStyleGetCount((NativeCore.GSUniqueThemeStyle*)pThemeStyle);
 				GC.KeepAlive(this);
-				result = num;
+				result = count;
 			}
 			else
 			{
@@ -108,8 +101,7 @@ namespace ZalveTia.Data
 		public override unsafe BELMEVANThemeStyle Clone()
 		{
 			// Clone throws on a missing native style, while the other members quietly do nothing.
-			bool flag = this.m_pThemeStyle == null;
-			if (flag)
+			if (this.m_pThemeStyle == null)
 			{
 				throw new ObjectDisposedException("BELMEVANUniqueThemeStyle", InternationalResources.GetString(InternationalResources.InnerHandelNull));
 			}
