@@ -469,7 +469,7 @@ namespace ZalveTia.Data
             m_pTextureParam = null;
         }
 
-        private void __Dispose()
+        private void MakeSureCanDispose()
         {
             // Instances that do not own their native texture parameter must not release it, so
             // explicit disposal of such an instance fails instead of freeing memory another owner
@@ -798,11 +798,11 @@ namespace ZalveTia.Data
             // rather than an error.
             if (gsHandle != null && texparam != null)
             {
-                NativeCore.GSTextureParam* gsHandle1 = texparam.m_pTextureParam;
-                if (gsHandle1 != null)
+                NativeCore.GSTextureParam* otherHandle = texparam.m_pTextureParam;
+                if (otherHandle != null)
                 {
                     // Copies from the argument into this object; the argument is left as it was.
-                    Module1.ajdq(gsHandle, gsHandle1);
+                    Module1.ajdq(gsHandle, otherHandle);
                 }
             }
             GC.KeepAlive(this);
@@ -817,7 +817,7 @@ namespace ZalveTia.Data
         {
             if (disposing)
             {
-                __Dispose();
+                MakeSureCanDispose();
             }
             else
             {
@@ -889,7 +889,7 @@ namespace ZalveTia.Data
             m_pExtrudeStyle = null;
         }
 
-        private void __Dispose()
+        private void MakeSureCanDispose()
         {
             // Instances that do not own their native extrusion style must not release it, so
             // explicit disposal of such an instance fails instead of freeing memory another owner
@@ -1081,19 +1081,19 @@ namespace ZalveTia.Data
             get
             {
                 NativeCore.GSExtrudeStyle* gsHandle = this.m_pExtrudeStyle;
-                NativeCore.GSStyle* result;
+                NativeCore.GSStyle* pStyle;
                 if (gsHandle != null)
                 {
                     // The returned native style is wrapped in a new managed instance on every
                     // read, so two reads need not give the same object.
-                    result = Module1.afyo(gsHandle);
-                    if (result != null)
+                    pStyle = Module1.afyo(gsHandle);
+                    if (pStyle != null)
                     {
                         // The factory picks the managed wrapper type for the native style, so the
                         // result may be a subclass of BELMEVANStyle.
-                        BELMEVANStyle __result = BELMEVANStyle.CreateManagedInstance(result);
+                        BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(pStyle);
                         GC.KeepAlive(this);
-                        return __result;
+                        return style;
                     }
                 }
                 GC.KeepAlive(this);
@@ -1129,17 +1129,17 @@ namespace ZalveTia.Data
             get
             {
                 NativeCore.GSExtrudeStyle* gsHandle = this.m_pExtrudeStyle;
-                NativeCore.GSStyle* result;
+                NativeCore.GSStyle* pStyle;
                 if (gsHandle != null)
                 {
                     // The returned native style is wrapped in a new managed instance on every
                     // read, so two reads need not give the same object.
-                    result = Module1.afyr(gsHandle);
-                    if (result != null)
+                    pStyle = Module1.afyr(gsHandle);
+                    if (pStyle != null)
                     {
-                        BELMEVANStyle __result = BELMEVANStyle.CreateManagedInstance(result);
+                        BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(pStyle);
                         GC.KeepAlive(this);
-                        return __result;
+                        return style;
                     }
                 }
                 GC.KeepAlive(this);
@@ -1176,7 +1176,7 @@ namespace ZalveTia.Data
         {
             if (disposing)
             {
-                __Dispose();
+                MakeSureCanDispose();
             }
             else
             {
