@@ -58,11 +58,10 @@ namespace ZalveTia.Data
                 NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
                 if (pPoint3ds != null)
                 {
-                    NativeCore.NativePoint3dVector* pVector = pPoint3ds;
                     // The vector's contents are released first, then the 32-byte vector object
                     // itself. Reversing these two steps would lose the element storage.
-                    Module1.syq(((NativeLayout.NativeVectorBase*)pVector));
-                    Module1.delete(pVector, 32);
+                    Module1.syq(((NativeLayout.NativeVectorBase*)pPoint3ds));
+                    Module1.delete(pPoint3ds, 32);
                 }
             }
             m_pPoint3ds = null;
@@ -89,11 +88,7 @@ namespace ZalveTia.Data
 
         public BELMEVANPoint3ds Clone()
         {
-            BELMEVANPoint3ds points;
-
-            points = new BELMEVANPoint3ds(this);
-
-            return points;
+            return new BELMEVANPoint3ds(this);
         }
 
         #endregion
@@ -137,11 +132,10 @@ namespace ZalveTia.Data
             NativeCore.NativePoint3dVector* pPoint3ds = this.m_pPoint3ds;
             if (pPoint3ds != null)
             {
-                NativeCore.NativePoint3dVector* pVector = pPoint3ds;
                 // The elements are released before the vector is reset, which mirrors the order
                 // used in Dispose_clean_up.
-                Module1.unz((NativeLayout.NativeVectorBase*)pVector);
-                Module1.sxq((NativeCore.NativePoint3dVector*)pVector);
+                Module1.unz((NativeLayout.NativeVectorBase*)pPoint3ds);
+                Module1.sxq(pPoint3ds);
             }
 
             GC.KeepAlive(this);

@@ -13,8 +13,7 @@ namespace ZalveTia.Data
         [return: MarshalAs(UnmanagedType.U1)]
         public static unsafe bool RemovePorject(int nProjectID)
         {
-            int num = GSC.BELMEVANProjectManager.RemoveProject(GSC.BELMEVANProjectManager.getInstance(), nProjectID);
-            return num != 0;
+            return GSC.BELMEVANProjectManager.RemoveProject(GSC.BELMEVANProjectManager.getInstance(), nProjectID) != 0;
         }
 
         // Providing the known project ID to set current project.
@@ -22,8 +21,7 @@ namespace ZalveTia.Data
         public static unsafe bool SetCurProject(int nProjectID)
         {
             // Nonzero from the native singleton means the project was found and selected.
-            int num = GSC.BELMEVANProjectManager.SetCurProject(GSC.BELMEVANProjectManager.getInstance(), nProjectID);
-            return num != 0;
+            return GSC.BELMEVANProjectManager.SetCurProject(GSC.BELMEVANProjectManager.getInstance(), nProjectID) != 0;
         }
     }
 }

@@ -20,13 +20,11 @@ namespace ZalveTia.Data
 		{
 			get
 			{
-				bool flag = object.ReferenceEquals(InternationalResources.resourceMan, null);
-				if (flag)
+				if (object.ReferenceEquals(InternationalResources.resourceMan, null))
 				{
-					Type typeFromHandle = typeof(InternationalResources);
 					// The base name must match the embedded resource name in this assembly, or
 					// lookups will fail at run time.
-					InternationalResources.resourceMan = new ResourceManager("SuperMapData.Resources", typeFromHandle.Assembly);
+					InternationalResources.resourceMan = new ResourceManager("SuperMapData.Resources", typeof(InternationalResources).Assembly);
 				}
 				return InternationalResources.resourceMan;
 			}
