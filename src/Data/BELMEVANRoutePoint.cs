@@ -194,7 +194,7 @@ namespace ZalveTia.Data
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Equals(BELMEVANRoutePoint pt)
         {
-            double num;
+            double rotateSpeedDelta;
             // Differences are compared one field at a time with a tolerance, so the comparison is
             // not transitive. For example, a speed of 0 equals 0.6e-10, which equals 1.2e-10, yet
             // 0 does not equal 1.2e-10.
@@ -209,9 +209,9 @@ namespace ZalveTia.Data
                             if (((this.m_dSpeedAcceleration - pt.m_dSpeedAcceleration) < 0.0000000001d)
                                 && ((this.m_dSpeedAcceleration - pt.m_dSpeedAcceleration) > -0.0000000001d))
                             {
-                                // num holds the rotate-speed difference so it is computed once and
-                                // used for both bounds.
-                                if (((num = this.m_dRotateSpeed - pt.m_dRotateSpeed) < 0.0000000001d) && (num > -0.0000000001d))
+                                // rotateSpeedDelta holds the rotate-speed difference so it is computed
+                                // once and used for both bounds.
+                                if (((rotateSpeedDelta = this.m_dRotateSpeed - pt.m_dRotateSpeed) < 0.0000000001d) && (rotateSpeedDelta > -0.0000000001d))
                                 {
                                     return true;
                                 }

@@ -60,9 +60,8 @@ namespace ZalveTia.Data
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool Equals(object obj)
 		{
-			bool flag = obj == null;
 			bool result;
-			if (flag)
+			if (obj == null)
 			{
 				result = false;
 			}
@@ -70,8 +69,7 @@ namespace ZalveTia.Data
 			{
 				// An exact type check is used. A boxed value of another type never compares equal,
 				// even if it holds the same numbers.
-				bool flag2 = obj.GetType() != typeof(BELMEVANSize2d);
-				if (flag2)
+				if (obj.GetType() != typeof(BELMEVANSize2d))
 				{
 					result = false;
 				}

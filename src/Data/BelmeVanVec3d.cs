@@ -191,14 +191,14 @@ namespace ZalveTia.Data
         {
             // Divisors whose magnitude is below 1e-10, including zero and negative values near
             // zero, give the zero vector instead of infinities or NaN.
-            if (Math.Abs(fScale) < (double)1.0E-010)
+            if (Math.Abs(fScale) < 1.0E-010)
             {
-                BELMEVANVec3d vecResult1 = new BELMEVANVec3d();
-                vecResult1.X = 0;
-                vecResult1.Y = 0;
-                vecResult1.Z = 0;
+                BELMEVANVec3d zeroVector = new BELMEVANVec3d();
+                zeroVector.X = 0;
+                zeroVector.Y = 0;
+                zeroVector.Z = 0;
 
-                return vecResult1;
+                return zeroVector;
                 
             }
 
