@@ -21,7 +21,7 @@ namespace ZalveTia.Data
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				return BELMEVANToolkit.IsZero(this.m_width - -1.7976931348623157E+308, Environment.DefaultMinEqualZeroPrecision, Environment.DefaultMaxEqualZeroPrecision) && BELMEVANToolkit.IsZero(this.m_height - -1.7976931348623157E+308, Environment.DefaultMinEqualZeroPrecision, Environment.DefaultMaxEqualZeroPrecision);
+				return BELMEVANToolkit.IsZero(this.m_width - double.MinValue, Environment.DefaultMinEqualZeroPrecision, Environment.DefaultMaxEqualZeroPrecision) && BELMEVANToolkit.IsZero(this.m_height - double.MinValue, Environment.DefaultMinEqualZeroPrecision, Environment.DefaultMaxEqualZeroPrecision);
 			}
 		}
 
@@ -126,8 +126,8 @@ namespace ZalveTia.Data
 
 		public static readonly BELMEVANSize2d Empty = new BELMEVANSize2d
 		{
-			m_width = -1.7976931348623157E+308,
-			m_height = -1.7976931348623157E+308
+			m_width = double.MinValue,
+			m_height = double.MinValue
 		};
 
 		private double m_width;
