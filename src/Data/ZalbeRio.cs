@@ -39,14 +39,14 @@ namespace ZalveTia.Data {
 		}
 
 		// 方法
-		internal unsafe void SetOwerHandle(NativeCore.GSGeoModel* pGeoModel)
+		internal unsafe void SetOwnerHandle(NativeCore.GSGeoModel* pGeoModel)
 		{
 			m_pGeoModel = pGeoModel;
 		}
 		/// <summary>
 		/// Any nonzero byte counts as cloned.
 		/// </summary>
-		internal unsafe static BELMEVANSimpleMesh CreateManagedIntance(NativeCore.GSSimpleMesh* pMesh, byte bCloned)
+		internal unsafe static BELMEVANSimpleMesh CreateManagedInstance(NativeCore.GSSimpleMesh* pMesh, byte bCloned)
 		{
 			return new BELMEVANSimpleMesh(pMesh, bCloned != 0);
 		}
@@ -180,8 +180,8 @@ namespace ZalveTia.Data {
 			int count = NativeMethods.GeoModelGetMeshCount(m_pGeoModel);
 			for (int i = 0; i < count; i++)
 			{
-				BELMEVANSimpleMesh mesh = BELMEVANSimpleMesh.CreateManagedIntance(NativeMethods.GeoModelGetMesh(m_pGeoModel, i), 0);
-				mesh.SetOwerHandle(m_pGeoModel);
+				BELMEVANSimpleMesh mesh = BELMEVANSimpleMesh.CreateManagedInstance(NativeMethods.GeoModelGetMesh(m_pGeoModel, i), 0);
+				mesh.SetOwnerHandle(m_pGeoModel);
 				m_meshes.Add(mesh);
 			}
 		}
@@ -201,8 +201,8 @@ namespace ZalveTia.Data {
 			{
 				return false;
 			}
-			BELMEVANSimpleMesh item = BELMEVANSimpleMesh.CreateManagedIntance(pMesh, 0);
-			item.SetOwerHandle(m_pGeoModel);
+			BELMEVANSimpleMesh item = BELMEVANSimpleMesh.CreateManagedInstance(pMesh, 0);
+			item.SetOwnerHandle(m_pGeoModel);
 			m_meshes.Insert(index, item);
 			return true;
 		}
@@ -589,9 +589,9 @@ namespace ZalveTia.Globe {
 			m_pTerrains = null;
 			m_bDisposable = false;
 		}
-		internal unsafe BELMEVANTerrains(NativeCore.GSTerrains* pLayers)
+		internal unsafe BELMEVANTerrains(NativeCore.GSTerrains* pTerrains)
 		{
-			m_pTerrains = pLayers;
+			m_pTerrains = pTerrains;
 			m_bDisposable = false;
 		}
 
