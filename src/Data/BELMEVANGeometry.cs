@@ -92,7 +92,7 @@ namespace ZalveTia.Data
 				if (pGSGeometry != null)
 				{
 
-					nRet = (int)NativeCore.DLLImport.gsgeometry_getcustomid(pGSGeometry);
+					nRet = NativeCore.DLLImport.gsgeometry_getcustomid(pGSGeometry);
 				}
 				else
 				{

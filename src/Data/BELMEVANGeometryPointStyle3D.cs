@@ -13,21 +13,20 @@ namespace ZalveTia.Data
         // public
         public unsafe BELMEVANGeometryPointStyle3D(BELMEVANGeometryPointStyle3D style3D)
         {
-            var flag = false;
+            var constructed = false;
             try
             {
                 // A null style3D throws before any native state is created.
-                var ptr = style3D.m_pStyle;
-                this.m_pStyle = NativeCore.GSStyle_Clone(ptr);
+                this.m_pStyle = NativeCore.GSStyle_Clone(style3D.m_pStyle);
                 // The clone belongs to this instance, so disposing it frees the native style.
                 this.m_bDisposable = true;
-                flag = true;
+                constructed = true;
             }
             finally
             {
                 // If cloning throws, the partly built object is disposed before the exception
                 // moves on.
-                if (!flag) base.Dispose(true);
+                if (!constructed) base.Dispose(true);
             }
 
         }
@@ -35,7 +34,7 @@ namespace ZalveTia.Data
         // internal 
         internal unsafe BELMEVANGeometryPointStyle3D(NativeCore.GSGeometryPointStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
         {
-            var flag = false;
+            var constructed = false;
             try
             {
                 // true: clone and own the native style. false: only borrow the caller's pointer.
@@ -43,19 +42,19 @@ namespace ZalveTia.Data
                 {
                     this.m_pStyle = NativeCore.GSStyle_Clone((NativeCore.GSStyle*)pStyle);
                     this.m_bDisposable = true;
-                    flag = true;
+                    constructed = true;
                 }
                 else
                 {
                     this.m_pStyle = (NativeCore.GSStyle*)pStyle;
                     // A borrowed style is not freed by this wrapper, since its owner frees it.
                     this.m_bDisposable = false;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

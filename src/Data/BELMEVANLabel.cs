@@ -41,19 +41,19 @@ namespace ZalveTia.Data {
 				NativeCore.GSLabel* pLabel = (NativeCore.GSLabel*)Module1.@new(112);
 				// Set only after initialisation finishes. If initialisation throws, the finally
 				// block frees the raw block so it does not leak.
-				bool flag = false;
+				bool constructed = false;
 				try {
 					if (pLabel == null) {
 						pCreated = null;
-						flag = true;
+						constructed = true;
 					}
 					else {
 						pCreated = Module1.aibx(pLabel);
-						flag = true;
+						constructed = true;
 					}
 				}
 				finally {
-					if (!flag) {
+					if (!constructed) {
 						Module1.delete(pLabel, 112);
 					}
 				}
@@ -71,19 +71,19 @@ namespace ZalveTia.Data {
 		public unsafe BELMEVANLabel() {
 			NativeCore.GSLabel* pCreated;
 			NativeCore.GSLabel* pLabel = (NativeCore.GSLabel*)Module1.@new(112);
-			bool flag = false;
+			bool constructed = false;
 			try {
 				if (pLabel == null) {
 					pCreated = null;
-					flag = true;
+					constructed = true;
 				}
 				else {
 					pCreated = Module1.aibx(pLabel);
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally {
-				if (!flag) {
+				if (!constructed) {
 					Module1.delete(pLabel, 112);
 				}
 			}
@@ -99,19 +99,19 @@ namespace ZalveTia.Data {
 			if (bClone > 0) {
 				NativeCore.GSLabel* pCreated;
 				NativeCore.GSLabel* pLabel = (NativeCore.GSLabel*)Module1.@new(112);
-				bool flag = false;
+				bool constructed = false;
 				try {
 					if (pLabel == null) {
 						pCreated = null;
-						flag = true;
+						constructed = true;
 					}
 					else {
 						pCreated = Module1.aibx(pLabel);
-						flag = true;
+						constructed = true;
 					}
 				}
 				finally {
-					if (!flag) {
+					if (!constructed) {
 						Module1.delete(pLabel, 112);
 					}
 				}
@@ -155,16 +155,9 @@ namespace ZalveTia.Data {
 			get {
 				NativeCore.GSLabel* pLabel = this.m_pLabel;
 				if (pLabel != null) {
-					int flag;
-					if (Module1.aibu(pLabel) == 0) {
-						flag = 0;
-					}
-					else {
-						flag = 1;
-					}
-					bool result = flag > 0;
+					bool visible = Module1.aibu(pLabel) != 0;
 					GC.KeepAlive(this);
-					return result;
+					return visible;
 				}
 				GC.KeepAlive(this);
 				return false;

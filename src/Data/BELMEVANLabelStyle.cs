@@ -167,7 +167,7 @@ namespace ZalveTia.Data {
 					// The native value is a byte, so reads are always in 0..255.
 					byte granularity = Module1.aicv(pLabelStyle);
 					GC.KeepAlive(this);
-					return (int)granularity;
+					return granularity;
 				}
 				GC.KeepAlive(this);
 				return 0;
@@ -359,17 +359,10 @@ namespace ZalveTia.Data {
 			get {
 				NativeCore.GSLabelStyle* pLabelStyle = this.m_pLabelStyle;
 				if (pLabelStyle != null) {
-					int flag;
 					// Any nonzero native value is reported as true.
-					if (Module1.aicd(pLabelStyle) == 0) {
-						flag = 0;
-					}
-					else {
-						flag = 1;
-					}
-					bool result = flag > 0;
+					bool sizeFixed = Module1.aicd(pLabelStyle) != 0;
 					GC.KeepAlive(this);
-					return result;
+					return sizeFixed;
 				}
 				GC.KeepAlive(this);
 				return false;
@@ -392,16 +385,9 @@ namespace ZalveTia.Data {
 			get {
 				NativeCore.GSLabelStyle* pLabelStyle = this.m_pLabelStyle;
 				if (pLabelStyle != null) {
-					int flag;
-					if (Module1.aicb(pLabelStyle) == 0) {
-						flag = 0;
-					}
-					else {
-						flag = 1;
-					}
-					bool result = flag > 0;
+					bool hasLine = Module1.aicb(pLabelStyle) != 0;
 					GC.KeepAlive(this);
-					return result;
+					return hasLine;
 				}
 				GC.KeepAlive(this);
 				return false;

@@ -14,8 +14,7 @@ namespace ZalveTia.Data
             bool bConstructionSucceeded = false;
             try
             {
-                GSC.GSStyle* gSStyle = style3D.m_pStyle;
-                m_pStyle = ((GSC.GSModelPointStyle3D*)gSStyle)->Clone();
+                m_pStyle = ((GSC.GSModelPointStyle3D*)style3D.m_pStyle)->Clone();
                 m_bDisposable = true;
                 bConstructionSucceeded = true;
 
@@ -38,7 +37,7 @@ namespace ZalveTia.Data
                 // pointer and must not free it.
                 if (bCloned)
                 {
-                    m_pStyle = ((GSC.GSModelPointStyle3D*)pStyle)->Clone();
+                    m_pStyle = pStyle->Clone();
                     m_bDisposable = true;
                     bConstructionSucceeded = true;
                     return;
