@@ -39,7 +39,7 @@ namespace ZalveTia.Data {
 		/// <summary>
 		/// Frees the native label style only when this wrapper owns it, then clears the pointer.
 		/// </summary>
-		private unsafe void ajjc() {
+		private unsafe void ReleaseNative() {
 			if (this.m_bDisposable) {
 				Module1.delete(this.m_pLabelStyle);
 			}
@@ -54,7 +54,7 @@ namespace ZalveTia.Data {
 			if (!this.m_bDisposable) {
 				throw new InvalidOperationException(InternationalResources.GetString(InternationalResources.CannotDispose));
 			}
-			this.ajjc();
+			this.ReleaseNative();
 		}
 
 		/// <summary>
@@ -454,7 +454,7 @@ namespace ZalveTia.Data {
 			// Finalizer path: releases without the disposable check, because throwing from a
 			// finalizer would end the process.
 			if (!disposing) {
-				this.ajjc();
+				this.ReleaseNative();
 			}
 			else {
 				this.DisposeChecked();
