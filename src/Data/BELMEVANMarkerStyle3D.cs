@@ -12,18 +12,18 @@ namespace ZalveTia.Data
 		/// </summary>
 		public unsafe BELMEVANMarkerStyle3D(BELMEVANMarkerStyle3D style3D) : base(null, false)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				// A null source argument throws here, before any handle is set.
 				this.m_pStyle = Module1.afxi(style3D.m_pStyle);
 				this.m_bDisposable = true;
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
 				// If the copy failed, base disposal runs so the half-built object holds nothing.
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -32,7 +32,7 @@ namespace ZalveTia.Data
 
 		internal unsafe BELMEVANMarkerStyle3D(NativeCore.GSMarkerStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned) : base(null, false)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				// A cloned pointer is owned and later freed; an uncloned one belongs to the caller
@@ -41,18 +41,18 @@ namespace ZalveTia.Data
 				{
 					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					this.m_pStyle = (NativeCore.GSStyle*)pStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}

@@ -31,56 +31,53 @@ namespace ZalveTia.Data
         public unsafe BELMEVANMaterial(BELMEVANMaterial pMaterial)
         {
             //Check if the passed object has a null pointer. If so, create a new GSMaterial instance.
-            if (pMaterial.m_pMaterial == (void *)0)
+            if (pMaterial.m_pMaterial == null)
             {
                 // Native materials live in a 176-byte block; the same size must be passed to
                 // delete for every allocation.
-                IntPtr ufptr = AGlobe.@new(176uL);
+                IntPtr block = AGlobe.@new(176uL);
                 try
                 {
                     // If allocation fails, the wrapper ends up null instead of throwing.
-                    if (ufptr != new IntPtr(0L))
+                    if (block != IntPtr.Zero)
                     {
                         // A source with a null handle gives a fresh default material instead of a
                         // copy.
-                        NativeCore.GSMaterial* _pRaw_ = AGlobe.GSMaterialCreateEx0((NativeCore.GSMaterial*)ufptr);
-                        m_pMaterial = _pRaw_;
+                        m_pMaterial = AGlobe.GSMaterialCreateEx0((NativeCore.GSMaterial*)block);
                     }
                     else
                     {
-                        m_pMaterial = (NativeCore.GSMaterial*)0;
+                        m_pMaterial = null;
                     }
                 }
                 catch
                 {
                     // If native construction throws, the raw block is returned before the
                     // exception is rethrown.
-                    AGlobe.delete((void*)ufptr, 176uL);
+                    AGlobe.delete((void*)block, 176uL);
                     throw;
                 }
             }
             else
             {
                 //If the passed object has a valid pointer, create a new instance of GSMaterial and copy its contents using the Create function that takes a GSMaterial parameter.
-                IntPtr ufptr = AGlobe.@new(176uL);
+                IntPtr block = AGlobe.@new(176uL);
                 try
                 {
-                    if (ufptr != new IntPtr(0L))
+                    if (block != IntPtr.Zero)
                     {
-                        NativeCore.GSMaterial* _pOther_ = pMaterial.m_pMaterial;
                         // Deep copy: the new block is built from the source's native material, so
                         // the two wrappers never share it.
-                        NativeCore.GSMaterial* _pRaw_ = AGlobe.GSMaterialCreateEx1((NativeCore.GSMaterial*)ufptr, _pOther_);
-                        m_pMaterial = _pRaw_;
+                        m_pMaterial = AGlobe.GSMaterialCreateEx1((NativeCore.GSMaterial*)block, pMaterial.m_pMaterial);
                     }
                     else
                     {
-                        m_pMaterial = (NativeCore.GSMaterial*)0;
+                        m_pMaterial = null;
                     }
                 }
                 catch
                 {
-                    AGlobe.delete((void*)ufptr, 176uL);
+                    AGlobe.delete((void*)block, 176uL);
                     throw;
                 }
             }
@@ -94,32 +91,30 @@ namespace ZalveTia.Data
         public unsafe BELMEVANMaterial()
         {
             //Check if the current pointer is not null. If so, free the pointer.
-            NativeCore.GSMaterial* val = m_pMaterial;
+            NativeCore.GSMaterial* pOld = m_pMaterial;
             // In a constructor the field is still null, so this release step never runs.
-            if( val != (void *)0 ) {
-                NativeCore.GSMaterial* _pRaw_ = val;
-                AGlobe.GSMaterialFree0(_pRaw_);
-                AGlobe.delete(_pRaw_, 176uL);
-                m_pMaterial = (NativeCore.GSMaterial*)0;
+            if( pOld != null ) {
+                AGlobe.GSMaterialFree0(pOld);
+                AGlobe.delete(pOld, 176uL);
+                m_pMaterial = null;
             }
 
             //Create a new pointer.
-            IntPtr ufptr = AGlobe.@new(176uL);
+            IntPtr block = AGlobe.@new(176uL);
             try
             {
-                if (ufptr != new IntPtr(0L))
+                if (block != IntPtr.Zero)
                 {
-                    NativeCore.GSMaterial* _pRaw_ = AGlobe.GSMaterialCreateEx0((NativeCore.GSMaterial*)ufptr);
-                    m_pMaterial = _pRaw_;
+                    m_pMaterial = AGlobe.GSMaterialCreateEx0((NativeCore.GSMaterial*)block);
                 }
                 else
                 {
-                    m_pMaterial = (NativeCore.GSMaterial*)0;
+                    m_pMaterial = null;
                 }
             }
             catch
             {
-                AGlobe.delete((void*)ufptr, 176uL);
+                AGlobe.delete((void*)block, 176uL);
                 throw;
             }
             // A material created here is always owned and freed on Dispose.
@@ -139,25 +134,23 @@ namespace ZalveTia.Data
             // is zero the pointer is borrowed and never freed.
             if (bCloned != 0)
             {
-                if (pMaterial != (void *)0)
+                if (pMaterial != null)
                 {
-                    IntPtr ufptr = AGlobe.@new(176uL);
+                    IntPtr block = AGlobe.@new(176uL);
                     try
                     {
-                        if (ufptr != new IntPtr(0L))
+                        if (block != IntPtr.Zero)
                         {
-                            NativeCore.GSMaterial* _pOther_ = pMaterial;
-                            NativeCore.GSMaterial* _pRaw_ = AGlobe.GSMaterialCreateEx1((NativeCore.GSMaterial*)ufptr, _pOther_);
-                            m_pMaterial = _pRaw_;
+                            m_pMaterial = AGlobe.GSMaterialCreateEx1((NativeCore.GSMaterial*)block, pMaterial);
                         }
                         else
                         {
-                            m_pMaterial = (NativeCore.GSMaterial*)0;
+                            m_pMaterial = null;
                         }
                     }
                     catch
                     {
-                        AGlobe.delete((void*)ufptr, 176uL);
+                        AGlobe.delete((void*)block, 176uL);
                         throw;
                     }
                     m_isDisposable = true;
@@ -165,7 +158,7 @@ namespace ZalveTia.Data
                 }
                 // Cloning from a null pointer gives a null, non-owning wrapper; m_isDisposable
                 // keeps its default of false.
-                m_pMaterial = (NativeCore.GSMaterial*)0;
+                m_pMaterial = null;
                 return;
             }
             else
@@ -213,16 +206,15 @@ namespace ZalveTia.Data
         internal unsafe void Reset(BELMEVANMaterial material)
         {
             // A null source detaches this wrapper, freeing its current material when it owns it.
-            if (material.m_pMaterial == (void *)0)
+            if (material.m_pMaterial == null)
             {
                 Free();
             }
             else
             {
-                NativeCore.GSMaterial* val = material.m_pMaterial;
                 // Copies the source's contents into this native material in place; the handle
                 // itself does not change.
-                AGlobe.GSMaterialReset(m_pMaterial, val);
+                AGlobe.GSMaterialReset(m_pMaterial, material.m_pMaterial);
             }
             GC.KeepAlive(this);
         }
@@ -234,7 +226,7 @@ namespace ZalveTia.Data
         {
             // Drops the pointer without freeing it, for when another party takes over its
             // lifetime.
-            m_pMaterial = (NativeCore.GSMaterial*)0;
+            m_pMaterial = null;
         }
 
         /// <summary>
@@ -282,16 +274,15 @@ namespace ZalveTia.Data
         /// </summary>
         private unsafe void Free()
         {
-            NativeCore.GSMaterial* val = m_pMaterial;
+            NativeCore.GSMaterial* pMaterial = m_pMaterial;
             // Only owned materials are released; a borrowed one is just forgotten.
-            if (val != (void *)0 && m_isDisposable)
+            if (pMaterial != null && m_isDisposable)
             {
-                NativeCore.GSMaterial* _pRaw_ = val;
-                AGlobe.GSMaterialFree0(_pRaw_);
-                AGlobe.delete(_pRaw_, 176uL);
+                AGlobe.GSMaterialFree0(pMaterial);
+                AGlobe.delete(pMaterial, 176uL);
             }
             // Clearing the field makes a repeated Free or Dispose harmless.
-            m_pMaterial = (NativeCore.GSMaterial*)0;
+            m_pMaterial = null;
         }
 
         private void DisposeManaged()
@@ -332,11 +323,10 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val != (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial != null)
                 {
-                    NativeCore.GSMaterial* _pRaw_ = val;
-                    string text = BELMEVANConverter.ToString(AGlobe.GSMaterialGetTexturePath(_pRaw_));
+                    string text = BELMEVANConverter.ToString(AGlobe.GSMaterialGetTexturePath(pMaterial));
                     GC.KeepAlive(this);
 
                     return text;
@@ -352,11 +342,10 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val != (void*)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial != null)
                 {
-                    NativeCore.GSMaterial* rawMaterial = val;
-                    bool rtValue = (AGlobe.GSMaterialIsTextureChange(rawMaterial) != 0);
+                    bool rtValue = (AGlobe.GSMaterialIsTextureChange(pMaterial) != 0);
                     GC.KeepAlive(this);
 
                     return rtValue;
@@ -369,11 +358,11 @@ namespace ZalveTia.Data
             }
             set
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val != (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial != null)
                 {
                     // Setting the flag on an unattached material does nothing.
-                    AGlobe.GSMaterialSetTextureChange(val, (byte)((value ? 1 : 0)));
+                    AGlobe.GSMaterialSetTextureChange(pMaterial, (byte)(value ? 1 : 0));
                 }
                 GC.KeepAlive(this);
             }
@@ -383,29 +372,27 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val == (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial == null)
                 {
                     // An unattached material reports white for every color channel.
-                    Color result = Color.White;
                     GC.KeepAlive(this);
-                    return result;
+                    return Color.White;
                 }
-                NativeCore.GSMaterial* rawMaterial = val;
                 // The 4 is the component count of the native color array passed to ToColor.
-                Color result2 = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetDiffuse(rawMaterial), 4);
+                Color color = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetDiffuse(pMaterial), 4);
                 GC.KeepAlive(this);
-                return result2;
+                return color;
             }
             set
             {
-                if (m_pMaterial != (void *)0)
+                if (m_pMaterial != null)
                 {
                     // ToGSfloatArray returns a native buffer that must be released with free as
                     // soon as the setter has used it.
-                    float* val = BELMEVANMaterial.ToGSfloatArray(value);
-                    AGlobe.GSMaterialSetDiffuse(m_pMaterial, val);
-                    AGlobe.free((void*)val);
+                    float* pColor = BELMEVANMaterial.ToGSfloatArray(value);
+                    AGlobe.GSMaterialSetDiffuse(m_pMaterial, pColor);
+                    AGlobe.free(pColor);
                     GC.KeepAlive(this);
                 }
             }
@@ -415,25 +402,23 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val == (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial == null)
                 {
-                    Color result = Color.White;
                     GC.KeepAlive(this);
-                    return result;
+                    return Color.White;
                 }
-                NativeCore.GSMaterial* rawMaterial = val;
-                Color result2 = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetAmbient(rawMaterial), 4);
+                Color color = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetAmbient(pMaterial), 4);
                 GC.KeepAlive(this);
-                return result2;
+                return color;
             }
             set
             {
-                if (m_pMaterial != (void *)0)
+                if (m_pMaterial != null)
                 {
-                    float* val = BELMEVANMaterial.ToGSfloatArray(value);
-                    AGlobe.GSMaterialSetAmbient(m_pMaterial, val);
-                    AGlobe.free((void*)val);
+                    float* pColor = BELMEVANMaterial.ToGSfloatArray(value);
+                    AGlobe.GSMaterialSetAmbient(m_pMaterial, pColor);
+                    AGlobe.free(pColor);
                     GC.KeepAlive(this);
                 }
             }
@@ -443,25 +428,23 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val == (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial == null)
                 {
-                    Color result = Color.White;
                     GC.KeepAlive(this);
-                    return result;
+                    return Color.White;
                 }
-                NativeCore.GSMaterial* rawMaterial = val;
-                Color result2 = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetSpecular(rawMaterial), 4);
+                Color color = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetSpecular(pMaterial), 4);
                 GC.KeepAlive(this);
-                return result2;
+                return color;
             }
             set
             {
-                if (m_pMaterial != (void *)0)
+                if (m_pMaterial != null)
                 {
-                    float* val = BELMEVANMaterial.ToGSfloatArray(value);
-                    AGlobe.GSMaterialSetSpecular(m_pMaterial, val);
-                    AGlobe.free((void*)val);
+                    float* pColor = BELMEVANMaterial.ToGSfloatArray(value);
+                    AGlobe.GSMaterialSetSpecular(m_pMaterial, pColor);
+                    AGlobe.free(pColor);
                     GC.KeepAlive(this);
                 }
             }
@@ -471,25 +454,23 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val == (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial == null)
                 {
-                    Color result = Color.White;
                     GC.KeepAlive(this);
-                    return result;
+                    return Color.White;
                 }
-                NativeCore.GSMaterial* rawMaterial = val;
-                Color result2 = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetEmission(rawMaterial), 4);
+                Color color = BELMEVANMaterial.ToColor(AGlobe.GSMaterialGetEmission(pMaterial), 4);
                 GC.KeepAlive(this);
-                return result2;
+                return color;
             }
             set
             {
-                if (m_pMaterial != (void *)0)
+                if (m_pMaterial != null)
                 {
-                    float* val = BELMEVANMaterial.ToGSfloatArray(value);
-                    AGlobe.GSMaterialSetEmission(m_pMaterial, val);
-                    AGlobe.free((void*)val);
+                    float* pColor = BELMEVANMaterial.ToGSfloatArray(value);
+                    AGlobe.GSMaterialSetEmission(m_pMaterial, pColor);
+                    AGlobe.free(pColor);
                     GC.KeepAlive(this);
                 }
             }
@@ -499,26 +480,24 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val == (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial == null)
                 {
                     // An unattached material reports a shininess of 0. The native value is a
                     // float, so values set through this double property lose precision.
                     return 0.0;
                 }
-                NativeCore.GSMaterial* rawMaterial = val;
-                float result = AGlobe.GSMaterialGetShininess(rawMaterial);
+                float result = AGlobe.GSMaterialGetShininess(pMaterial);
                 GC.KeepAlive(this);
 
-                return (double)result;
+                return result;
             }
             set
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val != (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial != null)
                 {
-                    NativeCore.GSMaterial* rawMaterial = val;
-                    AGlobe.GSMaterialSetShininess(rawMaterial, (float)value);
+                    AGlobe.GSMaterialSetShininess(pMaterial, (float)value);
                     GC.KeepAlive(this);
                 }
             }
@@ -528,24 +507,22 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val == (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial == null)
                 {
                     // An unattached material reports a rotation of 0, and its setter does nothing.
                     return 0f;
                 }
-                NativeCore.GSMaterial* rawMaterial = val;
-                float result = AGlobe.GSMaterialGetTexRotation(rawMaterial);
+                float result = AGlobe.GSMaterialGetTexRotation(pMaterial);
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                NativeCore.GSMaterial* val = m_pMaterial;
-                if (val != (void *)0)
+                NativeCore.GSMaterial* pMaterial = m_pMaterial;
+                if (pMaterial != null)
                 {
-                    NativeCore.GSMaterial* rawMaterial = val;
-                    AGlobe.GSMaterialSetTexRotation(rawMaterial, value);
+                    AGlobe.GSMaterialSetTexRotation(pMaterial, value);
                     GC.KeepAlive(this);
                 }
             }

@@ -15,19 +15,18 @@ namespace ZalveTia.Data
 		/// </summary>
 		public unsafe BELMEVANPipeLineStyle3D(BELMEVANPipeLineStyle3D style3D)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
-				NativeCore.GSStyle* style = style3D.m_pStyle;
-				this.m_pStyle = Module1.afxi(style);
+				this.m_pStyle = Module1.afxi(style3D.m_pStyle);
 				this.m_bDisposable = true;
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				// If the copy throws before flag is set, the partly built object releases whatever
+				// If the copy throws before constructed is set, the partly built object releases whatever
 				// it holds instead of leaving a half-initialised handle.
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -40,15 +39,14 @@ namespace ZalveTia.Data
         /// </summary>
         internal unsafe BELMEVANPipeLineStyle3D(NativeCore.GSPipeLineStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
-				bool flag2 = bCloned;
-				if (flag2)
+				if (bCloned)
 				{
 					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
@@ -56,12 +54,12 @@ namespace ZalveTia.Data
 					// free memory that someone else owns.
 					this.m_pStyle = (NativeCore.GSStyle*)pStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -79,12 +77,10 @@ namespace ZalveTia.Data
 				System.Drawing.Color result;
 				if (pStyle != null)
 				{
-					int color = Module1.aity((NativeCore.GSPipeLineStyle3D*)pStyle);
-					System.Drawing.Color color2 = BELMEVANConverter.ToColor((uint)color);
+					result = BELMEVANConverter.ToColor((uint)Module1.aity((NativeCore.GSPipeLineStyle3D*)pStyle));
 					// KeepAlive keeps this wrapper reachable until the native call has returned,
 					// so a finalizer cannot free m_pStyle mid-call.
 					System.GC.KeepAlive(this);
-					result = color2;
 				}
 				else
 				{
@@ -107,9 +103,8 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.aitw((NativeCore.GSPipeLineStyle3D*)pStyle);
+					result = Module1.aitw((NativeCore.GSPipeLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
 				}
 				else
 				{
@@ -137,9 +132,8 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.aits((NativeCore.GSPipeLineStyle3D*)pStyle);
+					result = Module1.aits((NativeCore.GSPipeLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
 				}
 				else
 				{
@@ -167,9 +161,8 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.aitu((NativeCore.GSPipeLineStyle3D*)pStyle);
+					result = Module1.aitu((NativeCore.GSPipeLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
 				}
 				else
 				{
@@ -200,9 +193,8 @@ namespace ZalveTia.Data
 				int result;
 				if (pStyle != null)
 				{
-					int num = Module1.aitq((NativeCore.GSPipeLineStyle3D*)pStyle);
+					result = Module1.aitq((NativeCore.GSPipeLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
 				}
 				else
 				{
