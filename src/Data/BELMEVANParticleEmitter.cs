@@ -116,11 +116,11 @@ namespace ZalveTia.Data
                     }
                     // The native string is converted to a managed string before GC.KeepAlive, so
                     // the wrapper stays reachable while native memory is being read.
-                    string val = BELMEVANConverter.ToString(Module1.aita(Module1.aisz(ptr)));
+                    string texturePath = BELMEVANConverter.ToString(Module1.aita(Module1.aisz(ptr)));
 					// This keeps the wrapper alive until the native call finishes; otherwise a
 					// finalizer could release the handle during the call.
 					GC.KeepAlive(this);
-					return val;
+					return texturePath;
 				}
 			}
 		}
@@ -139,9 +139,9 @@ namespace ZalveTia.Data
                     {
                         return "";
                     }
-                    string val = BELMEVANConverter.ToString(Module1.aitc(ptr));
+                    string name = BELMEVANConverter.ToString(Module1.aitc(ptr));
 					GC.KeepAlive(this);
-					return val;
+					return name;
 				}
 			}
 		}
@@ -160,9 +160,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisx(ptr);
+                    float velFix = Module1.aisx(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return velFix;
 				}
 			}
 			set 
@@ -193,9 +193,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisv(ptr);
+                    float velRnd = Module1.aisv(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return velRnd;
 				}
 			}
 			set
@@ -226,9 +226,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aist(ptr);
+                    float accFix = Module1.aist(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return accFix;
 				}
 			}
 			set 
@@ -259,9 +259,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisr(ptr);
+                    float accRnd = Module1.aisr(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return accRnd;
 				}
 			}
 			set 
@@ -292,9 +292,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisp(ptr);
+                    float angleXZFix = Module1.aisp(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return angleXZFix;
 				}
 			}
 			set 
@@ -325,9 +325,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisn(ptr);
+                    float angleXZRnd = Module1.aisn(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return angleXZRnd;
 				}
 			}
 			set
@@ -358,9 +358,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisl(ptr);
+                    float angleXYFix = Module1.aisl(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return angleXYFix;
 				}
 			}
 			set 
@@ -391,9 +391,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisj(ptr);
+                    float angleXYRnd = Module1.aisj(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return angleXYRnd;
 				}
 			}
 			set
@@ -424,9 +424,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aish(ptr);
+                    float rotFix = Module1.aish(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return rotFix;
 				}
 			}
 			set 
@@ -457,9 +457,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisf(ptr);
+                    float rotRnd = Module1.aisf(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return rotRnd;
 				}
 			}
 			set 
@@ -490,9 +490,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisd(ptr);
+                    float rotVelFix = Module1.aisd(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return rotVelFix;
 				}
 			}
 			set 
@@ -523,9 +523,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aisb(ptr);
+                    float rotVelRnd = Module1.aisb(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return rotVelRnd;
 				}
 			}
 			set 
@@ -556,9 +556,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.airz(ptr);
+                    float lifeFix = Module1.airz(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return lifeFix;
 				}
 			}
 			set 
@@ -589,9 +589,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.airx(ptr);
+                    float lifeRnd = Module1.airx(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return lifeRnd;
 				}
 			}
 			set
@@ -664,9 +664,9 @@ namespace ZalveTia.Data
                     {
                         return 0;
                     }
-                    int val = Module1.airj(ptr);
+                    int initCount = Module1.airj(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return initCount;
 				}
 			}
 			set 
@@ -697,9 +697,9 @@ namespace ZalveTia.Data
                     {
                         return 0;
                     }
-                    int val = Module1.airh(ptr);
+                    int maxCount = Module1.airh(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return maxCount;
 				}
 			}
 			set 
@@ -730,9 +730,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.airf(ptr);
+                    float emitPerSec = Module1.airf(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return emitPerSec;
 				}
 			}
 			set 
@@ -763,9 +763,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aird(ptr);
+                    float gravityAcc = Module1.aird(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return gravityAcc;
 				}
 			}
 			set 
@@ -796,9 +796,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.airb(ptr);
+                    float startEmitTime = Module1.airb(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return startEmitTime;
 				}
 			}
 			set 
@@ -829,9 +829,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aiqz(ptr);
+                    float endEmitTime = Module1.aiqz(ptr);
 					GC.KeepAlive(this);
-					return val;
+					return endEmitTime;
 				}
 			}
 			set 
@@ -864,9 +864,9 @@ namespace ZalveTia.Data
                         return false;
                     }
                     // The native flag is a byte, so any nonzero value reads as true.
-                    bool val = (Module1.aiqx(ptr) != 0);
+                    bool isLumAdded = (Module1.aiqx(ptr) != 0);
 					GC.KeepAlive(this);
-					return val;
+					return isLumAdded;
 				}
 			}
 			set 
@@ -898,9 +898,9 @@ namespace ZalveTia.Data
                     {
                         return false;
                     }
-                    bool val = (Module1.aiqv(ptr) != 0);
+                    bool isParticleIndepend = (Module1.aiqv(ptr) != 0);
 					GC.KeepAlive(this);
-					return val;
+					return isParticleIndepend;
 				}
 			}
 			set 
@@ -931,9 +931,9 @@ namespace ZalveTia.Data
                     {
                         return false;
                     }
-                    bool val = (Module1.aiqt(ptr) != 0);
+                    bool isRndColorPart = (Module1.aiqt(ptr) != 0);
 					GC.KeepAlive(this);
-					return val;
+					return isRndColorPart;
 				}
 			}
 			set 
@@ -964,9 +964,9 @@ namespace ZalveTia.Data
                     {
                         return false;
                     }
-                    bool val = (Module1.aiqr(ptr) != 0);
+                    bool isUseRndColorTable = (Module1.aiqr(ptr) != 0);
 					GC.KeepAlive(this);
-					return val;
+					return isUseRndColorTable;
 				}
 			}
 			set 
@@ -998,11 +998,11 @@ namespace ZalveTia.Data
                         // With no handle, the getter reports None instead of throwing.
                         return EnumBillboardType.None;
                     }
-                    GSEBillboardType val = Module1.aiqp(ptr);
+                    GSEBillboardType billboardType = Module1.aiqp(ptr);
 					GC.KeepAlive(this);
 					// The native and managed enums are converted by numeric value, so their
 					// members must keep matching values.
-					return (ZalveTia.Data.EnumBillboardType)(val);
+					return (ZalveTia.Data.EnumBillboardType)(billboardType);
 				}
 			}
 			set 
@@ -1265,11 +1265,10 @@ namespace ZalveTia.Data
 			{
 				unsafe
 				{
-                    GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
 					// The handle from the native call on the source emitter is stored as this
 					// wrapper's own handle and marked disposable. A null source emitter throws
 					// NullReferenceException here, before any handle is stored.
-					m_pParticleEmitter = Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb(emitter.m_pParticleEmitter);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1413,8 +1412,7 @@ namespace ZalveTia.Data
 			{
 				unsafe
 				{
-                    GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
-					m_pParticleEmitter = Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb(emitter.m_pParticleEmitter);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1481,9 +1479,9 @@ namespace ZalveTia.Data
                     // The handle is cast to the rectangle type before the call. Construction only
                     // stores a rectangle or box emitter pointer in this class, so the cast matches
                     // what was stored.
-                    float val = Module1.aipw((NativeCore.GSRectParticleEmitter *)ptr);
+                    float length = Module1.aipw((NativeCore.GSRectParticleEmitter *)ptr);
 					GC.KeepAlive(this);
-					return val;
+					return length;
 				}
 			}
 			set 
@@ -1515,9 +1513,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aipu((NativeCore.GSRectParticleEmitter *)ptr);
+                    float width = Module1.aipu((NativeCore.GSRectParticleEmitter *)ptr);
 					GC.KeepAlive(this);
-					return val;
+					return width;
 				}
 			}
 			set 
@@ -1575,8 +1573,7 @@ namespace ZalveTia.Data
 			{
 				unsafe
 				{
-                    GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
-					m_pParticleEmitter = Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb(emitter.m_pParticleEmitter);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1643,9 +1640,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aipr( ptr);
+                    float height = Module1.aipr( ptr);
 					GC.KeepAlive(this);
-					return val;
+					return height;
 				}
 			}
 			set 
@@ -1698,8 +1695,7 @@ namespace ZalveTia.Data
 			{
 				unsafe
 				{
-                    GSParticleEmitter* emitterPtr = emitter.m_pParticleEmitter;
-					m_pParticleEmitter = Module1.aiqb( emitterPtr);
+					m_pParticleEmitter = Module1.aiqb(emitter.m_pParticleEmitter);
 				}
 				m_bDisposable = true;
 				bSucceeded = true;
@@ -1771,9 +1767,9 @@ namespace ZalveTia.Data
                     }
                     // The handle is cast to the ring type for the native call. Ring constructors
                     // only store ring emitter pointers, so the cast matches the stored handle.
-                    float val = Module1.aipo((NativeCore.GSRingParticleEmitter *)ptr);
+                    float outerRadius = Module1.aipo((NativeCore.GSRingParticleEmitter *)ptr);
 					GC.KeepAlive(this);
-					return val;
+					return outerRadius;
 				}
 			}
 			set 
@@ -1804,9 +1800,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aipm((NativeCore.GSRingParticleEmitter *)ptr);
+                    float innerRadius = Module1.aipm((NativeCore.GSRingParticleEmitter *)ptr);
 					GC.KeepAlive(this);
-					return val;
+					return innerRadius;
 				}
 			}
 			set 
@@ -1837,9 +1833,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aipk((NativeCore.GSRingParticleEmitter *)ptr);
+                    float startAngle = Module1.aipk((NativeCore.GSRingParticleEmitter *)ptr);
 					GC.KeepAlive(this);
-					return val;
+					return startAngle;
 				}
 			}
 			set 
@@ -1870,9 +1866,9 @@ namespace ZalveTia.Data
                     {
                         return 0.0f;
                     }
-                    float val = Module1.aipi((NativeCore.GSRingParticleEmitter *)ptr);
+                    float endAngle = Module1.aipi((NativeCore.GSRingParticleEmitter *)ptr);
 					GC.KeepAlive(this);
-					return val;
+					return endAngle;
 				}
 			}
 			set 
