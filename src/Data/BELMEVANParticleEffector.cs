@@ -670,9 +670,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -715,9 +713,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSColorParticleEffector* hCurPtr = (NativeCore.GSColorParticleEffector*)NativeMethods.@new(80);
+                NativeCore.GSColorParticleEffector* pBlock = (NativeCore.GSColorParticleEffector*)NativeMethods.@new(80);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSColorParticleEffector* pParticleEffector;
 
@@ -728,9 +726,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructColorParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructColorParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -738,11 +736,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 80);
+                        NativeMethods.delete(pBlock, 80);
 
                     }
 
@@ -924,9 +922,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -966,9 +962,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSScaleParticleEffector* hCurPtr = (NativeCore.GSScaleParticleEffector*)NativeMethods.@new(80);
+                NativeCore.GSScaleParticleEffector* pBlock = (NativeCore.GSScaleParticleEffector*)NativeMethods.@new(80);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSScaleParticleEffector* pParticleEffector;
 
@@ -976,9 +972,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructScaleParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructScaleParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -986,11 +982,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 80);
+                        NativeMethods.delete(pBlock, 80);
 
                     }
 
@@ -1199,9 +1195,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -1241,9 +1235,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSIncreseSizeParticleEffector* hCurPtr = (NativeCore.GSIncreseSizeParticleEffector*)NativeMethods.@new(72);
+                NativeCore.GSIncreseSizeParticleEffector* pBlock = (NativeCore.GSIncreseSizeParticleEffector*)NativeMethods.@new(72);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSIncreseSizeParticleEffector* pParticleEffector;
 
@@ -1251,9 +1245,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructIncreaseSizeParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructIncreaseSizeParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -1261,11 +1255,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 72);
+                        NativeMethods.delete(pBlock, 72);
 
                     }
 
@@ -1472,9 +1466,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -1514,9 +1506,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSRotParticleEffector* hCurPtr = (NativeCore.GSRotParticleEffector*)NativeMethods.@new(72);
+                NativeCore.GSRotParticleEffector* pBlock = (NativeCore.GSRotParticleEffector*)NativeMethods.@new(72);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSRotParticleEffector* pParticleEffector;
 
@@ -1524,9 +1516,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructRotParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructRotParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -1534,11 +1526,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 72);
+                        NativeMethods.delete(pBlock, 72);
 
                     }
 
@@ -1743,9 +1735,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -1785,9 +1775,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSMoveParticleEffector* hCurPtr = (NativeCore.GSMoveParticleEffector*)NativeMethods.@new(120);
+                NativeCore.GSMoveParticleEffector* pBlock = (NativeCore.GSMoveParticleEffector*)NativeMethods.@new(120);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSMoveParticleEffector* pParticleEffector;
 
@@ -1795,9 +1785,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructMoveParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructMoveParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -1805,11 +1795,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 120);
+                        NativeMethods.delete(pBlock, 120);
 
                     }
 
@@ -2228,9 +2218,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -2270,9 +2258,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSCentripParticleEffector* hCurPtr = (NativeCore.GSCentripParticleEffector*)NativeMethods.@new(64);
+                NativeCore.GSCentripParticleEffector* pBlock = (NativeCore.GSCentripParticleEffector*)NativeMethods.@new(64);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSCentripParticleEffector* pParticleEffector;
 
@@ -2280,9 +2268,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructCentripParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructCentripParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -2290,11 +2278,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 64);
+                        NativeMethods.delete(pBlock, 64);
 
                     }
 
@@ -2446,9 +2434,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -2488,9 +2474,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSPathParticleEffector* hCurPtr = (NativeCore.GSPathParticleEffector*)NativeMethods.@new(64);
+                NativeCore.GSPathParticleEffector* pBlock = (NativeCore.GSPathParticleEffector*)NativeMethods.@new(64);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSPathParticleEffector* pParticleEffector;
 
@@ -2498,9 +2484,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructPathParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructPathParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -2508,11 +2494,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 64);
+                        NativeMethods.delete(pBlock, 64);
 
                     }
 
@@ -2662,9 +2648,7 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSParticleEffector* pParticleEffector = effector.m_pParticleEffector;
-
-                m_pParticleEffector = NativeMethods.CloneParticleEffector(pParticleEffector);
+                m_pParticleEffector = NativeMethods.CloneParticleEffector(effector.m_pParticleEffector);
 
                 m_bDisposable = true;
 
@@ -2704,9 +2688,9 @@ namespace ZalveTia.Data
 
             {
 
-                NativeCore.GSDeflectorPlaneParticleEffector* hCurPtr = (NativeCore.GSDeflectorPlaneParticleEffector*)NativeMethods.@new(96);
+                NativeCore.GSDeflectorPlaneParticleEffector* pBlock = (NativeCore.GSDeflectorPlaneParticleEffector*)NativeMethods.@new(96);
 
-                bool bOk2 = false;
+                bool bConstructed = false;
 
                 NativeCore.GSDeflectorPlaneParticleEffector* pParticleEffector;
 
@@ -2714,9 +2698,9 @@ namespace ZalveTia.Data
 
                 {
 
-                    pParticleEffector = null != hCurPtr ? NativeMethods.ConstructDeflectorPlaneParticleEffector(hCurPtr) : null;
+                    pParticleEffector = null != pBlock ? NativeMethods.ConstructDeflectorPlaneParticleEffector(pBlock) : null;
 
-                    bOk2 = true;
+                    bConstructed = true;
 
                 }
 
@@ -2724,11 +2708,11 @@ namespace ZalveTia.Data
 
                 {
 
-                    if (false == bOk2)
+                    if (false == bConstructed)
 
                     {
 
-                        NativeMethods.delete(hCurPtr, 96);
+                        NativeMethods.delete(pBlock, 96);
 
                     }
 
