@@ -95,7 +95,7 @@ namespace ZalveTia.Data {
 		/// When bClone is nonzero, the native label is copied into owned memory. When it is zero,
 		/// the pointer is borrowed, and this wrapper will neither free it nor allow Dispose(true).
 		/// </summary>
-		internal unsafe BELMEVANLabel(NativeCore.GSLabel* pTextStyle, byte bClone) {
+		internal unsafe BELMEVANLabel(NativeCore.GSLabel* pSourceLabel, byte bClone) {
 			if (bClone > 0) {
 				NativeCore.GSLabel* pCreated;
 				NativeCore.GSLabel* pLabel = (NativeCore.GSLabel*)Module1.@new(112);
@@ -116,13 +116,13 @@ namespace ZalveTia.Data {
 					}
 				}
 				this.m_pLabel = pCreated;
-				Module1.aibw(pCreated, pTextStyle);
+				Module1.aibw(pCreated, pSourceLabel);
 				this.m_bDisposable = true;
 			}
 			else {
 				// Borrowed pointer: the native owner controls its lifetime, and this wrapper must
 				// not outlive it.
-				this.m_pLabel = pTextStyle;
+				this.m_pLabel = pSourceLabel;
 				this.m_bDisposable = false;
 			}
 		}
