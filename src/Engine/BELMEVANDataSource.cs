@@ -75,8 +75,8 @@ namespace ZalveTia.Engine
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
         }
 
         ~BELMEVANDataSource()
@@ -114,13 +114,13 @@ namespace ZalveTia.Engine
                         if (pGSDataSource != null)
                         {
                             Engine.BELMEVANDataset datasetsManaged = Engine.BELMEVANDataset.CreateManagedInstance(
-                                Module1.afwu((NativeCore.GSDataSource*)pGSDataSource, (int)index));
-                            GC.KeepAlive((object)this);
+                                Module1.afwu(pGSDataSource, index));
+                            GC.KeepAlive(this);
                             return datasetsManaged;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return null;
                         }
                     }
@@ -145,13 +145,13 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 					    if (pGSDataSource != null)
 					    {
-						    int datasetCount = Module1.afwt((NativeCore.GSDataSource*)pGSDataSource);
-						    GC.KeepAlive((object)this);
+						    int datasetCount = Module1.afwt(pGSDataSource);
+						    GC.KeepAlive(this);
 						    return datasetCount;
 						}
 						else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 							return 0;
 						}
 					}
@@ -171,7 +171,7 @@ namespace ZalveTia.Engine
 					    if (pGSDataSource != null)
 					    {
 						    bool bSaved;
-						    if (Module1.afwq((NativeCore.GSDataSource*)pGSDataSource) == 0)
+						    if (Module1.afwq(pGSDataSource) == 0)
 						    {
 							    bSaved = false;
 						    }
@@ -179,12 +179,12 @@ namespace ZalveTia.Engine
 						    {
 							    bSaved = true;
 						    }
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return bSaved;
 						}
 						else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 							return false;
 						}
 					}
@@ -199,11 +199,11 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 					    if (pGSDataSource != null)
 					    {
-						    Module1.afwp((NativeCore.GSDataSource*)pGSDataSource, (byte)(value ? 1 : 0));
+						    Module1.afwp(pGSDataSource, (byte)(value ? 1 : 0));
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
 
@@ -221,7 +221,7 @@ namespace ZalveTia.Engine
 					    if (pGSDataSource != null)
 					    {
 						    bool bReadonly;
-						    if (Module1.afwo((NativeCore.GSDataSource*)pGSDataSource) == 0)
+						    if (Module1.afwo(pGSDataSource) == 0)
 						    {
 							    bReadonly = false;
 						    }
@@ -229,12 +229,12 @@ namespace ZalveTia.Engine
 						    {
 							    bReadonly = true;
 						    }
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return bReadonly;
 						}
 						else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return false;
 						}
 					}
@@ -249,11 +249,11 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 					    if (pGSDataSource != null)
 					    {
-						    Module1.afwn((NativeCore.GSDataSource*)pGSDataSource, (byte)(value ? 1 : 0));
+						    Module1.afwn(pGSDataSource, (byte)(value ? 1 : 0));
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
 
@@ -273,13 +273,13 @@ namespace ZalveTia.Engine
 				    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 				    if (pGSDataSource != null)
 				    {
-                        ZalveTia.Data.BELMEVANDataSourceCnn dataSourceCnn = new ZalveTia.Data.BELMEVANDataSourceCnn(Module1.afwh((NativeCore.GSDataSource*)pGSDataSource), (byte)0);
-						GC.KeepAlive((object)this);
+                        ZalveTia.Data.BELMEVANDataSourceCnn dataSourceCnn = new ZalveTia.Data.BELMEVANDataSourceCnn(Module1.afwh(pGSDataSource), 0);
+						GC.KeepAlive(this);
 						return dataSourceCnn;
 					}
                     else 
                     {
-					    GC.KeepAlive((object)this);
+					    GC.KeepAlive(this);
 					    return null;
 					}
 				}
@@ -299,13 +299,13 @@ namespace ZalveTia.Engine
                     if (pGSDataSource != null)
                     {
                         Engine.BELMEVANDataset dataset = BELMEVANDataset.CreateManagedInstance(
-                            Module1.afwu((NativeCore.GSDataSource*)pGSDataSource, (int)nIndex));
-                        GC.KeepAlive((object)this);
+                            Module1.afwu(pGSDataSource, nIndex));
+                        GC.KeepAlive(this);
                         return dataset;
                     }
                     else
                     {
-                        GC.KeepAlive((object)this);
+                        GC.KeepAlive(this);
                         return null;
                     }
                 }
@@ -320,7 +320,7 @@ namespace ZalveTia.Engine
         {
 			if(m_pDataSource != null)
 			{
-			    Module1.afwg((NativeCore.GSDataSource*)m_pDataSource, (NativeCore.GSDataset*)dataset.gscHandle);
+			    Module1.afwg(m_pDataSource, dataset.gscHandle);
 			}
 			GC.KeepAlive(this);
 		}
@@ -329,7 +329,7 @@ namespace ZalveTia.Engine
         {
 			if(m_pDataSource != null)
 			{
-			    Module1.afwf((NativeCore.GSDataSource*)m_pDataSource, (NativeCore.GSDataset*)dataset.gscHandle);
+			    Module1.afwf(m_pDataSource, dataset.gscHandle);
 			}
 			GC.KeepAlive(this);
 		}
@@ -342,11 +342,11 @@ namespace ZalveTia.Engine
 			    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 			    if (pGSDataSource != null)
 			    {
-                    Module1.afwe((NativeCore.GSDataSource*)pGSDataSource, (int)nIndex);
+                    Module1.afwe(pGSDataSource, nIndex);
 			    }
 			}
 		}
-		GC.KeepAlive((object)this);
+		GC.KeepAlive(this);
 		}
 
         public unsafe void RemoveAllDatasets()
@@ -357,11 +357,11 @@ namespace ZalveTia.Engine
 			    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 			    if (pGSDataSource != null)
 			    {
-			        Module1.afwb((NativeCore.GSDataSource*)pGSDataSource);
+			        Module1.afwb(pGSDataSource);
 			    }
 			}
 		}
-		GC.KeepAlive((object)this);
+		GC.KeepAlive(this);
 		}
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace ZalveTia.Engine
                     GC.KeepAlive(this);
                     return 0;
                 }
-                int nErrorCode = Module1.afvy((NativeCore.GSDataSource*)pDataSource);
+                int nErrorCode = Module1.afvy(pDataSource);
                 GC.KeepAlive(this);
                 return nErrorCode;
             }

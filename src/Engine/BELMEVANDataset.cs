@@ -107,8 +107,8 @@ namespace ZalveTia.Engine
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -149,9 +149,9 @@ namespace ZalveTia.Engine
                         NativeCore.GSDataset* pGSDataset = this.m_pDataset;
                         // The native getter is called twice, once to test for null and once to
                         // build the wrapper.
-                        if (((pGSDataset != null) && (Module1.afvx((NativeCore.GSDataset*)pGSDataset) != null)))
+                        if (((pGSDataset != null) && (Module1.afvx(pGSDataset) != null)))
                         {
-                            BELMEVANDataSource dataSource = new BELMEVANDataSource(Module1.afvx((NativeCore.GSDataset*)this.m_pDataset));
+                            BELMEVANDataSource dataSource = new BELMEVANDataSource(Module1.afvx(this.m_pDataset));
                             GC.KeepAlive(this);
                             return dataSource;
                         }
@@ -177,7 +177,7 @@ namespace ZalveTia.Engine
 					    if (pGSDataset != null)
 					    {
 						    bool bIsOpened;
-						    if (Module1.afvw((NativeCore.GSDataset*)pGSDataset) == 0)
+						    if (Module1.afvw(pGSDataset) == 0)
 						    {
 							    bIsOpened = false;
 						    }
@@ -185,12 +185,12 @@ namespace ZalveTia.Engine
 						    {
 							    bIsOpened = true;
 						    }
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return bIsOpened;
 						}
 						else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 							return false;
 						}
 					}
@@ -209,7 +209,7 @@ namespace ZalveTia.Engine
 					    if (pGSDataset != null)
 					    {
 						    bool bSaved;
-						    if (Module1.afvv((NativeCore.GSDataset*)pGSDataset) == 0)
+						    if (Module1.afvv(pGSDataset) == 0)
 						    {
 							    bSaved = false;
 						    }
@@ -217,12 +217,12 @@ namespace ZalveTia.Engine
 						    {
 							    bSaved = true;
 						    }
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return bSaved;
 						}
                         else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return false;
 						}
 					}
@@ -237,11 +237,11 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
 					    if (pGSDataset != null)
 					    {
-						    Module1.afvu((NativeCore.GSDataset*)pGSDataset, (byte)(value ? 1 : 0));
+						    Module1.afvu(pGSDataset, (byte)(value ? 1 : 0));
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
         #endregion
@@ -257,7 +257,7 @@ namespace ZalveTia.Engine
                     NativeCore.GSDataset* pGSDataset = this.m_pDataset;
                     if (pGSDataset != null)
                     {
-                        Module1.afvs((NativeCore.GSDataset*)pGSDataset);
+                        Module1.afvs(pGSDataset);
                     }
                 }
             }

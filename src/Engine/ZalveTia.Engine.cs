@@ -765,7 +765,7 @@ namespace ZalveTia.Globe {
                     GC.KeepAlive(this);
                     // The result wraps the pointer the scene returned, which need not be the same
                     // object as the feature passed in.
-                    return new BELMEVANFeature(addedFeature, ((byte)(0)));
+                    return new BELMEVANFeature(addedFeature, 0);
                 }
             }
             return null;
@@ -776,7 +776,7 @@ namespace ZalveTia.Globe {
             NativeCore.GSFeature* gsFeature = BELMEVANCore.GX_GSPlane3DSceneGetFeatureByID(this.m_pPlane3DScene, nID);
             if ((gsFeature != null)) {
                 GC.KeepAlive(this);
-                return new BELMEVANFeature(gsFeature, ((byte)(0)));
+                return new BELMEVANFeature(gsFeature, 0);
             }
             return null;
         }
@@ -785,7 +785,7 @@ namespace ZalveTia.Globe {
             NativeCore.GSFeature* gsFeature = BELMEVANCore.GX_GSPlane3DSceneGetFeatureByCustomID(this.m_pPlane3DScene, nID);
             if ((gsFeature != null)) {
                 GC.KeepAlive(this);
-                return new BELMEVANFeature(gsFeature, ((byte)(0)));
+                return new BELMEVANFeature(gsFeature, 0);
             }
             return null;
         }
@@ -794,7 +794,7 @@ namespace ZalveTia.Globe {
             NativeCore.GSFeature* gsFeature = BELMEVANCore.GX_GSPlane3DSceneGetFeatureByIndex(this.m_pPlane3DScene, nIndex);
             if ((gsFeature != null)) {
                 GC.KeepAlive(this);
-                return new BELMEVANFeature(gsFeature, ((byte)(0)));
+                return new BELMEVANFeature(gsFeature, 0);
             }
             return null;
         }
