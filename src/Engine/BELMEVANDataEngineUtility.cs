@@ -37,9 +37,7 @@ namespace ZalveTia.Engine
 
                     // The engine's byte result is passed back unchanged, so callers must treat any
                     // nonzero value as true.
-                    var isIntesect = GSEngine.IsPolygonIntersectOrWithinPolygon(polygon1_ptr, polygon2_ptr);
-
-                    return isIntesect;
+                    return GSEngine.IsPolygonIntersectOrWithinPolygon(polygon1_ptr, polygon2_ptr);
                 }
             }
             else

@@ -170,15 +170,7 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 					    if (pGSDataSource != null)
 					    {
-						    bool bSaved;
-						    if (Module1.afwq(pGSDataSource) == 0)
-						    {
-							    bSaved = false;
-						    }
-						    else
-						    {
-							    bSaved = true;
-						    }
+						    bool bSaved = Module1.afwq(pGSDataSource) != 0;
 						    GC.KeepAlive(this);
 						    return bSaved;
 						}
@@ -220,15 +212,7 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
 					    if (pGSDataSource != null)
 					    {
-						    bool bReadonly;
-						    if (Module1.afwo(pGSDataSource) == 0)
-						    {
-							    bReadonly = false;
-						    }
-						    else
-						    {
-							    bReadonly = true;
-						    }
+						    bool bReadonly = Module1.afwo(pGSDataSource) != 0;
 						    GC.KeepAlive(this);
 						    return bReadonly;
 						}

@@ -176,15 +176,7 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
 					    if (pGSDataset != null)
 					    {
-						    bool bIsOpened;
-						    if (Module1.afvw(pGSDataset) == 0)
-						    {
-							    bIsOpened = false;
-						    }
-						    else
-						    {
-							    bIsOpened = true;
-						    }
+						    bool bIsOpened = Module1.afvw(pGSDataset) != 0;
 						    GC.KeepAlive(this);
 						    return bIsOpened;
 						}
@@ -208,15 +200,7 @@ namespace ZalveTia.Engine
 					    NativeCore.GSDataset* pGSDataset = this.m_pDataset;
 					    if (pGSDataset != null)
 					    {
-						    bool bSaved;
-						    if (Module1.afvv(pGSDataset) == 0)
-						    {
-							    bSaved = false;
-						    }
-						    else
-						    {
-							    bSaved = true;
-						    }
+						    bool bSaved = Module1.afvv(pGSDataset) != 0;
 						    GC.KeepAlive(this);
 						    return bSaved;
 						}

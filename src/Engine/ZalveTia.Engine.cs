@@ -265,8 +265,7 @@ using global::ZalveTia.Engine;
         public static global::System.Drawing.Color ToColor(uint color) {
             // Channels are unpacked by the native helpers, each 0–255, and passed in ARGB order; a
             // fully opaque pure red comes back as A=255, R=255, G=0, B=0.
-            global::System.Drawing.Color atemp = Color.FromArgb((int)BELMEVANCore.GX_GSGetAlpha(color), (int)BELMEVANCore.GX_GSGetRed(color), (int)BELMEVANCore.GX_GSGetGreen(color), (int)BELMEVANCore.GX_GSGetBlue(color));
-            return atemp;
+            return Color.FromArgb((int)BELMEVANCore.GX_GSGetAlpha(color), (int)BELMEVANCore.GX_GSGetRed(color), (int)BELMEVANCore.GX_GSGetGreen(color), (int)BELMEVANCore.GX_GSGetBlue(color));
         }
         
         public static uint ToGSColor(global::System.Drawing.Color color) {
@@ -296,12 +295,10 @@ using global::ZalveTia.Engine;
         }
         
         public static unsafe global::System.DateTime ToDateTime(NativeCore.GSTime* value) {
-            global::System.DateTime result = new global::System.DateTime();
             // Only whole seconds are carried over; milliseconds and DateTimeKind are lost. The
             // DateTime constructor throws ArgumentOutOfRangeException if the native fields are out
             // of range, for example a month of 0.
-            result = new global::System.DateTime(BELMEVANCore.GX_GSTime_GetYear(value), BELMEVANCore.GX_GSTime_GetMonth(value), BELMEVANCore.GX_GSTime_GetDay(value), BELMEVANCore.GX_GSTime_GetHour(value), BELMEVANCore.GX_GSTime_GetMinute(value), BELMEVANCore.GX_GSTime_GetSecond(value));
-            return result;
+            return new global::System.DateTime(BELMEVANCore.GX_GSTime_GetYear(value), BELMEVANCore.GX_GSTime_GetMonth(value), BELMEVANCore.GX_GSTime_GetDay(value), BELMEVANCore.GX_GSTime_GetHour(value), BELMEVANCore.GX_GSTime_GetMinute(value), BELMEVANCore.GX_GSTime_GetSecond(value));
         }
         
         public static unsafe NativeCore.GSTime* ToGSTime(NativeCore.GSTime* gsTime, global::System.DateTime value) {
@@ -707,10 +704,10 @@ namespace ZalveTia.Globe {
             get {
                 // The renderer is reached through the window's scene each time, so the setting
                 // lives in native state and is never cached here.
-                int val = BELMEVANCore.GX_GS3DSceneGetEhancedAntialiasing(BELMEVANCore.GX_GS3DSceneGetRenderer(((NativeCore.GS3DScene*)(BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow)))));
-                GC.KeepAlive(this);
                 // Any non-zero native value reads as true.
-                return ((val != 0) ? true : false);
+                bool antialiasing = BELMEVANCore.GX_GS3DSceneGetEhancedAntialiasing(BELMEVANCore.GX_GS3DSceneGetRenderer(((NativeCore.GS3DScene*)(BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow))))) != 0;
+                GC.KeepAlive(this);
+                return antialiasing;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
@@ -722,9 +719,9 @@ namespace ZalveTia.Globe {
         public unsafe bool SceneAxisVisible {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                int val = BELMEVANCore.GX_GSPlane3DWindowGetAxisVisible(BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow));
+                bool axisVisible = BELMEVANCore.GX_GSPlane3DWindowGetAxisVisible(BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow)) != 0;
                 GC.KeepAlive(this);
-                return ((val != 0) ? true : false);
+                return axisVisible;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
@@ -736,9 +733,9 @@ namespace ZalveTia.Globe {
         public unsafe bool SceneGridVisible {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                int val = BELMEVANCore.GX_GSPlane3DWindowGetGridVisible(BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow));
+                bool gridVisible = BELMEVANCore.GX_GSPlane3DWindowGetGridVisible(BELMEVANCore.GX_GSPlane3DWindowGetScene(this.m_pPlane3DWindow)) != 0;
                 GC.KeepAlive(this);
-                return ((val != 0) ? true : false);
+                return gridVisible;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
