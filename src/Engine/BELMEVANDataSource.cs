@@ -113,10 +113,10 @@ namespace ZalveTia.Engine
                         NativeCore.GSDataSource* pGSDataSource = this.m_pDataSource;
                         if (pGSDataSource != null)
                         {
-                            Engine.BELMEVANDataset datasetsManaged = Engine.BELMEVANDataset.CreateManagedInstance(
+                            Engine.BELMEVANDataset dataset = Engine.BELMEVANDataset.CreateManagedInstance(
                                 Module1.afwu(pGSDataSource, index));
                             GC.KeepAlive(this);
-                            return datasetsManaged;
+                            return dataset;
                         }
                         else
                         {

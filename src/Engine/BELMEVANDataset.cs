@@ -259,16 +259,16 @@ namespace ZalveTia.Engine
         /// </summary>
         protected unsafe BELMEVANFeatureDataset()
 		{
-            bool bCreateOK1 = false;
+            bool succeeded = false;
 			try
 			{	
 				m_pDataset		= null;
 				m_bDisposable	= false;
-                bCreateOK1 = true;
+                succeeded = true;
 			}
 			finally 
 			{
-                if (!bCreateOK1)
+                if (!succeeded)
                 {
                     base.Dispose(true);
                 }
@@ -281,16 +281,16 @@ namespace ZalveTia.Engine
         /// </summary>
         internal unsafe BELMEVANFeatureDataset(NativeCore.GSFeatureDataset* pFeatureDataset)
 		{
-            bool bCreateOK1 = false;
+            bool succeeded = false;
 			try
 			{	
 				m_pDataset		= (NativeCore.GSDataset*)pFeatureDataset;
 				m_bDisposable	= false;
-                bCreateOK1 = true;
+                succeeded = true;
 			}
 			finally
             {
-                if (!bCreateOK1)
+                if (!succeeded)
                 {
                     base.Dispose(true);
                 }

@@ -528,22 +528,22 @@ using global::ZalveTia.Engine;
             int high;
             int index;
             int arrValue;
-            int arrLenth = arr.Length;
-            global::System.Collections.Generic.List<int> tempList = new global::System.Collections.Generic.List<int>();
-            for (record = 0; (record < arrLenth); record = (record + 1)) {
+            int arrLength = arr.Length;
+            global::System.Collections.Generic.List<int> seenValues = new global::System.Collections.Generic.List<int>();
+            for (record = 0; (record < arrLength); record = (record + 1)) {
                 arrValue = arr[record];
                 low = 0;
-                high = (tempList.Count - 1);
+                high = (seenValues.Count - 1);
                 while ((low <= high)) {
                     // high + low stays within int range here because both are list indices bounded
                     // by the array length.
                     index = ((high + low) 
                                 / 2);
-                    int val = tempList[index];
-                    if ((val == arrValue)) {
+                    int listValue = seenValues[index];
+                    if ((listValue == arrValue)) {
                         return true;
                     }
-                    if ((val < arrValue)) {
+                    if ((listValue < arrValue)) {
                         low = (index + 1);
                     }
                     else {
@@ -552,7 +552,7 @@ using global::ZalveTia.Engine;
                 }
                 // When the search fails, low is exactly the insertion index that keeps the list
                 // ascending, which the next search relies on.
-                tempList.Insert(low, arrValue);
+                seenValues.Insert(low, arrValue);
             }
             return false;
         }
@@ -1095,9 +1095,9 @@ using global::ZalveTia.Engine;
                 }
                 // With no native style the defaults are white, scale 1, an empty path and false
                 // for both flags.
-                Color _result_1 = System.Drawing.Color.White;
+                Color defaultColor = System.Drawing.Color.White;
                 GC.KeepAlive(this);
-                return _result_1;
+                return defaultColor;
             }
         }
         
