@@ -41,7 +41,7 @@ namespace ZalveTia.Engine {
         /// Throws unless this wrapper owns the native manager. Owned instances are released through
         /// DisposeCore, so disposing a borrowed pointer is refused.
         /// </summary>
-        private void CheckDisposable() {
+        private void DisposeManaged() {
             if ((this.m_bDisposable == false)) {
                 throw new System.InvalidOperationException(ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.CannotDispose));
             }
@@ -194,7 +194,7 @@ namespace ZalveTia.Engine {
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             if (disposing) {
-                this.CheckDisposable();
+                this.DisposeManaged();
                 return;
             }
             this.DisposeCore();
