@@ -52,7 +52,7 @@ namespace ZalveTia.Data
                             {
                                 if (ptr != null)
                                 {
-                                    pGSDataSourceCnnTmp = Module1.afxa((NativeCore.GSDataSourceCnn*)ptr);
+                                    pGSDataSourceCnnTmp = Module1.afxa(ptr);
                                     bCreateOK1 = true;
                                 }
                                 else
@@ -67,14 +67,14 @@ namespace ZalveTia.Data
                                 // bCreateOK1 is set.
                                 if (!bCreateOK1)
                                 {
-                                    Module1.delete((NativeCore.GSDataSourceCnn*)ptr, (ulong)312);
+                                    Module1.delete(ptr, 312);
                                 }
                             }
                         }
                         m_pDataSourceCnn = pGSDataSourceCnnTmp;
                         // The copy runs after construction, so the wrapper owns the new object
                         // even if the copy is partial.
-                        Module1.afwz((NativeCore.GSDataSourceCnn*)pGSDataSourceCnnTmp, (NativeCore.GSDataSourceCnn*)belmevanDataSourceCnn.m_pDataSourceCnn);
+                        Module1.afwz(pGSDataSourceCnnTmp, belmevanDataSourceCnn.m_pDataSourceCnn);
                         m_bDisposable = true;
                         bCreateOK1 = true;
                     }
@@ -116,7 +116,7 @@ namespace ZalveTia.Data
                             {
                                 if (ptr != null)
                                 {
-                                    pGSDataSourceCnnTmp = Module1.afxa((NativeCore.GSDataSourceCnn*)ptr);
+                                    pGSDataSourceCnnTmp = Module1.afxa(ptr);
                                     bCreateOK1 = true;
                                 }
                                 else
@@ -129,7 +129,7 @@ namespace ZalveTia.Data
                             {
                                 if (!bCreateOK1)
                                 {
-                                    Module1.delete((NativeCore.GSDataSourceCnn*)ptr, (ulong)312);
+                                    Module1.delete(ptr, 312);
                                 }
                             }
                         }
@@ -169,7 +169,7 @@ namespace ZalveTia.Data
                             {
                                 if (ptr != null)
                                 {
-                                    pGSDataSourceCnnTmp = Module1.afxa((NativeCore.GSDataSourceCnn*)ptr);
+                                    pGSDataSourceCnnTmp = Module1.afxa(ptr);
                                     bCreateOK1 = true;
                                 }
                                 else
@@ -182,12 +182,12 @@ namespace ZalveTia.Data
                             {
                                 if (!bCreateOK1)
                                 {
-                                    Module1.delete((NativeCore.GSDataSourceCnn*)ptr, (ulong)312);
+                                    Module1.delete(ptr, 312);
                                 }
                             }
                         }
                         m_pDataSourceCnn = pGSDataSourceCnnTmp;
-                        Module1.afwz((NativeCore.GSDataSourceCnn*)pGSDataSourceCnnTmp, (NativeCore.GSDataSourceCnn*)pDataSourceCnn);
+                        Module1.afwz(pGSDataSourceCnnTmp, pDataSourceCnn);
                         m_bDisposable = true;
                         bCreateOK1 = true;
                     }
@@ -227,8 +227,8 @@ namespace ZalveTia.Data
                 NativeCore.GSDataSourceCnn* pGSDataSourceCnn = this.m_pDataSourceCnn;
                 if (pGSDataSourceCnn != null)
                 {
-                    Module1.afwy((NativeCore.GSDataSourceCnn*)pGSDataSourceCnn);
-                    Module1.delete((void*)pGSDataSourceCnn, (ulong)312);
+                    Module1.afwy(pGSDataSourceCnn);
+                    Module1.delete(pGSDataSourceCnn, 312);
                 }
             }
             m_pDataSourceCnn = null;
@@ -237,8 +237,8 @@ namespace ZalveTia.Data
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
         }
 
         ~BELMEVANDataSourceCnn()
@@ -276,12 +276,12 @@ namespace ZalveTia.Data
 					    if (pGSDataSourceCnn != null)
 					    {
 						    ZalveTia.Data.EnumDataSourceType enumType = (ZalveTia.Data.EnumDataSourceType)(*(int*)pGSDataSourceCnn);
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return enumType;
 						}
 						else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    // A missing native object reports Undefined instead of throwing.
 						    return ZalveTia.Data.EnumDataSourceType.Undefined;
 						}

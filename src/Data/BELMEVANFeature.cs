@@ -61,7 +61,7 @@ namespace ZalveTia.Data
         /// </summary>
         public virtual unsafe BELMEVANFeature Clone()
         {
-            return new BELMEVANFeature(m_pFeature, (byte)1);
+            return new BELMEVANFeature(m_pFeature, 1);
         }
 
         public void Dispose()

@@ -7,7 +7,7 @@ namespace ZalveTia.Data
 			if(geometry != null && geometry.gscHandle != null)
 			{
 				byte bRet;
-                if (Module1.agbk((NativeCore.GSGeometry*)geometry.gscHandle, (byte)(bCancelHeadJoint ? 1 : 0), (byte)(bCanchelTailJoint ? 1 : 0)) == 0)
+                if (Module1.agbk(geometry.gscHandle, (byte)(bCancelHeadJoint ? 1 : 0), (byte)(bCanchelTailJoint ? 1 : 0)) == 0)
                 {
 					bRet = 0;
 				}else
@@ -25,7 +25,7 @@ namespace ZalveTia.Data
 			if(geometry != null && geometry.gscHandle != null)
 			{
 				byte bRet;
-                if (Module1.agbj((NativeCore.GSGeometry*)geometry.gscHandle, dDecHead, dDecTail) == 0)
+                if (Module1.agbj(geometry.gscHandle, dDecHead, dDecTail) == 0)
                 {
 					bRet = 0;
 				}else
@@ -42,11 +42,11 @@ namespace ZalveTia.Data
         {
 			if(pGeometry1 != null && pGeometry1.gscHandle != null && pGeometry2 != null && pGeometry2.gscHandle != null)
 			{
-			    return Module1.agbi((NativeCore.GSGeometry*)pGeometry1.gscHandle, (NativeCore.GSGeometry*)pGeometry2.gscHandle, 
+			    return Module1.agbi(pGeometry1.gscHandle, pGeometry2.gscHandle, 
 										(byte)( bLatLonCoord	? 1 : 0	),
 										(byte)( bIgnoreZ		? 1 : 0	),
 										dTolerance,
-										(byte)0															);
+										0															);
 			}
 
 			return 0;

@@ -47,8 +47,8 @@ namespace ZalveTia.Data
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
         }
 
         ~BELMEVANFeatures()
@@ -69,13 +69,13 @@ namespace ZalveTia.Data
                         NativeCore.GSFeatureArray* pGSFeatureArray = this.m_pFeatures;
                         if (pGSFeatureArray != null)
                         {
-                            int featureArrayCount = Module1.agbb((NativeCore.GSFeatureArray*)pGSFeatureArray);
-                            GC.KeepAlive((object)this);
+                            int featureArrayCount = Module1.agbb(pGSFeatureArray);
+                            GC.KeepAlive(this);
                             return featureArrayCount;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0;
                         }
                     }
@@ -93,7 +93,7 @@ namespace ZalveTia.Data
             {
 				if(m_pFeatures != null)
 				{
-                    Module1.affq((NativeCore.GSFeatureArray*)m_pFeatures, (NativeCore.GSFeature*)value.gscHandle);
+                    Module1.affq(m_pFeatures, value.gscHandle);
 					GC.KeepAlive(this);
 					return true;
 				}
@@ -120,8 +120,8 @@ namespace ZalveTia.Data
 					    NativeCore.GSFeatureArray* pGSFeatureArray = this.m_pFeatures;
 					    if (pGSFeatureArray != null)
 					    {
-					        Module1.agau((NativeCore.GSFeatureArray*)pGSFeatureArray, index);
-					        GC.KeepAlive((object)this);
+					        Module1.agau(pGSFeatureArray, index);
+					        GC.KeepAlive(this);
 						    return true;
 						}
 					}
@@ -139,7 +139,7 @@ namespace ZalveTia.Data
         {
 			if(pos >= 0 && pos < this.Length && this.m_pFeatures != null && value != null && value.gscHandle != null)
 			{
-                Module1.agas((NativeCore.GSFeatureArray*)m_pFeatures, pos, (NativeCore.GSFeature*)value.gscHandle);
+                Module1.agas(m_pFeatures, pos, value.gscHandle);
 				GC.KeepAlive(this);
 				return true;
 			}
@@ -163,11 +163,11 @@ namespace ZalveTia.Data
                     NativeCore.GSFeatureArray* pGSFeatureArray = this.m_pFeatures;
                     if (pGSFeatureArray != null)
                     {
-                        Module1.agar((NativeCore.GSFeatureArray*)pGSFeatureArray, nCurIndex);
+                        Module1.agar(pGSFeatureArray, nCurIndex);
                     }
                 }
             }
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
         public unsafe void MoveDown(int nCurIndex)
@@ -178,11 +178,11 @@ namespace ZalveTia.Data
                     NativeCore.GSFeatureArray* pGSFeatureArray = this.m_pFeatures;
                     if (pGSFeatureArray != null)
                     {
-                        Module1.agaq((NativeCore.GSFeatureArray*)pGSFeatureArray, nCurIndex);
+                        Module1.agaq(pGSFeatureArray, nCurIndex);
                     }
                 }
             }
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -196,11 +196,11 @@ namespace ZalveTia.Data
                     NativeCore.GSFeatureArray* pGSFeatureArray = this.m_pFeatures;
                     if (pGSFeatureArray != null)
                     {
-                        Module1.agap((NativeCore.GSFeatureArray*)pGSFeatureArray, nFromIndex, nToIndex);
+                        Module1.agap(pGSFeatureArray, nFromIndex, nToIndex);
                     }
                 }
             }
-		    GC.KeepAlive((object)this);
+		    GC.KeepAlive(this);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace ZalveTia.Data
         /// With bClone set the wrapper owns a copy of the native dynamic image polygon; otherwise it borrows the pointer.
         /// </summary>
         internal unsafe BELMEVANGeoDynamicImagePolygon3D(NativeCore.GSGeoPolygon3D* pGeometry, bool bClone)
-            : base((NativeCore.GSGeoPolygon3D*)pGeometry, bClone)
+            : base(pGeometry, bClone)
         {
         }
 

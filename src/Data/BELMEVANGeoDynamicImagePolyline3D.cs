@@ -29,7 +29,7 @@ namespace ZalveTia.Data
         /// With bClone set the wrapper owns a copy of the native dynamic image polyline; otherwise it borrows the pointer.
         /// </summary>
         internal unsafe BELMEVANGeoDynamicImagePolyline3D(NativeCore.GSGeoPolyline3D* pGeometry, bool bClone)
-            : base((NativeCore.GSGeoPolyline3D*)pGeometry, bClone)
+            : base(pGeometry, bClone)
         {
         }
 

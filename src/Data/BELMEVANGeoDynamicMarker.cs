@@ -27,7 +27,7 @@ namespace ZalveTia.Data
         /// With bClone set the wrapper owns a copy of the native dynamic marker; otherwise it borrows the pointer.
         /// </summary>
         internal unsafe BELMEVANGeoDynamicMarker(NativeCore.GSGeoMarker* pGeometry, bool bClone)
-            : base((NativeCore.GSGeoMarker*)pGeometry, bClone)
+            : base(pGeometry, bClone)
         {
         }
 

@@ -27,7 +27,7 @@ namespace ZalveTia.Data
         /// With bClone set the wrapper owns a copy of the native dynamic point; otherwise it borrows the pointer.
         /// </summary>
         internal unsafe BELMEVANGeoDynamicPoint3D(NativeCore.GSGeoPoint3D* pGeometry, bool bClone)
-            : base((NativeCore.GSGeoPoint3D*)pGeometry, bClone)
+            : base(pGeometry, bClone)
         {
         }
 

@@ -24,12 +24,12 @@ namespace ZalveTia.Data
                             // Keeps this wrapper reachable until the native call has returned, so
                             // its finalizer cannot free m_pGeometry while the call is still using
                             // it.
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumBottomRadiusX;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -49,7 +49,7 @@ namespace ZalveTia.Data
                 }
                 // Called after the null check on both paths, so the wrapper stays alive through
                 // the native write.
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -64,12 +64,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             double ellipFrustumBottomRadiusY = Module1.aggv((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumBottomRadiusY;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -87,7 +87,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -102,12 +102,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             double ellipFrustumTopRadiusX = Module1.aggt((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumTopRadiusX;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -125,7 +125,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -140,12 +140,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             double ellipFrustumTopRadiusY = Module1.aggr((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumTopRadiusY;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -163,7 +163,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -182,12 +182,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             double ellipFrustumHeight = Module1.aggp((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumHeight;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -205,7 +205,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -224,12 +224,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             int ellipFrustumslices = Module1.aggn((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumslices;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0;
                         }
                     }
@@ -247,7 +247,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 

@@ -21,12 +21,12 @@ namespace ZalveTia.Data
                             // The cast to the range cylinder type relies on m_pGeometry really
                             // pointing to that native type.
                             double dStartAngle = Module1.agtl((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return dStartAngle;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -44,7 +44,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -62,12 +62,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             double dEndAngle = Module1.agtj((NativeCore.GSGeoRangeEllipCylinderEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return dEndAngle;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -85,7 +85,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 

@@ -21,12 +21,12 @@ namespace ZalveTia.Data
                             // The base-class geometry pointer is cast to the range frustum type;
                             // this is valid only when the wrapper was built over that native kind.
                             double ellipFrustumStartPos = Module1.agtq((NativeCore.GSGeoRangeEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumStartPos;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -44,7 +44,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -62,12 +62,12 @@ namespace ZalveTia.Data
                         if (pGSGeometry != null)
                         {
                             double ellipFrustumEndPos = Module1.agto((NativeCore.GSGeoRangeEllipFrustumEntity*)pGSGeometry);
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return ellipFrustumEndPos;
                         }
                         else
                         {
-                            GC.KeepAlive((object)this);
+                            GC.KeepAlive(this);
                             return 0.0;
                         }
                     }
@@ -85,7 +85,7 @@ namespace ZalveTia.Data
                         }
                     }
                 }
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 

@@ -21,12 +21,12 @@ namespace ZalveTia.Data
 						    // The native call runs before KeepAlive, so the wrapper cannot be
 						    // collected and its geometry freed mid-call.
 						    double dStartLon = Module1.agtz((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
-								GC.KeepAlive((object)this);
+								GC.KeepAlive(this);
 								return dStartLon;
 							}
                         else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return 0.0;
 						}
 					}
@@ -44,7 +44,7 @@ namespace ZalveTia.Data
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
 
@@ -59,12 +59,12 @@ namespace ZalveTia.Data
 					    if (pGSGeometry != null)
 					    {
 						    double dEndLon = Module1.agtv((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
-								GC.KeepAlive((object)this);
+								GC.KeepAlive(this);
 								return dEndLon;
 							}
                         else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return 0.0;
 						}
 					}
@@ -82,7 +82,7 @@ namespace ZalveTia.Data
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
 
@@ -97,12 +97,12 @@ namespace ZalveTia.Data
 					    if (pGSGeometry != null)
 					    {
 						    double dStartLat = Module1.agtx((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
-								GC.KeepAlive((object)this);
+								GC.KeepAlive(this);
 								return dStartLat;
 							}
                         else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return 0.0;
 						}
 					}
@@ -120,7 +120,7 @@ namespace ZalveTia.Data
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
 
@@ -135,12 +135,12 @@ namespace ZalveTia.Data
 					    if (pGSGeometry != null)
 					    {
 						    double dEndLat = Module1.agtt((NativeCore.GSGeoRangeEllipsoidEntity*)pGSGeometry);
-								GC.KeepAlive((object)this);
+								GC.KeepAlive(this);
 								return dEndLat;
 							}
                         else 
                         {
-						    GC.KeepAlive((object)this);
+						    GC.KeepAlive(this);
 						    return 0.0;
 						}
 					}
@@ -158,7 +158,7 @@ namespace ZalveTia.Data
 						}
 					}
 				}
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 			}
         }
 
