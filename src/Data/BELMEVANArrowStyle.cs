@@ -601,9 +601,7 @@ namespace ZalveTia.Data
         /// </summary>
         public BELMEVANArrowStyle Clone()
         {
-            BELMEVANArrowStyle style = new BELMEVANArrowStyle(this);
-
-            return style;
+            return new BELMEVANArrowStyle(this);
         }
 
         #endregion

@@ -16,8 +16,7 @@ namespace ZalveTia.Data
 			bool flag = false;
 			try
 			{
-				NativeCore.GSStyle* style = style3D.m_pStyle;
-				this.m_pStyle = Module1.afxi(style);
+				this.m_pStyle = Module1.afxi(style3D.m_pStyle);
 				this.m_bDisposable = true;
 				flag = true;
 			}
@@ -39,8 +38,7 @@ namespace ZalveTia.Data
 			bool flag = false;
 			try
 			{
-				bool flag2 = bCloned;
-				if (flag2)
+				if (bCloned)
 				{
 					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;

@@ -16,8 +16,7 @@ namespace ZalveTia.Data
 			bool flag = false;
 			try
 			{
-				NativeCore.GSStyle* style = style3D.m_pStyle;
-				this.m_pStyle = Module1.afxi(style);
+				this.m_pStyle = Module1.afxi(style3D.m_pStyle);
 				this.m_bDisposable = true;
 				flag = true;
 			}
@@ -39,8 +38,7 @@ namespace ZalveTia.Data
 			bool flag = false;
 			try
 			{
-				bool flag2 = bCloned;
-				if (flag2)
+				if (bCloned)
 				{
 					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
@@ -76,10 +74,9 @@ namespace ZalveTia.Data
 				if (pStyle != null)
 				{
 					// The native flag is numeric, so any non-zero value counts as true.
-					int num = (Module1.afyk((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0) ? 1 : 0;
-					bool flag = num != 0;
+					bool closed = Module1.afyk((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0;
 					System.GC.KeepAlive(this);
-					result = flag;
+					result = closed;
 				}
 				else
 				{
@@ -110,10 +107,9 @@ namespace ZalveTia.Data
 				bool result;
 				if (pStyle != null)
 				{
-					int num = (Module1.afyi((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0) ? 1 : 0;
-					bool flag = num != 0;
+					bool endsClosed = Module1.afyi((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0;
 					System.GC.KeepAlive(this);
-					result = flag;
+					result = endsClosed;
 				}
 				else
 				{
@@ -143,10 +139,9 @@ namespace ZalveTia.Data
 				bool result;
 				if (pStyle != null)
 				{
-					int num = (Module1.afyg((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0) ? 1 : 0;
-					bool flag = num != 0;
+					bool normalSmooth = Module1.afyg((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0;
 					System.GC.KeepAlive(this);
-					result = flag;
+					result = normalSmooth;
 				}
 				else
 				{
@@ -179,10 +174,9 @@ namespace ZalveTia.Data
 				bool result;
 				if (pStyle != null)
 				{
-					int num = (Module1.afye((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0) ? 1 : 0;
-					bool flag = num != 0;
+					bool cornerSmooth = Module1.afye((NativeCore.GSExtendSectionLineStyle3D*)pStyle) != 0;
 					System.GC.KeepAlive(this);
-					result = flag;
+					result = cornerSmooth;
 				}
 				else
 				{
@@ -214,8 +208,7 @@ namespace ZalveTia.Data
 				System.Drawing.Color result;
 				if (pStyle != null)
 				{
-					int num = Module1.afyc((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
-					System.Drawing.Color color = BELMEVANConverter.ToColor((uint)num);
+					System.Drawing.Color color = BELMEVANConverter.ToColor((uint)Module1.afyc((NativeCore.GSExtendSectionLineStyle3D*)pStyle));
 					System.GC.KeepAlive(this);
 					result = color;
 				}
@@ -338,8 +331,7 @@ namespace ZalveTia.Data
 		/// </summary>
 		public unsafe void SetSectionPointsByGeometry(BELMEVANGeometry geometry)
 		{
-			bool flag = this.m_pStyle != null && geometry != null;
-			if (flag)
+			if (this.m_pStyle != null && geometry != null)
 			{
 				Module1.afxr((NativeCore.GSExtendSectionLineStyle3D*)this.m_pStyle, geometry.gscHandle);
 			}

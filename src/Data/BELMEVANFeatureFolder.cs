@@ -172,8 +172,7 @@ namespace ZalveTia.Data
                     NativeCore.GSFeatureList* pFeatureList = ((NativeCore.GSFeatureFolder*)m_pFeature)->GetFeatureList();
                     if (pFeatureList != null)
                     {
-                        NativeCore.GSFeature* pFeature = feature.m_pFeature;
-                        int index = GSEngine.FeatureListIndexOf(pFeatureList, pFeature);
+                        int index = GSEngine.FeatureListIndexOf(pFeatureList, feature.m_pFeature);
                         GC.KeepAlive(this);
                         return index;
                     }

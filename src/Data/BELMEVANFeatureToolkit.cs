@@ -6,15 +6,7 @@ namespace ZalveTia.Data
         {
 			if(geometry != null && geometry.gscHandle != null)
 			{
-				byte bRet;
-                if (Module1.agbk(geometry.gscHandle, (byte)(bCancelHeadJoint ? 1 : 0), (byte)(bCanchelTailJoint ? 1 : 0)) == 0)
-                {
-					bRet = 0;
-				}else
-				{
-					bRet = 1;
-				}
-				return bRet != 0;
+				return Module1.agbk(geometry.gscHandle, (byte)(bCancelHeadJoint ? 1 : 0), (byte)(bCanchelTailJoint ? 1 : 0)) != 0;
 			}
 
 			return false;
@@ -24,15 +16,7 @@ namespace ZalveTia.Data
         {
 			if(geometry != null && geometry.gscHandle != null)
 			{
-				byte bRet;
-                if (Module1.agbj(geometry.gscHandle, dDecHead, dDecTail) == 0)
-                {
-					bRet = 0;
-				}else
-				{
-					bRet = 1;
-				}
-				return bRet != 0;
+				return Module1.agbj(geometry.gscHandle, dDecHead, dDecTail) != 0;
 			}
 
 			return false;

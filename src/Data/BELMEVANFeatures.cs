@@ -19,7 +19,7 @@ namespace ZalveTia.Data
         /// </summary>
         internal unsafe BELMEVANFeatures(NativeCore.GSFeatureArray*	pFeatures)
         {
-		    m_pFeatures = pFeatures;;
+		    m_pFeatures = pFeatures;
 	    }
 
         private void DisposeManaged()

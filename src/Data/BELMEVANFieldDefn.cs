@@ -72,10 +72,9 @@ namespace ZalveTia.Data
 
         public override string ToString()
         {
-            int nWidth = this.m_nWidth;
             // Formats the field as, for example, {Name=ID,Type=Integer,Width=4}, using the current
             // culture.
-            string strResult = ((("{Name=" + this.m_strName) + ",Type=") + this.m_enType.ToString(CultureInfo.CurrentCulture)) + ",Width=" + nWidth.ToString(CultureInfo.CurrentCulture) + "}";
+            string strResult = ((("{Name=" + this.m_strName) + ",Type=") + this.m_enType.ToString(CultureInfo.CurrentCulture)) + ",Width=" + this.m_nWidth.ToString(CultureInfo.CurrentCulture) + "}";
 
             GC.KeepAlive(this);
             return strResult;

@@ -24,10 +24,7 @@ namespace ZalveTia.Data
                 // On an unattached model, setting the origin does nothing.
                 if (this.m_pGeometry != (void*)0)
                 {
-                    double x = value.X;
-                    double y = value.Y;
-                    double z = value.Z;
-                    AGlobe.GSModelSetOriginPointXYZ((NativeCore.GSGeoModel*)(this.m_pGeometry), x, y, z);
+                    AGlobe.GSModelSetOriginPointXYZ((NativeCore.GSGeoModel*)(this.m_pGeometry), value.X, value.Y, value.Z);
                 }
                 GC.KeepAlive(this);
             }
@@ -89,8 +86,7 @@ namespace ZalveTia.Data
                 // instance.
                 if (m_meshes == null)
                 {
-                    NativeCore.GSGeoModel* _result = (NativeCore.GSGeoModel*)pRawObj;
-                    m_meshes = new BELMEVANSimpleMeshes(_result);
+                    m_meshes = new BELMEVANSimpleMeshes((NativeCore.GSGeoModel*)pRawObj);
                 }
 
                 return m_meshes;

@@ -23,8 +23,7 @@ namespace ZalveTia.Data
 				//PRECONDITION
 				if (pGSGeometry != null)
 				{
-					double dRet;
-					dRet = NativeCore.DLLImport.gsgeopolyon3d_getarea((NativeCore.GSGeoPolygon3D*)pGSGeometry);
+					double dRet = NativeCore.DLLImport.gsgeopolyon3d_getarea((NativeCore.GSGeoPolygon3D*)pGSGeometry);
 
 					//POSTCONDITION:
 					GC.KeepAlive(this);

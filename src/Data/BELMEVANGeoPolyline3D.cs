@@ -116,8 +116,8 @@ namespace ZalveTia.Data
 				//POSTCONDITION: 
 				if (NativeCore.DLLImport.gsgeopolyline3d_setpartpoints(pGSGeoPolyline3D, nIndex, pPoint2Ds, pointCount) != 0)
 				{
-					bool ret = (NativeCore.DLLImport.gsgeopolyline3d_ispartclosewithheadtail(
-						pGSGeoPolyline3D, nIndex) == 1) ? true : false;
+					bool ret = NativeCore.DLLImport.gsgeopolyline3d_ispartclosewithheadtail(
+						pGSGeoPolyline3D, nIndex) == 1;
 
 					GC.KeepAlive(this);
 
