@@ -339,9 +339,9 @@ namespace ZalveTia.Data
                         NativeCore.GSGeometry* pGeometry = m_pGeometry;
                         if (pGeometry != null)
                         {
-                            bool value=(((NativeCore.GSGeoArrow*)pGeometry)->GetAutoCalcWidth()!=0);
+                            bool autoCalc=(((NativeCore.GSGeoArrow*)pGeometry)->GetAutoCalcWidth()!=0);
                             GC.KeepAlive(this);
-                            return value;
+                            return autoCalc;
                         }
                     }
                     GC.KeepAlive(this);
@@ -372,9 +372,9 @@ namespace ZalveTia.Data
                         NativeCore.GSGeometry* pGeometry = m_pGeometry;
                         if (pGeometry != null)
                         {
-                            bool value=(((NativeCore.GSGeoArrow*)pGeometry)->GetArrowFocus()!=0);
+                            bool focus=(((NativeCore.GSGeoArrow*)pGeometry)->GetArrowFocus()!=0);
                             GC.KeepAlive(this);
-                            return value;
+                            return focus;
                         }
                     }
                     GC.KeepAlive(this);
@@ -406,9 +406,9 @@ namespace ZalveTia.Data
                         NativeCore.GSGeometry* pGeometry = m_pGeometry;
                         if (pGeometry != null)
                         {
-                            bool value=(((NativeCore.GSGeoArrow*)pGeometry)->GetTailSmooth()!=0);
+                            bool smooth=(((NativeCore.GSGeoArrow*)pGeometry)->GetTailSmooth()!=0);
                             GC.KeepAlive(this);
-                            return value;
+                            return smooth;
                         }
                     }
                     GC.KeepAlive(this);

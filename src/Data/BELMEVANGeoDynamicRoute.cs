@@ -16,12 +16,12 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr1;
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if ((ptr != null) &&
-                    (ptr1 = NativeCore.GSGeoDynamicRoute_ActorGeometry_Get((NativeCore.GSGeoDynamicRoute*)ptr)) != null)
+                NativeCore.GSGeometry* pActor;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if ((pGSGeometry != null) &&
+                    (pActor = NativeCore.GSGeoDynamicRoute_ActorGeometry_Get((NativeCore.GSGeoDynamicRoute*)pGSGeometry)) != null)
                 {
-                    BELMEVANGeometry geometry = BELMEVANGeometry.CreateManagedInstance(ptr1);
+                    BELMEVANGeometry geometry = BELMEVANGeometry.CreateManagedInstance(pActor);
                     GC.KeepAlive(this);
                     return geometry;
                 }
@@ -30,20 +30,20 @@ namespace ZalveTia.Data
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     if (value != null)
                     {
                         // Only the native pointer is handed over; the caller keeps the managed
                         // wrapper.
-                        NativeCore.GSGeoDynamicRoute_ActorGeometry_Set((NativeCore.GSGeoDynamicRoute*)ptr, value.m_pGeometry);
+                        NativeCore.GSGeoDynamicRoute_ActorGeometry_Set((NativeCore.GSGeoDynamicRoute*)pGSGeometry, value.m_pGeometry);
                     }
                     else
                     {
                         // A null value clears the actor on the native side by passing a zero
                         // pointer.
-                        NativeCore.GSGeoDynamicRoute_ActorGeometry_Set((NativeCore.GSGeoDynamicRoute*)ptr, (NativeCore.GSGeometry*)0);
+                        NativeCore.GSGeoDynamicRoute_ActorGeometry_Set((NativeCore.GSGeoDynamicRoute*)pGSGeometry, (NativeCore.GSGeometry*)0);
                     }
                 }
                 GC.KeepAlive(this);
@@ -58,21 +58,21 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSRoute* ptr1;
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if ((ptr != null) && ((ptr1 = NativeCore.GSGeoDynamicRoute_Route_Get((NativeCore.GSGeoDynamicRoute*)ptr)) != null))
+                NativeCore.GSRoute* pRoute;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if ((pGSGeometry != null) && ((pRoute = NativeCore.GSGeoDynamicRoute_Route_Get((NativeCore.GSGeoDynamicRoute*)pGSGeometry)) != null))
                 {
                     GC.KeepAlive(this);
                     // The wrapper is built with false, so it wraps the native route directly
                     // instead of cloning it.
-                    return new BELMEVANRoute(ptr1, false);
+                    return new BELMEVANRoute(pRoute, false);
                 }
                 return null;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     if (value != null)
                     {
@@ -81,7 +81,7 @@ namespace ZalveTia.Data
                     }
                     else
                     {
-                        NativeCore.GSGeoDynamicRoute_Route_Set((NativeCore.GSGeoDynamicRoute*)ptr, (NativeCore.GSRoute*)0);
+                        NativeCore.GSGeoDynamicRoute_Route_Set((NativeCore.GSGeoDynamicRoute*)pGSGeometry, (NativeCore.GSRoute*)0);
                     }
                 }
                 GC.KeepAlive(this);

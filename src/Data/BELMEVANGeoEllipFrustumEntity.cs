@@ -223,9 +223,9 @@ namespace ZalveTia.Data
                         NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
                         if (pGSGeometry != null)
                         {
-                            int ellipFrustumslices = Module1.aggn((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
+                            int ellipFrustumSlices = Module1.aggn((NativeCore.GSGeoEllipFrustumEntity*)pGSGeometry);
                             GC.KeepAlive(this);
-                            return ellipFrustumslices;
+                            return ellipFrustumSlices;
                         }
                         else
                         {

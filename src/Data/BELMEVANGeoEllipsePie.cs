@@ -20,18 +20,18 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr == null) return 0.0;
-                double s = NativeCore.GSGeoEllipsePie_StartAngle_Get((NativeCore.GSGeoEllipsePie*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double startAngle = NativeCore.GSGeoEllipsePie_StartAngle_Get((NativeCore.GSGeoEllipsePie*)pGSGeometry);
                 GC.KeepAlive(this);
-                return s;
+                return startAngle;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoEllipsePie_StartAngle_Set((NativeCore.GSGeoEllipsePie*)ptr, value);
+                    NativeCore.GSGeoEllipsePie_StartAngle_Set((NativeCore.GSGeoEllipsePie*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -45,18 +45,18 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr == null)  return 0.0;
-                double d = NativeCore.GSGeoEllipsePie_EndAngle_Get((NativeCore.GSGeoEllipsePie*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == null)  return 0.0;
+                double endAngle = NativeCore.GSGeoEllipsePie_EndAngle_Get((NativeCore.GSGeoEllipsePie*)pGSGeometry);
                 GC.KeepAlive(this);
-                return d;
+                return endAngle;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoEllipsePie_EndAngle_Set((NativeCore.GSGeoEllipsePie*)ptr, value);
+                    NativeCore.GSGeoEllipsePie_EndAngle_Set((NativeCore.GSGeoEllipsePie*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;

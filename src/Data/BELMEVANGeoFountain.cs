@@ -20,19 +20,19 @@ namespace ZalveTia.Data
             // native count is 0.
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0;
-                int r = NativeCore.GSGeoFountain_Steps_Get((NativeCore.GSGeoFountain*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0;
+                int steps = NativeCore.GSGeoFountain_Steps_Get((NativeCore.GSGeoFountain*)pGSGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return steps;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     // The value goes through unchecked; ranges are left to the native side.
-                    NativeCore.GSGeoFountain_Steps_Set((NativeCore.GSGeoFountain*)ptr, value);
+                    NativeCore.GSGeoFountain_Steps_Set((NativeCore.GSGeoFountain*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -52,18 +52,18 @@ namespace ZalveTia.Data
             // rays × 10 drops = 160 drops per burst chain.
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0;
-                int r = NativeCore.GSGeoFountain_RaysPerStep_Get((NativeCore.GSGeoFountain*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0;
+                int raysPerStep = NativeCore.GSGeoFountain_RaysPerStep_Get((NativeCore.GSGeoFountain*)pGSGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return raysPerStep;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoFountain_RaysPerStep_Set((NativeCore.GSGeoFountain*)ptr, value);
+                    NativeCore.GSGeoFountain_RaysPerStep_Set((NativeCore.GSGeoFountain*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -77,18 +77,18 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0;
-                int r = NativeCore.GSGeoFountain_DropsPerRay_Get((NativeCore.GSGeoFountain*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0;
+                int dropsPerRay = NativeCore.GSGeoFountain_DropsPerRay_Get((NativeCore.GSGeoFountain*)pGSGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return dropsPerRay;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoFountain_DropsPerRay_Set((NativeCore.GSGeoFountain*)ptr, value);
+                    NativeCore.GSGeoFountain_DropsPerRay_Set((NativeCore.GSGeoFountain*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -103,19 +103,19 @@ namespace ZalveTia.Data
             // The public type is double but native storage is float.
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0.0;
-                double d = NativeCore.GSGeoFountain_DropSize_Get((NativeCore.GSGeoFountain*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double dropSize = NativeCore.GSGeoFountain_DropSize_Get((NativeCore.GSGeoFountain*)pGSGeometry);
                 GC.KeepAlive(this);
-                return d;
+                return dropSize;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     // Narrowed to float, so a value such as 0.1 is read back as 0.100000001490116.
-                    NativeCore.GSGeoFountain_DropSize_Set((NativeCore.GSGeoFountain*)ptr, (float)value);
+                    NativeCore.GSGeoFountain_DropSize_Set((NativeCore.GSGeoFountain*)pGSGeometry, (float)value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -129,19 +129,19 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0.0;
-                double d = NativeCore.GSGeoFountain_AngleOfDeepestStep_Get((NativeCore.GSGeoFountain*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double angle = NativeCore.GSGeoFountain_AngleOfDeepestStep_Get((NativeCore.GSGeoFountain*)pGSGeometry);
                 GC.KeepAlive(this);
-                return d;
+                return angle;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     // Narrowed to float like DropSize; the getter widens it back to double.
-                    NativeCore.GSGeoFountain_AngleOfDeepestStep_Set((NativeCore.GSGeoFountain*)ptr, (float)value);
+                    NativeCore.GSGeoFountain_AngleOfDeepestStep_Set((NativeCore.GSGeoFountain*)pGSGeometry, (float)value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -155,19 +155,19 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0.0;
-                double d = NativeCore.GSGeoFountain_AccFactor_Get((NativeCore.GSGeoFountain*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double accFactor = NativeCore.GSGeoFountain_AccFactor_Get((NativeCore.GSGeoFountain*)pGSGeometry);
                 GC.KeepAlive(this);
-                return d;
+                return accFactor;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     // Stored as float natively, so precision beyond about seven digits is lost.
-                    NativeCore.GSGeoFountain_AccFactor_Set((NativeCore.GSGeoFountain*)ptr, (float)value);
+                    NativeCore.GSGeoFountain_AccFactor_Set((NativeCore.GSGeoFountain*)pGSGeometry, (float)value);
                 }
                 GC.KeepAlive(this);
                 return;

@@ -54,19 +54,19 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
                 // -1 marks "no native object", because 0 is a valid zero-based fragment index.
-                if (ptr == null) return -1;
-                int r = NativeCore.GSGeoFrameAnimation_StartAnimationFrag_Get((NativeCore.GSGeoFrameAnimation*)ptr);
+                if (pGSGeometry == null) return -1;
+                int startFrag = NativeCore.GSGeoFrameAnimation_StartAnimationFrag_Get((NativeCore.GSGeoFrameAnimation*)pGSGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return startFrag;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoFrameAnimation_StartAnimationFrag_Set((NativeCore.GSGeoFrameAnimation*)ptr, value);
+                    NativeCore.GSGeoFrameAnimation_StartAnimationFrag_Set((NativeCore.GSGeoFrameAnimation*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -86,19 +86,19 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
                 // As with StartAnimationFrag, -1 means there is no native geometry.
-                if (ptr == null) return -1;
-                int r = NativeCore.GSGeoFrameAnimation_EndAnimationFrag_Get((NativeCore.GSGeoFrameAnimation*)ptr);
+                if (pGSGeometry == null) return -1;
+                int endFrag = NativeCore.GSGeoFrameAnimation_EndAnimationFrag_Get((NativeCore.GSGeoFrameAnimation*)pGSGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return endFrag;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoFrameAnimation_EndAnimationFrag_Set((NativeCore.GSGeoFrameAnimation*)ptr, value);
+                    NativeCore.GSGeoFrameAnimation_EndAnimationFrag_Set((NativeCore.GSGeoFrameAnimation*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -115,20 +115,20 @@ namespace ZalveTia.Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return false;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return false;
                 // Any nonzero byte from native code counts as true.
-                bool r = (0 != NativeCore.GSGeoFrameAnimation_IsSlerpPlayed_Get((NativeCore.GSGeoFrameAnimation*)ptr));
+                bool slerpPlayed = (0 != NativeCore.GSGeoFrameAnimation_IsSlerpPlayed_Get((NativeCore.GSGeoFrameAnimation*)pGSGeometry));
                 GC.KeepAlive(this);
-                return r;
+                return slerpPlayed;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoFrameAnimation_IsSlerpPlayed_Set((NativeCore.GSGeoFrameAnimation*)ptr, (byte)(value ? 1 : 0));
+                    NativeCore.GSGeoFrameAnimation_IsSlerpPlayed_Set((NativeCore.GSGeoFrameAnimation*)pGSGeometry, (byte)(value ? 1 : 0));
                 }
                 GC.KeepAlive(this);
                 return;
@@ -140,12 +140,12 @@ namespace ZalveTia.Data
         /// </summary>
         public unsafe void SetAnimationFragSpeed(int nFragIndex, int nFps)
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr != null)
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry != null)
             {
                 // Index and fps are both cut down to a byte, so values above 255 wrap, e.g. 300
                 // becomes 44.
-                NativeCore.GSGeoFrameAnimation_SetAnimationFragSpeed((NativeCore.GSGeoFrameAnimation*)ptr, (byte)nFragIndex, (byte)nFps);
+                NativeCore.GSGeoFrameAnimation_SetAnimationFragSpeed((NativeCore.GSGeoFrameAnimation*)pGSGeometry, (byte)nFragIndex, (byte)nFps);
             }
             GC.KeepAlive(this);
             return;
@@ -157,12 +157,12 @@ namespace ZalveTia.Data
         /// </summary>
         public unsafe int GetAnimationFragSpeed(int nFragIndex)
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr == null) return 0;
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry == null) return 0;
             // The index is truncated to a byte the same way as in SetAnimationFragSpeed.
-            int r = NativeCore.GSGeoFrameAnimation_GetAnimationFragSpeed((NativeCore.GSGeoFrameAnimation*)ptr, (byte)nFragIndex);
+            int fps = NativeCore.GSGeoFrameAnimation_GetAnimationFragSpeed((NativeCore.GSGeoFrameAnimation*)pGSGeometry, (byte)nFragIndex);
             GC.KeepAlive(this);
-            return r;
+            return fps;
         }
 
 
@@ -173,10 +173,10 @@ namespace ZalveTia.Data
         public unsafe void LoadCFACoordInfo()
         {
             // Loads only the coordinate transform; IsCoordInfoValid reports whether it worked.
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr != null)
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry != null)
             {
-                NativeCore.GSGeoFrameAnimation_LoadCFACoordInfo((NativeCore.GSGeoFrameAnimation*)ptr);
+                NativeCore.GSGeoFrameAnimation_LoadCFACoordInfo((NativeCore.GSGeoFrameAnimation*)pGSGeometry);
             }
             GC.KeepAlive(this);
             return;
@@ -189,11 +189,11 @@ namespace ZalveTia.Data
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsCoordInfoValid()
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr == null) return false;
-            bool r = (0 != NativeCore.GSGeoFrameAnimation_IsCoordInfoValid((NativeCore.GSGeoFrameAnimation*)ptr));
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry == null) return false;
+            bool valid = (0 != NativeCore.GSGeoFrameAnimation_IsCoordInfoValid((NativeCore.GSGeoFrameAnimation*)pGSGeometry));
             GC.KeepAlive(this);
-            return r;
+            return valid;
         }
 
 
@@ -203,11 +203,11 @@ namespace ZalveTia.Data
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsLoaded()
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr == null) return false;
-            bool r = 0 != (NativeCore.GSGeoFrameAnimation_IsLoaded((NativeCore.GSGeoFrameAnimation*)ptr));
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry == null) return false;
+            bool loaded = 0 != (NativeCore.GSGeoFrameAnimation_IsLoaded((NativeCore.GSGeoFrameAnimation*)pGSGeometry));
             GC.KeepAlive(this);
-            return r;
+            return loaded;
         }
 
 
@@ -219,10 +219,10 @@ namespace ZalveTia.Data
         {
             // Loads only the base information; Load loads both the base information and the
             // playback data.
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr != null)
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry != null)
             {
-                NativeCore.GSGeoFrameAnimation_LoadCFABaseInfo((NativeCore.GSGeoFrameAnimation*)ptr);
+                NativeCore.GSGeoFrameAnimation_LoadCFABaseInfo((NativeCore.GSGeoFrameAnimation*)pGSGeometry);
             }
             GC.KeepAlive(this);
             return;
@@ -234,10 +234,10 @@ namespace ZalveTia.Data
         /// </summary>
         public unsafe void Load()
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr != null)
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry != null)
             {
-                NativeCore.GSGeoFrameAnimation_Load((NativeCore.GSGeoFrameAnimation*)ptr);
+                NativeCore.GSGeoFrameAnimation_Load((NativeCore.GSGeoFrameAnimation*)pGSGeometry);
             }
             GC.KeepAlive(this);
             return;

@@ -17,9 +17,9 @@ namespace ZalveTia.Data
             {
                 // Reads through the GSGeoPolygon3D rotation accessor; the overlay pointer is cast
                 // to that type.
-                double r = NativeCore.GSGeoPolygon3D_Rotation_Get((NativeCore.GSGeoPolygon3D*)m_pGeometry);
+                double rotation = NativeCore.GSGeoPolygon3D_Rotation_Get((NativeCore.GSGeoPolygon3D*)m_pGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return rotation;
             }
         }
 
@@ -33,9 +33,9 @@ namespace ZalveTia.Data
             get
             {
                 // The native value is cast to float, dropping any double precision.
-                float r = (float)NativeCore.GSGeoGroundOverlay_Altitude_Get((NativeCore.GSGeoGroundOverlay*)m_pGeometry);
+                float altitude = (float)NativeCore.GSGeoGroundOverlay_Altitude_Get((NativeCore.GSGeoGroundOverlay*)m_pGeometry);
                 GC.KeepAlive(this);
-                return r;
+                return altitude;
             }
         }
 

@@ -34,10 +34,10 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* val = this.m_pGeometry;
-                if (val != (void*)0)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != (void*)0)
                 {
-                    bool rtValue = (AGlobe.GSModelGetHasRotation((NativeCore.GSGeoModel*)val) != 0);
+                    bool rtValue = (AGlobe.GSModelGetHasRotation((NativeCore.GSGeoModel*)pGSGeometry) != 0);
                     GC.KeepAlive(this);
                     return rtValue;
                 }
@@ -46,10 +46,10 @@ namespace ZalveTia.Data
             }
             set
             {
-                NativeCore.GSGeometry* val = this.m_pGeometry;
-                if (val != (void*)0)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != (void*)0)
                 {
-                    AGlobe.GSModelSetHasRotation((NativeCore.GSGeoModel*)val, (Byte)((value ? 1 : 0)));
+                    AGlobe.GSModelSetHasRotation((NativeCore.GSGeoModel*)pGSGeometry, (Byte)((value ? 1 : 0)));
                 }
                 GC.KeepAlive(this);
             }
@@ -59,13 +59,13 @@ namespace ZalveTia.Data
         public unsafe BELMEVANMaterial getMaterial(Int32 nIndex)
         {
             // The index is passed through unchecked; a null result becomes a null return value.
-            NativeCore.GSMaterial* val = AGlobe.GSModelGetMaterialByIndex((NativeCore.GSGeoModel*)(this.m_pGeometry), nIndex);
-            if (val != (void*)0)
+            NativeCore.GSMaterial* pMaterial = AGlobe.GSModelGetMaterialByIndex((NativeCore.GSGeoModel*)(this.m_pGeometry), nIndex);
+            if (pMaterial != (void*)0)
             {
                 GC.KeepAlive(this);
                 // A borrowed wrapper: the material still belongs to the model and is never freed
                 // by the wrapper, so it must not be used after the model goes away.
-                return new BELMEVANMaterial(val, 0);
+                return new BELMEVANMaterial(pMaterial, 0);
             }
             return null;
         }
@@ -76,8 +76,8 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* pRawObj = m_pGeometry;
-                if (pRawObj == (void *)0)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == (void *)0)
                 {
                     return null;
                 }
@@ -86,7 +86,7 @@ namespace ZalveTia.Data
                 // instance.
                 if (m_meshes == null)
                 {
-                    m_meshes = new BELMEVANSimpleMeshes((NativeCore.GSGeoModel*)pRawObj);
+                    m_meshes = new BELMEVANSimpleMeshes((NativeCore.GSGeoModel*)pGSGeometry);
                 }
 
                 return m_meshes;
@@ -153,19 +153,19 @@ namespace ZalveTia.Data
 
         public unsafe void ComputeTexCoord(Single fTexWidth, Single fTexHeight, Single fRotAngle, BELMEVANGeoModel preModel)
         {
-            NativeCore.GSGeoModel* val = (NativeCore.GSGeoModel*)m_pGeometry;
-            if (val != (void*)0)
+            NativeCore.GSGeoModel* pModel = (NativeCore.GSGeoModel*)m_pGeometry;
+            if (pModel != (void*)0)
             {
                 // A null preModel is passed to the native call as a null pointer.
                 if (preModel == null)
                 {
-                    AGlobe.GSModelComputeTexCoord(val, fTexWidth, fTexHeight, fRotAngle, (NativeCore.GSGeoModel*)0);
+                    AGlobe.GSModelComputeTexCoord(pModel, fTexWidth, fTexHeight, fRotAngle, (NativeCore.GSGeoModel*)0);
                 }
                 else
                 {
                     // The preModel's geometry is passed to the native texture-coordinate
                     // calculation.
-                    AGlobe.GSModelComputeTexCoord(val, fTexWidth, fTexHeight, fRotAngle, (NativeCore.GSGeoModel*)preModel.m_pGeometry);
+                    AGlobe.GSModelComputeTexCoord(pModel, fTexWidth, fTexHeight, fRotAngle, (NativeCore.GSGeoModel*)preModel.m_pGeometry);
                 }
 
             }

@@ -35,12 +35,12 @@ namespace ZalveTia.Data
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsCoordInfoValid()
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr == null) return false;
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry == null) return false;
             // A nonzero native result counts as valid.
-            bool r = NativeCore.GSGeoModel_IsCoordInfoValid((NativeCore.GSGeoModel*)ptr) != 0;
+            bool valid = NativeCore.GSGeoModel_IsCoordInfoValid((NativeCore.GSGeoModel*)pGSGeometry) != 0;
             GC.KeepAlive(this);
-            return r;
+            return valid;
         }
         /// <summary>
         /// <para>Model 是否已经被加载（已经可见，可用）。 </para>
@@ -49,11 +49,11 @@ namespace ZalveTia.Data
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsLoaded()
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr == null) return false;
-            bool r = NativeCore.GSGeoModel_IsLoaded((NativeCore.GSGeoModel*)ptr) != 0;
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry == null) return false;
+            bool loaded = NativeCore.GSGeoModel_IsLoaded((NativeCore.GSGeoModel*)pGSGeometry) != 0;
             GC.KeepAlive(this);
-            return r;
+            return loaded;
         }
 
 

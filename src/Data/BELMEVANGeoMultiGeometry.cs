@@ -21,13 +21,13 @@ namespace ZalveTia.Data
             // Returns false for a null value or a value with no native geometry.
             if (value != null)
             {
-                NativeCore.GSGeometry* ptr = value.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pChild = value.m_pGeometry;
+                if (pChild != null)
                 {
-                    NativeCore.GSGeoMultiGeometry* ptr1 = (NativeCore.GSGeoMultiGeometry*)this.m_pGeometry;
-                    if (ptr1 != null)
+                    NativeCore.GSGeoMultiGeometry* pMultiGeometry = (NativeCore.GSGeoMultiGeometry*)this.m_pGeometry;
+                    if (pMultiGeometry != null)
                     {
-                        bool added = NativeCore.GSGeoMultiGeometry_Add(ptr1, ptr) != 0;
+                        bool added = NativeCore.GSGeoMultiGeometry_Add(pMultiGeometry, pChild) != 0;
                         GC.KeepAlive(this);
                         return added;
                     }
@@ -81,15 +81,15 @@ namespace ZalveTia.Data
         /// <returns>子风格</returns>
         public unsafe BELMEVANStyle GetValidSubStyle()
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr != null)
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry != null)
             {
                 // Returns null when no child has its own style.
-                NativeCore.GSStyle* ptr1 = NativeCore.GSGeoMultiGeometry_GetValidSubStyle((NativeCore.GSGeoMultiGeometry*)ptr);
-                if (ptr1 != null)
+                NativeCore.GSStyle* pStyle = NativeCore.GSGeoMultiGeometry_GetValidSubStyle((NativeCore.GSGeoMultiGeometry*)pGSGeometry);
+                if (pStyle != null)
                 {
                     // The managed style type is chosen from the native style.
-                    BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(ptr1);
+                    BELMEVANStyle style = BELMEVANStyle.CreateManagedInstance(pStyle);
                     GC.KeepAlive(this);
                     return style;
                 }
@@ -103,18 +103,18 @@ namespace ZalveTia.Data
         /// </summary>
         public unsafe void SetAllSubStyle(BELMEVANStyle style)
         {
-            NativeCore.GSGeometry* ptr = this.m_pGeometry;
-            if (ptr != null)
+            NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+            if (pGSGeometry != null)
             {
-                NativeCore.GSGeoMultiGeometry* ptr1 = (NativeCore.GSGeoMultiGeometry*)ptr;
+                NativeCore.GSGeoMultiGeometry* pMultiGeometry = (NativeCore.GSGeoMultiGeometry*)pGSGeometry;
                 if (style == null)
                 {
                     // Passing null hands the native side a null style pointer.
-                    NativeCore.GSGeoMultiGeometry_SetAllSubStyle(ptr1, null);
+                    NativeCore.GSGeoMultiGeometry_SetAllSubStyle(pMultiGeometry, null);
                 }
                 else
                 {
-                    NativeCore.GSGeoMultiGeometry_SetAllSubStyle(ptr1, style.gscHandle);
+                    NativeCore.GSGeoMultiGeometry_SetAllSubStyle(pMultiGeometry, style.gscHandle);
                 }
             }
             GC.KeepAlive(this);

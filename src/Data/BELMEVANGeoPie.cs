@@ -21,18 +21,18 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr == null) return 0.0;
-                double s = NativeCore.GSGeoPie_StartAngle_Get((NativeCore.GSGeoPie*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double startAngle = NativeCore.GSGeoPie_StartAngle_Get((NativeCore.GSGeoPie*)pGSGeometry);
                 GC.KeepAlive(this);
-                return s;
+                return startAngle;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoPie_StartAngle_Set((NativeCore.GSGeoPie*)ptr, value);
+                    NativeCore.GSGeoPie_StartAngle_Set((NativeCore.GSGeoPie*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -46,18 +46,18 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr == null) return 0.0;
-                double e = NativeCore.GSGeoPie_EndAngle_Get((NativeCore.GSGeoPie*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double endAngle = NativeCore.GSGeoPie_EndAngle_Get((NativeCore.GSGeoPie*)pGSGeometry);
                 GC.KeepAlive(this);
-                return e;
+                return endAngle;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoPie_EndAngle_Set((NativeCore.GSGeoPie*)ptr, value);
+                    NativeCore.GSGeoPie_EndAngle_Set((NativeCore.GSGeoPie*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;

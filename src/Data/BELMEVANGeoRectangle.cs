@@ -17,20 +17,20 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr == null) return 0.0;
-                double w = NativeCore.GSGeoRectangle_Width_Get((NativeCore.GSGeoRectangle*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double width = NativeCore.GSGeoRectangle_Width_Get((NativeCore.GSGeoRectangle*)pGSGeometry);
                 GC.KeepAlive(this);
-                return w;
+                return width;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     // Passed through unchecked; negative or zero values are left to the native
                     // side.
-                    NativeCore.GSGeoRectangle_Width_Set((NativeCore.GSGeoRectangle*)ptr, value);
+                    NativeCore.GSGeoRectangle_Width_Set((NativeCore.GSGeoRectangle*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -44,18 +44,18 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr == null) return 0.0;
-                double h = NativeCore.GSGeoRectangle_Height_Get((NativeCore.GSGeoRectangle*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double height = NativeCore.GSGeoRectangle_Height_Get((NativeCore.GSGeoRectangle*)pGSGeometry);
                 GC.KeepAlive(this);
-                return h;
+                return height;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoRectangle_Height_Set((NativeCore.GSGeoRectangle*)ptr, value);
+                    NativeCore.GSGeoRectangle_Height_Set((NativeCore.GSGeoRectangle*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;

@@ -20,19 +20,19 @@ namespace ZalveTia.Data
             // Width in pixels; 0 when there is no native geometry.
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0.0;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
 
-                double w = NativeCore.GSGeoScreenImage_Width_Get((NativeCore.GSGeoScreenImage*)ptr);
+                double width = NativeCore.GSGeoScreenImage_Width_Get((NativeCore.GSGeoScreenImage*)pGSGeometry);
                 GC.KeepAlive(this);
-                return w;
+                return width;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoScreenImage_Width_Set((NativeCore.GSGeoScreenImage*)ptr, value);
+                    NativeCore.GSGeoScreenImage_Width_Set((NativeCore.GSGeoScreenImage*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -47,18 +47,18 @@ namespace ZalveTia.Data
             // Height in pixels; 0 when there is no native geometry.
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return 0.0;
-                double h = NativeCore.GSGeoScreenImage_Height_Get((NativeCore.GSGeoScreenImage*)ptr);
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return 0.0;
+                double height = NativeCore.GSGeoScreenImage_Height_Get((NativeCore.GSGeoScreenImage*)pGSGeometry);
                 GC.KeepAlive(this);
-                return h;
+                return height;
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoScreenImage_Height_Set((NativeCore.GSGeoScreenImage*)ptr, value);
+                    NativeCore.GSGeoScreenImage_Height_Set((NativeCore.GSGeoScreenImage*)pGSGeometry, value);
                 }
                 GC.KeepAlive(this);
                 return;
@@ -75,20 +75,20 @@ namespace ZalveTia.Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return false;
-                bool isfixed = NativeCore.GSGeoScreenImage_WidthFixed_Get((NativeCore.GSGeoScreenImage*)ptr) != 0;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return false;
+                bool isfixed = NativeCore.GSGeoScreenImage_WidthFixed_Get((NativeCore.GSGeoScreenImage*)pGSGeometry) != 0;
                 GC.KeepAlive(this);
                 return isfixed;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     // true maps to 1 and false to 0 for the native byte.
-                    NativeCore.GSGeoScreenImage_WidthFixed_Set((NativeCore.GSGeoScreenImage*)ptr, (byte)(value ? 1 : 0));
+                    NativeCore.GSGeoScreenImage_WidthFixed_Set((NativeCore.GSGeoScreenImage*)pGSGeometry, (byte)(value ? 1 : 0));
                 }
                 GC.KeepAlive(this);
                 return;
@@ -105,19 +105,19 @@ namespace ZalveTia.Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr == null) return false;
-                bool isfixed = NativeCore.GSGeoScreenImage_HeightFixed_Get((NativeCore.GSGeoScreenImage*)ptr) != 0;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry == null) return false;
+                bool isfixed = NativeCore.GSGeoScreenImage_HeightFixed_Get((NativeCore.GSGeoScreenImage*)pGSGeometry) != 0;
                 GC.KeepAlive(this);
                 return isfixed;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
-                    NativeCore.GSGeoScreenImage_HeightFixed_Set((NativeCore.GSGeoScreenImage*)ptr, (byte)(value ? 1 : 0));
+                    NativeCore.GSGeoScreenImage_HeightFixed_Set((NativeCore.GSGeoScreenImage*)pGSGeometry, (byte)(value ? 1 : 0));
                 }
                 GC.KeepAlive(this);
                 return;

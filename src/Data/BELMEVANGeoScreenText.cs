@@ -17,17 +17,17 @@ namespace ZalveTia.Data
         {
             get
             {
-                NativeCore.GSTextStyle* ptr1;
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null) 
+                NativeCore.GSTextStyle* pTextStyle;
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null) 
                 {
-                    ptr1 = NativeCore.GSGeoScreenText_TextStyle_Get((NativeCore.GSGeoScreenText*)ptr); 
-                    if (ptr1 != null)
+                    pTextStyle = NativeCore.GSGeoScreenText_TextStyle_Get((NativeCore.GSGeoScreenText*)pGSGeometry); 
+                    if (pTextStyle != null)
                     {
                         GC.KeepAlive(this);
                         // The wrapper uses the native style directly instead of a clone, so
                         // changes made through it reach this text.
-                        return new BELMEVANTextStyle(ptr1, false);
+                        return new BELMEVANTextStyle(pTextStyle, false);
                     }
                 }
                 // Returns null with no native geometry or no style set.
@@ -35,13 +35,13 @@ namespace ZalveTia.Data
             }
             set
             {
-                NativeCore.GSGeometry* ptr = this.m_pGeometry;
-                if (ptr != null)
+                NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
+                if (pGSGeometry != null)
                 {
                     if (value == null)
                     {
                         // A null value clears the text style on the native side.
-                        NativeCore.GSGeoScreenText_TextStyle_Set((NativeCore.GSGeoScreenText*)ptr, null);
+                        NativeCore.GSGeoScreenText_TextStyle_Set((NativeCore.GSGeoScreenText*)pGSGeometry, null);
                     }
                     else
                     {
