@@ -580,15 +580,15 @@ namespace ZalveTia.Data
 
         public unsafe void Copy(BELMEVANArrowStyle style)
         {
-            NativeCore.GSArrowStyle* pGSArrowStyle1;
+            NativeCore.GSArrowStyle* pSourceStyle;
             NativeCore.GSArrowStyle* pGSArrowStyle = m_pArrowStyle;
             // Copying does nothing if either side has no native object. Data flows from style into
             // this instance.
             if (pGSArrowStyle != null && style != null)
             {
-                pGSArrowStyle1 = style.m_pArrowStyle;
-                if (pGSArrowStyle1 != null)
-                    Module1.afti(pGSArrowStyle, pGSArrowStyle1);
+                pSourceStyle = style.m_pArrowStyle;
+                if (pSourceStyle != null)
+                    Module1.afti(pGSArrowStyle, pSourceStyle);
             }
 
             GC.KeepAlive(this);
@@ -613,11 +613,11 @@ namespace ZalveTia.Data
         /// managed handlers instead of ending the process silently.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose call, which goes through the ownership check. False
             // means the finalizer path, which cleans up directly without throwing.
-            if ( A_0 )
+            if ( disposing )
             {
                 MakeSureCanDispose();
             }

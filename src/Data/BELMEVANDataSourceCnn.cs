@@ -39,7 +39,7 @@ namespace ZalveTia.Data
 			{
                 unsafe
                 {
-                    bool bCreateOK1 = false;
+                    bool bCreateOK = false;
                     try
                     {
                         NativeCore.GSDataSourceCnn* pGSDataSourceCnnTmp;
@@ -47,27 +47,27 @@ namespace ZalveTia.Data
                         {
                             // This size must match every delete of the same object; all deletes in
                             // this class also use 312.
-                            NativeCore.GSDataSourceCnn* ptr = (NativeCore.GSDataSourceCnn*)Module1.@new(312);
+                            NativeCore.GSDataSourceCnn* pMemory = (NativeCore.GSDataSourceCnn*)Module1.@new(312);
                             try
                             {
-                                if (ptr != null)
+                                if (pMemory != null)
                                 {
-                                    pGSDataSourceCnnTmp = Module1.afxa(ptr);
-                                    bCreateOK1 = true;
+                                    pGSDataSourceCnnTmp = Module1.afxa(pMemory);
+                                    bCreateOK = true;
                                 }
                                 else
                                 {
                                     pGSDataSourceCnnTmp = null;
-                                    bCreateOK1 = true;
+                                    bCreateOK = true;
                                 }
                             }
                             finally
                             {
                                 // Frees the raw allocation only if the native init throws before
-                                // bCreateOK1 is set.
-                                if (!bCreateOK1)
+                                // bCreateOK is set.
+                                if (!bCreateOK)
                                 {
-                                    Module1.delete(ptr, 312);
+                                    Module1.delete(pMemory, 312);
                                 }
                             }
                         }
@@ -76,12 +76,12 @@ namespace ZalveTia.Data
                         // even if the copy is partial.
                         Module1.afwz(pGSDataSourceCnnTmp, belmevanDataSourceCnn.m_pDataSourceCnn);
                         m_bDisposable = true;
-                        bCreateOK1 = true;
+                        bCreateOK = true;
                     }
                     finally
                     {
                         // Releases the partly built object if anything failed after allocation.
-                        if (!bCreateOK1)
+                        if (!bCreateOK)
                         {
                             this.Dispose(true);
                         }
@@ -105,41 +105,41 @@ namespace ZalveTia.Data
             {
                 unsafe
                 {
-                    bool bCreateOK1 = false;
+                    bool bCreateOK = false;
                     try
                     {
                         NativeCore.GSDataSourceCnn* pGSDataSourceCnnTmp;
                         unsafe
                         {
-                            NativeCore.GSDataSourceCnn* ptr = (NativeCore.GSDataSourceCnn*)Module1.@new(312);
+                            NativeCore.GSDataSourceCnn* pMemory = (NativeCore.GSDataSourceCnn*)Module1.@new(312);
                             try
                             {
-                                if (ptr != null)
+                                if (pMemory != null)
                                 {
-                                    pGSDataSourceCnnTmp = Module1.afxa(ptr);
-                                    bCreateOK1 = true;
+                                    pGSDataSourceCnnTmp = Module1.afxa(pMemory);
+                                    bCreateOK = true;
                                 }
                                 else
                                 {
                                     pGSDataSourceCnnTmp = null;
-                                    bCreateOK1 = true;
+                                    bCreateOK = true;
                                 }
                             }
                             finally
                             {
-                                if (!bCreateOK1)
+                                if (!bCreateOK)
                                 {
-                                    Module1.delete(ptr, 312);
+                                    Module1.delete(pMemory, 312);
                                 }
                             }
                         }
                         m_pDataSourceCnn = pGSDataSourceCnnTmp;
                         m_bDisposable = true;
-                        bCreateOK1 = true;
+                        bCreateOK = true;
                     }
                     finally
                     {
-                        if (!bCreateOK1)
+                        if (!bCreateOK)
                         {
                             this.Dispose(true);
                         }
@@ -158,42 +158,42 @@ namespace ZalveTia.Data
 			{
                 unsafe
                 {
-                    bool bCreateOK1 = false;
+                    bool bCreateOK = false;
                     try
                     {
                         NativeCore.GSDataSourceCnn* pGSDataSourceCnnTmp;
                         unsafe
                         {
-                            NativeCore.GSDataSourceCnn* ptr = (NativeCore.GSDataSourceCnn*)Module1.@new(312);
+                            NativeCore.GSDataSourceCnn* pMemory = (NativeCore.GSDataSourceCnn*)Module1.@new(312);
                             try
                             {
-                                if (ptr != null)
+                                if (pMemory != null)
                                 {
-                                    pGSDataSourceCnnTmp = Module1.afxa(ptr);
-                                    bCreateOK1 = true;
+                                    pGSDataSourceCnnTmp = Module1.afxa(pMemory);
+                                    bCreateOK = true;
                                 }
                                 else
                                 {
                                     pGSDataSourceCnnTmp = null;
-                                    bCreateOK1 = true;
+                                    bCreateOK = true;
                                 }
                             }
                             finally
                             {
-                                if (!bCreateOK1)
+                                if (!bCreateOK)
                                 {
-                                    Module1.delete(ptr, 312);
+                                    Module1.delete(pMemory, 312);
                                 }
                             }
                         }
                         m_pDataSourceCnn = pGSDataSourceCnnTmp;
                         Module1.afwz(pGSDataSourceCnnTmp, pDataSourceCnn);
                         m_bDisposable = true;
-                        bCreateOK1 = true;
+                        bCreateOK = true;
                     }
                     finally
                     {
-                        if (!bCreateOK1)
+                        if (!bCreateOK)
                         {
                             this.Dispose(true);
                         }

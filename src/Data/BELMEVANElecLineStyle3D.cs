@@ -13,16 +13,16 @@ namespace ZalveTia.Data
 		/// </summary>
 		public unsafe BELMEVANElecLineStyle3D(BELMEVANElecLineStyle3D style3D) : base((NativeCore.GSPipeLineStyle3D*)style3D.m_pStyle, false)
 		{
-			bool flag = false;
+			bool bSucceeded = false;
 			try
 			{
 				this.m_pStyle = Module1.afxi(style3D.m_pStyle);
 				this.m_bDisposable = true;
-				flag = true;
+				bSucceeded = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bSucceeded)
 				{
 					base.Dispose(true);
 				}
@@ -35,25 +35,25 @@ namespace ZalveTia.Data
         /// </summary>
         internal unsafe BELMEVANElecLineStyle3D(NativeCore.GSElecLineStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned) : base((NativeCore.GSPipeLineStyle3D*)pStyle, false)
 		{
-			bool flag = false;
+			bool bSucceeded = false;
 			try
 			{
 				if (bCloned)
 				{
 					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					bSucceeded = true;
 				}
 				else
 				{
 					this.m_pStyle = (NativeCore.GSStyle*)pStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					bSucceeded = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!bSucceeded)
 				{
 					base.Dispose(true);
 				}
@@ -71,9 +71,9 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.afxe((NativeCore.GSElecLineStyle3D*)pStyle);
+					double curveFactor = Module1.afxe((NativeCore.GSElecLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
+					result = curveFactor;
 				}
 				else
 				{
@@ -104,9 +104,9 @@ namespace ZalveTia.Data
 				int result;
 				if (pStyle != null)
 				{
-					int num = Module1.afxg((NativeCore.GSElecLineStyle3D*)pStyle);
+					int segments = Module1.afxg((NativeCore.GSElecLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
+					result = segments;
 				}
 				else
 				{

@@ -13,16 +13,16 @@ namespace ZalveTia.Data
 		/// </summary>
 		public unsafe BELMEVANExtendSectionLineStyle3D(BELMEVANExtendSectionLineStyle3D style3D)
 		{
-			bool flag = false;
+			bool bSucceeded = false;
 			try
 			{
 				this.m_pStyle = Module1.afxi(style3D.m_pStyle);
 				this.m_bDisposable = true;
-				flag = true;
+				bSucceeded = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bSucceeded)
 				{
 					base.Dispose(true);
 				}
@@ -35,25 +35,25 @@ namespace ZalveTia.Data
         /// </summary>
         internal unsafe BELMEVANExtendSectionLineStyle3D(NativeCore.GSExtendSectionLineStyle3D* pStyle, [MarshalAs(UnmanagedType.U1)] bool bCloned)
 		{
-			bool flag = false;
+			bool bSucceeded = false;
 			try
 			{
 				if (bCloned)
 				{
 					this.m_pStyle = Module1.afxi((NativeCore.GSStyle*)pStyle);
 					this.m_bDisposable = true;
-					flag = true;
+					bSucceeded = true;
 				}
 				else
 				{
 					this.m_pStyle = (NativeCore.GSStyle*)pStyle;
 					this.m_bDisposable = false;
-					flag = true;
+					bSucceeded = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!bSucceeded)
 				{
 					base.Dispose(true);
 				}
@@ -229,9 +229,9 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.afya((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
+					double cornerAxisOffset = Module1.afya((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
+					result = cornerAxisOffset;
 				}
 				else
 				{
@@ -259,9 +259,9 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.afxw((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
+					double thickness = Module1.afxw((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
+					result = thickness;
 				}
 				else
 				{
@@ -289,9 +289,9 @@ namespace ZalveTia.Data
 				double result;
 				if (pStyle != null)
 				{
-					double num = Module1.afxy((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
+					double cornerSliceAngle = Module1.afxy((NativeCore.GSExtendSectionLineStyle3D*)pStyle);
 					System.GC.KeepAlive(this);
-					result = num;
+					result = cornerSliceAngle;
 				}
 				else
 				{
