@@ -82,11 +82,11 @@ namespace ZalveTia.Data
 		/// Sets the part to inner.
 		/// </summary>
 		/// <param name="index">The index.</param>
-		/// <param name="pPoint2Ds">The points.</param>
+		/// <param name="pPoint3Ds">The points.</param>
 		/// <param name="pointCount">The point count.</param>
 		/// <returns>True if successful; false otherwise</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
-		unsafe bool SetPartToInner(int index, NativeCore.GSPoint3d* pPoint2Ds, int pointCount)
+		unsafe bool SetPartToInner(int index, NativeCore.GSPoint3d* pPoint3Ds, int pointCount)
 		{
 			NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
 			//PRECONDITION
@@ -114,7 +114,7 @@ namespace ZalveTia.Data
 				}
 
 				//POSTCONDITION: 
-				if (NativeCore.DLLImport.gsgeopolyline3d_setpartpoints(pGSGeoPolyline3D, nIndex, pPoint2Ds, pointCount) != 0)
+				if (NativeCore.DLLImport.gsgeopolyline3d_setpartpoints(pGSGeoPolyline3D, nIndex, pPoint3Ds, pointCount) != 0)
 				{
 					bool ret = NativeCore.DLLImport.gsgeopolyline3d_ispartclosewithheadtail(
 						pGSGeoPolyline3D, nIndex) == 1;
