@@ -69,9 +69,9 @@ namespace ZalveTia.Globe
 		/// <summary>
 		/// Only explicit disposal frees anything; no finalizer is declared in this file.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.Destroy();
 			}

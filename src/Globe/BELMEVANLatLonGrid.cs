@@ -98,9 +98,9 @@ namespace ZalveTia.Globe
 		/// Disposal with false frees nothing, so a grid that is never disposed keeps its native
 		/// object.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.Destroy();
 			}
