@@ -29,19 +29,9 @@ namespace ZalveTia.Globe
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num;
 				// Unlike the styles, this class has no null check, so a released atmosphere must
 				// not be read or written.
-				bool flag = Module1.aiaw(m_pAtmosphere) != 0;
-				if (flag)
-				{
-					num = 1;
-				}
-				else
-				{
-					num = 0;
-				}
-				bool result = (byte)num != 0;
+				bool result = Module1.aiaw(m_pAtmosphere) != 0;
 				GC.KeepAlive(this);
 				return result;
 

@@ -29,19 +29,9 @@ namespace ZalveTia.Globe
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num;
 				// These calls go through the panel as a HUD control and need a live handle, since
 				// nothing here checks for null.
-				bool flag = Module1.ahpf((NativeCore.GSHudControl*)this.m_pControlPanel) != 0;
-				if (flag)
-				{
-					num = 1;
-				}
-				else
-				{
-					num = 0;
-				}
-				bool result = (byte)num != 0;
+				bool result = Module1.ahpf((NativeCore.GSHudControl*)this.m_pControlPanel) != 0;
 				GC.KeepAlive(this);
 				return result;
 			}

@@ -29,25 +29,15 @@ namespace ZalveTia.Globe
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num;
 				// Neither grid flag checks the handle, so a disposed grid must not be used.
-				bool flag = Module1.aiab((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid) != 0;
-				if (flag)
-				{
-					num = 1;
-				}
-				else
-				{
-					num = 0;
-				}
-				bool result = (byte)num != 0;
+				bool result = Module1.aiab(this.m_pLatLonGrid) != 0;
 				GC.KeepAlive(this);
 				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.aiaa((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid, (byte)(
+				Module1.aiaa(this.m_pLatLonGrid, (byte)(
 					value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
@@ -59,24 +49,14 @@ namespace ZalveTia.Globe
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num;
-				bool flag = Module1.ahzz((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid) != 0;
-				if (flag)
-				{
-					num = 1;
-				}
-				else
-				{
-					num = 0;
-				}
-				bool result = (byte)num != 0;
+				bool result = Module1.ahzz(this.m_pLatLonGrid) != 0;
 				GC.KeepAlive(this);
 				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ahzy((NativeCore.GSLatLonGrid*)this.m_pLatLonGrid, (byte)(
+				Module1.ahzy(this.m_pLatLonGrid, (byte)(
 					value ? 1 : 0));
 				GC.KeepAlive(this);
 			}
