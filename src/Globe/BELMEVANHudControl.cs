@@ -97,7 +97,7 @@ namespace ZalveTia.Globe
                     {
                         // Native alignment values are cast straight to EnumAlign, so the two enums
                         // must keep identical numeric values.
-                        GSEnumAlign eValue = NativeCore.GSScreenDisplay_GetHudControlAlign((GSHudControl*)this.m_pHudControl);
+                        GSEnumAlign eValue = NativeCore.GSScreenDisplay_GetHudControlAlign(this.m_pHudControl);
                         // KeepAlive after the native call stops the GC from collecting this
                         // wrapper, and running its finalizer, while the native call is still using
                         // the handle.
@@ -118,7 +118,7 @@ namespace ZalveTia.Globe
                     {
                         // Writes on a wrapper without a handle are dropped silently; no exception
                         // is raised.
-                        NativeCore.GSScreenDisplay_SetHudControlAlign((GSHudControl*)this.m_pHudControl, (GSEnumAlign)value);
+                        NativeCore.GSScreenDisplay_SetHudControlAlign(this.m_pHudControl, (GSEnumAlign)value);
                     }
                 }
                 GC.KeepAlive(this);
@@ -138,7 +138,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        float fValue = NativeCore.GSScreenDisplay_GetHudControlMaxOpaque((GSHudControl*)this.m_pHudControl);
+                        float fValue = NativeCore.GSScreenDisplay_GetHudControlMaxOpaque(this.m_pHudControl);
                         GC.KeepAlive(this);
                         return fValue;
                     }
@@ -154,7 +154,7 @@ namespace ZalveTia.Globe
                     {
                         // The value is passed on unchecked, so clamping to 0..100 and keeping it
                         // at or above MinOpaque is up to the native side or the caller.
-                        NativeCore.GSScreenDisplay_SetHudControlMaxOpaque((GSHudControl*)this.m_pHudControl, value);
+                        NativeCore.GSScreenDisplay_SetHudControlMaxOpaque(this.m_pHudControl, value);
                     }
                 }
                 GC.KeepAlive(this);
@@ -172,7 +172,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        float fValue = NativeCore.GSScreenDisplay_GetHudControlMinOpaque((GSHudControl*)this.m_pHudControl);
+                        float fValue = NativeCore.GSScreenDisplay_GetHudControlMinOpaque(this.m_pHudControl);
                         GC.KeepAlive(this);
                         return fValue;
                     }
@@ -188,7 +188,7 @@ namespace ZalveTia.Globe
                     {
                         // There is no check against MaxOpaque here, so callers must keep MinOpaque
                         // no greater than MaxOpaque themselves.
-                        NativeCore.GSScreenDisplay_SetHudControlMinOpaque((GSHudControl*)this.m_pHudControl, value);
+                        NativeCore.GSScreenDisplay_SetHudControlMinOpaque(this.m_pHudControl, value);
                     }
                 }
                 GC.KeepAlive(this);
@@ -206,15 +206,9 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
                         // The native flag is a byte-style boolean, so any nonzero value counts as
                         // true.
-                        if (NativeCore.GSScreenDisplay_GetHudControlFadeOut((GSHudControl*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool fValue = (__gscvalue != 0);
+                        bool fValue = NativeCore.GSScreenDisplay_GetHudControlFadeOut(this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return fValue;
                     }
@@ -229,7 +223,7 @@ namespace ZalveTia.Globe
                     if (this.m_pHudControl != null)
                     {
                         // The native setter takes a byte, so true is sent as 1 and false as 0.
-                        NativeCore.GSScreenDisplay_SetHudControlFadeOut((GSHudControl*)this.m_pHudControl, (byte)(value ? 1 : 0));
+                        NativeCore.GSScreenDisplay_SetHudControlFadeOut(this.m_pHudControl, (byte)(value ? 1 : 0));
                     }
                 }
                 GC.KeepAlive(this);
@@ -247,13 +241,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudControlOffsetFixed((GSHudControl*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool fValue = (__gscvalue != 0);
+                        bool fValue = NativeCore.GSScreenDisplay_GetHudControlOffsetFixed(this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return fValue;
                     }
@@ -267,7 +255,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        NativeCore.GSScreenDisplay_SetHudControlOffsetFixed((GSHudControl*)this.m_pHudControl, (byte)(value ? 1 : 0));
+                        NativeCore.GSScreenDisplay_SetHudControlOffsetFixed(this.m_pHudControl, (byte)(value ? 1 : 0));
                     }
                 }
                 GC.KeepAlive(this);
@@ -286,7 +274,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        GSEnumAlign eValue = NativeCore.GSScreenDisplay_GetHudControlTextAlign((GSHudControl*)this.m_pHudControl);
+                        GSEnumAlign eValue = NativeCore.GSScreenDisplay_GetHudControlTextAlign(this.m_pHudControl);
                         GC.KeepAlive(this);
                         return (EnumAlign)eValue;
                     }
@@ -300,7 +288,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        NativeCore.GSScreenDisplay_SetHudControlTextAlign((GSHudControl*)this.m_pHudControl, (GSEnumAlign)value);
+                        NativeCore.GSScreenDisplay_SetHudControlTextAlign(this.m_pHudControl, (GSEnumAlign)value);
                     }
                 }
                 GC.KeepAlive(this);
@@ -317,7 +305,7 @@ namespace ZalveTia.Globe
                     {
                         // A new wrapper is built around the same native style on every get, so
                         // reference equality between two reads never holds.
-                        GSTextStyle* pTextStyle = NativeCore.GSScreenDisplay_GetHudControlTextStyle((GSHudControl*)this.m_pHudControl);
+                        GSTextStyle* pTextStyle = NativeCore.GSScreenDisplay_GetHudControlTextStyle(this.m_pHudControl);
                         if (pTextStyle != null)
                         {
                             GC.KeepAlive(this);
@@ -343,13 +331,13 @@ namespace ZalveTia.Globe
                         {
                             // Assigning the style that is already attached returns early and skips
                             // the native setter.
-                            if (NativeCore.GSScreenDisplay_GetHudControlTextStyle((GSHudControl*)this.m_pHudControl) == value.gscHandle)
+                            if (NativeCore.GSScreenDisplay_GetHudControlTextStyle(this.m_pHudControl) == value.gscHandle)
                             {
                                 GC.KeepAlive(this);
                                 return;
                             }
 
-                            NativeCore.GSScreenDisplay_SetHudControlTextStyle((GSHudControl*)this.m_pHudControl, value.gscHandle);
+                            NativeCore.GSScreenDisplay_SetHudControlTextStyle(this.m_pHudControl, value.gscHandle);
                         }
                     }
                 }
@@ -366,7 +354,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        GSTextStyle* pTextStyle = NativeCore.GSScreenDisplay_GetHudControlHighLightTextStyle((GSHudControl*)this.m_pHudControl);
+                        GSTextStyle* pTextStyle = NativeCore.GSScreenDisplay_GetHudControlHighLightTextStyle(this.m_pHudControl);
                         if (pTextStyle != null)
                         {
                             GC.KeepAlive(this);
@@ -385,9 +373,9 @@ namespace ZalveTia.Globe
                         // Null is passed through to native and clears the highlight style, unlike
                         // TextStyle, which ignores null.
                         if (value == null)
-                            NativeCore.GSScreenDisplay_SetHudControlHighLightTextStyle((GSHudControl*)this.m_pHudControl, null);
+                            NativeCore.GSScreenDisplay_SetHudControlHighLightTextStyle(this.m_pHudControl, null);
                         else
-                            NativeCore.GSScreenDisplay_SetHudControlHighLightTextStyle((GSHudControl*)this.m_pHudControl, value.gscHandle);
+                            NativeCore.GSScreenDisplay_SetHudControlHighLightTextStyle(this.m_pHudControl, value.gscHandle);
                     }
                 }
                 GC.KeepAlive(this);
@@ -408,7 +396,7 @@ namespace ZalveTia.Globe
                     {
                         // The native color is converted via BELMEVANConverter; with no handle the
                         // getter falls back to White.
-                        Color manageValue = BELMEVANConverter.ToColor(NativeCore.GSScreenDisplay_GetHudControlHighlightRectColor((GSHudControl*)this.m_pHudControl));
+                        Color manageValue = BELMEVANConverter.ToColor(NativeCore.GSScreenDisplay_GetHudControlHighlightRectColor(this.m_pHudControl));
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -429,7 +417,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        Color manageValue = BELMEVANConverter.ToColor(NativeCore.GSScreenDisplay_GetHudControlRectColor((GSHudControl*)this.m_pHudControl));
+                        Color manageValue = BELMEVANConverter.ToColor(NativeCore.GSScreenDisplay_GetHudControlRectColor(this.m_pHudControl));
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -449,7 +437,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        Color manageValue = BELMEVANConverter.ToColor(NativeCore.GSScreenDisplay_GetHudControlRectOutlineColor((GSHudControl*)this.m_pHudControl));
+                        Color manageValue = BELMEVANConverter.ToColor(NativeCore.GSScreenDisplay_GetHudControlRectOutlineColor(this.m_pHudControl));
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -468,13 +456,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudControlRectVisible((GSHudControl*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool fValue = (__gscvalue != 0);
+                        bool fValue = NativeCore.GSScreenDisplay_GetHudControlRectVisible(this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return fValue;
                     }
@@ -488,7 +470,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        NativeCore.GSScreenDisplay_SetHudControlRectVisible((GSHudControl*)this.m_pHudControl, (byte)(value ? 1 : 0));
+                        NativeCore.GSScreenDisplay_SetHudControlRectVisible(this.m_pHudControl, (byte)(value ? 1 : 0));
                     }
                 }
                 GC.KeepAlive(this);
@@ -509,7 +491,7 @@ namespace ZalveTia.Globe
                 {
                     // The offset is in the control's own units as the native side defines them; no
                     // range check is made.
-                    NativeCore.GSScreenDisplay_SetHudControlOffset((GSHudControl*)this.m_pHudControl, dX, dY);
+                    NativeCore.GSScreenDisplay_SetHudControlOffset(this.m_pHudControl, dX, dY);
                 }
             }
             GC.KeepAlive(this);

@@ -31,9 +31,8 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        // The native length is cast to float and given in pixels; with no handle
-                        // the getter returns 0.
-                        float manageValue = (float)NativeCore.GSScreenDisplay_GetHudSliderBarBarLength((GSHudSliderBar*)this.m_pHudControl);
+                        // The native length is given in pixels; with no handle the getter returns 0.
+                        float manageValue = NativeCore.GSScreenDisplay_GetHudSliderBarBarLength((GSHudSliderBar*)this.m_pHudControl);
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -69,7 +68,7 @@ namespace ZalveTia.Globe
                     {
                         // The value range is set by the native slider, and this wrapper does no
                         // clamping; with no handle the getter returns 0.
-                        float manageValue = (float)NativeCore.GSScreenDisplay_GetHudSliderBarSliderValue((GSHudSliderBar*)this.m_pHudControl);
+                        float manageValue = NativeCore.GSScreenDisplay_GetHudSliderBarSliderValue((GSHudSliderBar*)this.m_pHudControl);
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -103,14 +102,8 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
                         // Any nonzero native byte counts as fixed.
-                        if (NativeCore.GSScreenDisplay_GetHudSliderBarBarLengthFixed((GSHudSliderBar*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudSliderBarBarLengthFixed((GSHudSliderBar*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
