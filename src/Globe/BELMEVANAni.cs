@@ -136,17 +136,9 @@ namespace ZalveTia.Globe
                 var pEffect = m_pEffect;
                 if (pEffect != null)
                 {
-                    byte b;
-                    if (Module1.afmz(pEffect) == 0)
-                    {
-                        b = 0;
-                    }
-                    else
-                    {
-                        b = 1;
-                    }
+                    bool smooth = Module1.afmz(pEffect) != 0;
                     GC.KeepAlive(this);
-                    return b != 0;
+                    return smooth;
                 }
                 GC.KeepAlive(this);
                 return false;
@@ -273,18 +265,9 @@ namespace ZalveTia.Globe
                 var pEffect = m_pEffect;
                 if (pEffect != null)
                 {
-                    byte bvis = Module1.afmq((NativeCore.GSAniEffectVisibility*)pEffect);
-                    byte b;
-                    if (bvis == 0)
-                    {
-                        b = 0;
-                    }
-                    else
-                    {
-                        b = 1;
-                    }
+                    bool visible = Module1.afmq((NativeCore.GSAniEffectVisibility*)pEffect) != 0;
                     GC.KeepAlive(this);
-                    return b != 0;
+                    return visible;
                 }
                 GC.KeepAlive(this);
                 return false;
@@ -411,18 +394,9 @@ namespace ZalveTia.Globe
                 var pEffect = m_pEffect;
                 if (pEffect != null)
                 {
-                    byte u = Module1.afly((NativeCore.GSAniEffectTimeChange*)pEffect);
-                    byte b;
-                    if (u == 0)
-                    {
-                        b = 0;
-                    }
-                    else
-                    {
-                        b = 1;
-                    }
+                    bool realTimeUsed = Module1.afly((NativeCore.GSAniEffectTimeChange*)pEffect) != 0;
                     GC.KeepAlive(this);
-                    return b != 0;
+                    return realTimeUsed;
                 }
                 GC.KeepAlive(this);
                 return false;
@@ -908,18 +882,9 @@ namespace ZalveTia.Globe
                 var pEffect = m_pEffect;
                 if (pEffect != null)
                 {
-                    byte usLen = Module1.afkl((NativeCore.GSAniEffectLineGrow*)pEffect);
-                    byte b;
-                    if (usLen == 0)
-                    {
-                        b = 0;
-                    }
-                    else
-                    {
-                        b = 1;
-                    }
+                    bool growByLen = Module1.afkl((NativeCore.GSAniEffectLineGrow*)pEffect) != 0;
                     GC.KeepAlive(this);
-                    return b != 0;
+                    return growByLen;
                 }
                 GC.KeepAlive(this);
                 // Unlike most flags here, this one reads true when there is no native effect;
@@ -946,18 +911,9 @@ namespace ZalveTia.Globe
                 var pEffect = m_pEffect;
                 if (pEffect != null)
                 {
-                    byte usActor = Module1.afkj((NativeCore.GSAniEffectLineGrow*)pEffect);
-                    byte b;
-                    if (usActor == 0)
-                    {
-                        b = 0;
-                    }
-                    else
-                    {
-                        b = 1;
-                    }
+                    bool alongLine = Module1.afkj((NativeCore.GSAniEffectLineGrow*)pEffect) != 0;
                     GC.KeepAlive(this);
-                    return b != 0;
+                    return alongLine;
                 }
                 GC.KeepAlive(this);
                 return true;
