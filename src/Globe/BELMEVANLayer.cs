@@ -114,7 +114,7 @@ namespace ZalveTia.Globe
                 {
                     // The native side returns an integer flag, and any nonzero value counts as
                     // true.
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_Visible((NativeCore.GSLayer*)LayerPtr) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_Visible(LayerPtr) != 0;
                     // Keeps the wrapper alive until the native call has returned, so a finalizer
                     // cannot release m_pLayer while it is in use.
                     GC.KeepAlive(this);
@@ -136,7 +136,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsSelectable(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsSelectable(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -168,7 +168,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsEditable(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsEditable(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -198,7 +198,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsSnapable(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsSnapable(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -228,7 +228,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsCollidable(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsCollidable(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -260,7 +260,7 @@ namespace ZalveTia.Globe
                 {
                     // This property has a getter only, so excavation can be read here but not
                     // changed.
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_Excavation(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_Excavation(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -281,7 +281,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsOverride(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_IsOverride(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -314,7 +314,7 @@ namespace ZalveTia.Globe
                 {
                     // A non-null pointer is not enough on its own. The engine reports separately
                     // whether the layer is actually loaded.
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_Valid(LayerPtr) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_Valid(LayerPtr) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -334,7 +334,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_HistroyDataUsed(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_HistroyDataUsed(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
@@ -364,7 +364,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* pLayer = this.m_pLayer;
                 if (pLayer != null)
                 {
-                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_OnlyShowMostNearRange(pLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSLayer_get_OnlyShowMostNearRange(pLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }
