@@ -58,22 +58,20 @@ namespace ZalveTia.Globe
 			{
 				float fOpaque;
 				// Input is clamped to 0..100 before dividing, so -5 stores 0 and 150 stores 1.0.
-				bool flag = value < 0;
-				if (flag)
+				if (value < 0)
 				{
 					fOpaque = 0f;
 				}
 				else
 				{
-					bool flag2 = value > 100;
-					if (flag2)
+					if (value > 100)
 					{
 						fOpaque = 1f;
 					}
 					else
 					{
 						// Writing 37 stores 0.37.
-						fOpaque = (float)value / 100f;
+						fOpaque = value / 100f;
 					}
 				}
 				Module1.ahpk((NativeCore.GSHudControl*)this.m_pControlPanel, fOpaque);
@@ -93,21 +91,19 @@ namespace ZalveTia.Globe
 			set
 			{
 				float fOpaque;
-				bool flag = value < 0;
-				if (flag)
+				if (value < 0)
 				{
 					fOpaque = 0f;
 				}
 				else
 				{
-					bool flag2 = value > 100;
-					if (flag2)
+					if (value > 100)
 					{
 						fOpaque = 1f;
 					}
 					else
 					{
-						fOpaque = (float)value / 100f;
+						fOpaque = value / 100f;
 					}
 				}
 				Module1.ahpi((NativeCore.GSHudControl*)this.m_pControlPanel, fOpaque);
