@@ -31,9 +31,9 @@ namespace ZalveTia.Globe
 				{
 					// The native segment label mode maps onto EnumEditSeg by numeric value, so
 					// both enums must keep the same order.
-					NativeCore.GSEnumEditSeg gSEnumEditSeg = Module1.afxb((NativeCore.GSEditLineSetting*)this.m_pEditObjectSetting);
+					NativeCore.GSEnumEditSeg editSeg = Module1.afxb((NativeCore.GSEditLineSetting*)this.m_pEditObjectSetting);
 					GC.KeepAlive(this);
-					result = (EnumEditSeg)gSEnumEditSeg;
+					result = (EnumEditSeg)editSeg;
 				}
 				else
 				{
@@ -47,7 +47,7 @@ namespace ZalveTia.Globe
 			{
 				if (this.m_pEditObjectSetting != null)
 				{
-					Module1.afxc((NativeCore.GSEditLineSetting*)this.m_pEditObjectSetting, (NativeCore.GSEnumEditSeg)((int)value));
+					Module1.afxc((NativeCore.GSEditLineSetting*)this.m_pEditObjectSetting, (NativeCore.GSEnumEditSeg)value);
 				}
 				GC.KeepAlive(this);
 			}

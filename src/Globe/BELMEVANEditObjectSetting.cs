@@ -19,8 +19,7 @@ namespace ZalveTia.Globe
 		{
 			get
 			{
-				NativeCore.GSEditObjectSetting* pEditObjectSetting = this.m_pEditObjectSetting;
-				return pEditObjectSetting;
+				return this.m_pEditObjectSetting;
 			}
 		}
 

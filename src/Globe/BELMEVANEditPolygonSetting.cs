@@ -8,15 +8,15 @@ namespace ZalveTia.Globe
 		// 空构造
 		public unsafe BELMEVANEditPolygonSetting()
 		{
-			bool flag = false;
+			bool bSucceeded = false;
 			try
 			{
 				this.m_pEditObjectSetting = null;
-				flag = true;
+				bSucceeded = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bSucceeded)
 				{
 					this.Dispose(true);
 				}
@@ -29,15 +29,15 @@ namespace ZalveTia.Globe
 		/// </summary>
 		internal unsafe BELMEVANEditPolygonSetting(NativeCore.GSEditPolygonSetting* pEditPolygonSetting)
 		{
-			bool flag = false;
+			bool bSucceeded = false;
 			try
 			{
 				this.m_pEditObjectSetting = (NativeCore.GSEditObjectSetting*)pEditPolygonSetting;
-				flag = true;
+				bSucceeded = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bSucceeded)
 				{
 					this.Dispose(true);
 				}
