@@ -45,9 +45,9 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                     return false;
                 }
-                bool flag1 = NativeCore.GSGeo3DBuffer_VisibleOutline_Get(ptr);
+                bool visible = NativeCore.GSGeo3DBuffer_VisibleOutline_Get(ptr);
                 GC.KeepAlive(this);
-                return flag1;
+                return visible;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -66,24 +66,24 @@ namespace ZalveTia.Globe
         {
             get
             {
-                NativeCore.GSGeo3DBuffer* ptr1 = this.m_pGeoBuffer;
-                if (ptr1 == null)
+                NativeCore.GSGeo3DBuffer* ptr = this.m_pGeoBuffer;
+                if (ptr == null)
                 {
                     GC.KeepAlive(this);
                     return null;
                 }
                 // The buffer pointer is cast to GSFeatureRenderer* so the shared renderer entry
                 // point can be used for its geometry.
-                NativeCore.GSGeometry* ptr2 = NativeCore.GSFeatureRenderer_Geometry_Get((NativeCore.GSFeatureRenderer*)ptr1);
-                if (ptr2 == null)
+                NativeCore.GSGeometry* pGeometry = NativeCore.GSFeatureRenderer_Geometry_Get((NativeCore.GSFeatureRenderer*)ptr);
+                if (pGeometry == null)
                 {
                     GC.KeepAlive(this);
                     return null;
                 }
                 // Wraps the native geometry in a managed object of the matching derived type.
-                BELMEVANGeometry belmeVanGeometry = BELMEVANGeometry.CreateManagedInstance(ptr2);
+                BELMEVANGeometry geometry = BELMEVANGeometry.CreateManagedInstance(pGeometry);
                 GC.KeepAlive(this);
-                return belmeVanGeometry;
+                return geometry;
             }
             set
             {
@@ -106,15 +106,14 @@ namespace ZalveTia.Globe
                 if (ptr == null)
                 {
                     // With no native buffer, White is returned as the default colour.
-                    Color color1 = Color.White;
                     GC.KeepAlive(this);
-                    return color1;
+                    return Color.White;
                 }
                 // The native colour value goes through BELMEVANConverter.ToColor to become a
                 // System.Drawing.Color.
-                Color color2 = BELMEVANConverter.ToColor(NativeCore.GSGeo3DBuffer_Color_Get(ptr));
+                Color color = BELMEVANConverter.ToColor(NativeCore.GSGeo3DBuffer_Color_Get(ptr));
                 GC.KeepAlive(this);
-                return color2;
+                return color;
             }
         }
 
@@ -126,13 +125,12 @@ namespace ZalveTia.Globe
                 NativeCore.GSGeo3DBuffer* ptr = this.m_pGeoBuffer;
                 if (ptr == null)
                 {
-                    Color color1 = Color.White;
                     GC.KeepAlive(this);
-                    return color1;
+                    return Color.White;
                 }
-                Color color2 = BELMEVANConverter.ToColor(NativeCore.GSGeo3DBuffer_OutlineColor_Get(ptr));
+                Color color = BELMEVANConverter.ToColor(NativeCore.GSGeo3DBuffer_OutlineColor_Get(ptr));
                 GC.KeepAlive(this);
-                return color2;
+                return color;
             }
         }
 
