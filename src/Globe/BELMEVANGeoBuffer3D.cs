@@ -93,7 +93,6 @@ namespace ZalveTia.Globe
                     NativeCore.GSFeatureRenderer_Geometry_Set((NativeCore.GSFeatureRenderer*)this.m_pGeoBuffer, value != null ? value.gscHandle : null);
                 }
                 GC.KeepAlive(this);
-                return;
             }
         }
 
@@ -156,7 +155,6 @@ namespace ZalveTia.Globe
                     NativeCore.GSGeo3DBuffer_Radius_Set(ptr, value);
                 }
                 GC.KeepAlive(this);
-                return;
             }
         }
 
@@ -179,7 +177,6 @@ namespace ZalveTia.Globe
                     NativeCore.GSGeo3DBuffer_Thickness_Set(ptr, value);
                 }
                 GC.KeepAlive(this);
-                return;
             }
         }
 
@@ -203,7 +200,6 @@ namespace ZalveTia.Globe
                     NativeCore.GSGeo3DBuffer_CornerSliceAngle_Set(ptr, value);
                 }
                 GC.KeepAlive(this);
-                return;
             }
         }
 
@@ -226,7 +222,6 @@ namespace ZalveTia.Globe
                     NativeCore.GSGeo3DBuffer_Slice_Set(ptr, value);
                 }
                 GC.KeepAlive(this);
-                return;
             }
         }
 
@@ -250,7 +245,6 @@ namespace ZalveTia.Globe
             if (disposing)
             {
                 this.ReleaseBuffer();
-                return;
             }
         }
 
@@ -261,7 +255,6 @@ namespace ZalveTia.Globe
             // After explicit disposal the finalizer is not needed, so it is suppressed.
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
-            return;
         }
 
     }
