@@ -52,12 +52,10 @@ namespace ZalveTia.Globe
         /// </summary>
         private unsafe void __destructor()
         {
-            GSC.GSJsonFileInfo* p;
-            GSC.GSJsonFileInfo* p1 = _jsonInfo;
-            if (p1 != null)
+            GSC.GSJsonFileInfo* p = _jsonInfo;
+            if (p != null)
             {
-                p = p1;
-                ((GSC.GSJsonFileInfo*)p)->Destruct();
+                p->Destruct();
                 Marshal.FreeHGlobal((IntPtr)p);
             }
             _jsonInfo = null;
@@ -73,7 +71,7 @@ namespace ZalveTia.Globe
                 GSC.GSJsonFileInfo* p = _jsonInfo;
                 if (p != null)
                 {
-                    ((GSC.GSJsonFileInfo*)p)->SetCheckMode((GSC.GSJsonFileInfo.CheckJsonMode)value);
+                    p->SetCheckMode((GSC.GSJsonFileInfo.CheckJsonMode)value);
                 }
                 GC.KeepAlive(this);
 
@@ -86,7 +84,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                ((GSC.GSJsonFileInfo*)p)->startCheck();
+                p->startCheck();
             }
             GC.KeepAlive(this);
         }
@@ -97,12 +95,12 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                if (((GSC.GSJsonFileInfo*)p)->isJsonPointCloud())
+                if (p->isJsonPointCloud())
                 {
                     GC.KeepAlive(this);
                     return EnumLayerType.GS3DTilesPointLayer;
                 }
-                else if (((GSC.GSJsonFileInfo*)_jsonInfo)->isJsonModel())
+                else if (_jsonInfo->isJsonModel())
                 {
                     GC.KeepAlive(this);
                     return EnumLayerType.GS3DTilesLayer;
@@ -121,7 +119,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->isDji();
+                var ret = p->isDji();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -135,7 +133,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->isJsonPointCloud();
+                var ret = p->isJsonPointCloud();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -149,7 +147,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->isJsonModel();
+                var ret = p->isJsonModel();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -163,7 +161,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->pointClodRGB();
+                var ret = p->pointClodRGB();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -177,7 +175,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->pointClodRetNum();
+                var ret = p->pointClodRetNum();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -191,7 +189,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->pointClodIntend();
+                var ret = p->pointClodIntend();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -205,7 +203,7 @@ namespace ZalveTia.Globe
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSJsonFileInfo*)p)->pointClodClassification();
+                var ret = p->pointClodClassification();
                 GC.KeepAlive(this);
                 return ret;
             }

@@ -48,12 +48,10 @@ namespace ZalveTia.Globe
         /// </summary>
         private unsafe void __destructor()
         {
-            GSC.GSLasFileInfo* p;
-            GSC.GSLasFileInfo* p1 = _lasInfo;
-            if (p1 != null)
+            GSC.GSLasFileInfo* p = _lasInfo;
+            if (p != null)
             {
-                p = p1;
-                ((GSC.GSLasFileInfo*)p)->Destruct();
+                p->Destruct();
                 Marshal.FreeHGlobal((IntPtr)p);
             }
             _lasInfo = null;
@@ -66,7 +64,7 @@ namespace ZalveTia.Globe
             GSC.GSLasFileInfo* p = _lasInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSLasFileInfo*)p)->startCheck();
+                var ret = p->startCheck();
                 if (ret)
                 {
                     GC.KeepAlive(this);
@@ -84,7 +82,7 @@ namespace ZalveTia.Globe
             GSC.GSLasFileInfo* p = _lasInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSLasFileInfo*)p)->isDriFile();
+                var ret = p->isDriFile();
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -100,7 +98,7 @@ namespace ZalveTia.Globe
             GSC.GSLasFileInfo* p = _lasInfo;
             if (p != null)
             {
-                var ret = ((GSC.GSLasFileInfo*)p)->getEPSGCode();
+                var ret = p->getEPSGCode();
                 GC.KeepAlive(this);
                 return ret;
             }
