@@ -50,7 +50,7 @@ namespace ZalveTia.Globe
         /// Runs the native destructor before freeing the memory; clearing the field makes a second
         /// call do nothing.
         /// </summary>
-        private unsafe void __destructor()
+        private unsafe void Destroy()
         {
             GSC.GSJsonFileInfo* p = _jsonInfo;
             if (p != null)
@@ -218,7 +218,7 @@ namespace ZalveTia.Globe
         /// </summary>
         protected virtual void Dispose([param: MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            __destructor();
+            Destroy();
         }
 
         /// <summary>

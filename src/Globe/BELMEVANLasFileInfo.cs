@@ -46,7 +46,7 @@ namespace ZalveTia.Globe
         /// <summary>
         /// Destruct then free; nulling the field makes repeated disposal harmless.
         /// </summary>
-        private unsafe void __destructor()
+        private unsafe void Destroy()
         {
             GSC.GSLasFileInfo* p = _lasInfo;
             if (p != null)
@@ -108,7 +108,7 @@ namespace ZalveTia.Globe
 
         protected virtual void Dispose([param: MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            __destructor();
+            Destroy();
         }
 
         public void Dispose()
