@@ -264,30 +264,30 @@ namespace ZalveTia.Globe
 		{
 			if (pLayer == null)
 				return;
-			AfterLayerAddEventArgs e1 = new AfterLayerAddEventArgs(BELMEVANLayer.CreateManagedInstance(pLayer));
-			raise_AfterLayerAddEvent(this, e1);
+			AfterLayerAddEventArgs e = new AfterLayerAddEventArgs(BELMEVANLayer.CreateManagedInstance(pLayer));
+			raise_AfterLayerAddEvent(this, e);
 		}
 		internal void OnAfterLayerMove(NativeCore.GSLayer* pLayer, int nOldIndex, int nNewIndex)
 		{
 			if (pLayer == null)
 				return;
-			AfterLayerMoveEventArgs e4 = new AfterLayerMoveEventArgs(BELMEVANLayer.CreateManagedInstance(pLayer), nOldIndex, nNewIndex);
-			raise_AfterLayerMoveEvent(this, e4);
+			AfterLayerMoveEventArgs e = new AfterLayerMoveEventArgs(BELMEVANLayer.CreateManagedInstance(pLayer), nOldIndex, nNewIndex);
+			raise_AfterLayerMoveEvent(this, e);
 		}
 		internal void OnAfterLayerRemove()
 		{
-			AfterLayerRemoveEventArgs e6 = new AfterLayerRemoveEventArgs();
-			raise_AfterLayerRemoveEvent(this, e6);
+			AfterLayerRemoveEventArgs e = new AfterLayerRemoveEventArgs();
+			raise_AfterLayerRemoveEvent(this, e);
 		}
 		internal void OnBeforeLayerRemove(int id)
 		{
-			BeforeLayerRemoveEventArgs e7 = new BeforeLayerRemoveEventArgs(id);
-			raise_BeforeLayerRemoveEvent(this, e7);
+			BeforeLayerRemoveEventArgs e = new BeforeLayerRemoveEventArgs(id);
+			raise_BeforeLayerRemoveEvent(this, e);
 		}
 		internal void OnOpenLayerProcess(double dRatio, string strMsg)
 		{
-			OpenLayerProcessEventArgs e8 = new OpenLayerProcessEventArgs(dRatio, strMsg);
-			raise_OpenLayerProcessEvent(this, e8);
+			OpenLayerProcessEventArgs e = new OpenLayerProcessEventArgs(dRatio, strMsg);
+			raise_OpenLayerProcessEvent(this, e);
 		}
 		internal void OnAfterTerrainAdd(NativeCore.GSTerrain* pTerrain)
 		{
@@ -295,55 +295,55 @@ namespace ZalveTia.Globe
 				return;
 			// The terrain wrapper is created with flag 0, while the status bar item below uses 1.
 			// The flag is passed through as shown.
-			AfterTerrainAddEventArgs e1 = new AfterTerrainAddEventArgs(new BELMEVANTerrain(pTerrain, (byte)0));
-			raise_AfterTerrainAddEvent(this, e1);
+			AfterTerrainAddEventArgs e = new AfterTerrainAddEventArgs(new BELMEVANTerrain(pTerrain, (byte)0));
+			raise_AfterTerrainAddEvent(this, e);
 		}
 		internal void OnAfterTerrainMove(NativeCore.GSTerrain* pTerrain, int nOldIndex, int nNewIndex)
 		{
 			if (pTerrain == null)
 				return;
-			AfterTerrainMoveEventArgs e4 = new AfterTerrainMoveEventArgs(new BELMEVANTerrain(pTerrain, (byte)0), nOldIndex, nNewIndex);
-			raise_AfterTerrainMoveEvent(this, e4);
+			AfterTerrainMoveEventArgs e = new AfterTerrainMoveEventArgs(new BELMEVANTerrain(pTerrain, (byte)0), nOldIndex, nNewIndex);
+			raise_AfterTerrainMoveEvent(this, e);
 		}
 		internal void OnAfterTerrainRemove()
 		{
-			AfterTerrainRemoveEventArgs e6 = new AfterTerrainRemoveEventArgs();
-			raise_AfterTerrainRemoveEvent(this, e6);
+			AfterTerrainRemoveEventArgs e = new AfterTerrainRemoveEventArgs();
+			raise_AfterTerrainRemoveEvent(this, e);
 		}
 		internal void OnBeforeTerrainRemove(int nIndex)
 		{
-			BeforeTerrainRemoveEventArgs e7 = new BeforeTerrainRemoveEventArgs(nIndex);
-			raise_BeforeTerrainRemoveEvent(this, e7);
+			BeforeTerrainRemoveEventArgs e = new BeforeTerrainRemoveEventArgs(nIndex);
+			raise_BeforeTerrainRemoveEvent(this, e);
 		}
 		internal void OnFlyOver(int nFlyID, int nFlyType)
 		{
-			FlyOverEventArgs e8 = new FlyOverEventArgs(nFlyID, nFlyType);
-			raise_FlyOverEvent(this, e8);
+			FlyOverEventArgs e = new FlyOverEventArgs(nFlyID, nFlyType);
+			raise_FlyOverEvent(this, e);
 		}
 		internal void OnPauseFly(int nFlyID, int nFlyType)
 		{
-			PauseFlyEventArgs e15 = new PauseFlyEventArgs(nFlyID, nFlyType);
-			raise_PauseFlyEvent(this, e15);
+			PauseFlyEventArgs e = new PauseFlyEventArgs(nFlyID, nFlyType);
+			raise_PauseFlyEvent(this, e);
 		}
 		internal void OnCameraBeginMove()
 		{
-			CameraBeginMoveEventArgs e16 = new CameraBeginMoveEventArgs();
-			raise_CameraBeginMoveEvent(this, e16);
+			CameraBeginMoveEventArgs e = new CameraBeginMoveEventArgs();
+			raise_CameraBeginMoveEvent(this, e);
 		}
 		internal void OnCameraBeginStop()
 		{
-			CameraBeginStopEventArgs e22 = new CameraBeginStopEventArgs();
-			raise_CameraBeginStopEvent(this, e22);
+			CameraBeginStopEventArgs e = new CameraBeginStopEventArgs();
+			raise_CameraBeginStopEvent(this, e);
 		}
 		internal void OnBeforeSceneRender()
 		{
-			BeforeSceneRenderEventArgs e30 = new BeforeSceneRenderEventArgs();
-			raise_BeforeSceneRenderEvent(this, e30);
+			BeforeSceneRenderEventArgs e = new BeforeSceneRenderEventArgs();
+			raise_BeforeSceneRenderEvent(this, e);
 		}
 		internal void OnAfterSceneRender()
 		{
-			AfterSceneRenderEventArgs e33 = new AfterSceneRenderEventArgs();
-			raise_AfterSceneRenderEvent(this, e33);
+			AfterSceneRenderEventArgs e = new AfterSceneRenderEventArgs();
+			raise_AfterSceneRenderEvent(this, e);
 		}
 		/// <summary>
 		/// The 64-bit IDs are narrowed to 32 bits with an unchecked cast, which keeps only the low
@@ -353,8 +353,8 @@ namespace ZalveTia.Globe
 		{
 			System.Int32 fid1 = (System.Int32)nID;
 			System.Int32 fid2 = (System.Int32)nCustomID;
-			AfterKeyDownDeleteFeatureEventArgs e14 = new AfterKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
-			raise_AfterKeyDownDeleteFeatureEvent(this, e14);
+			AfterKeyDownDeleteFeatureEventArgs e = new AfterKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
+			raise_AfterKeyDownDeleteFeatureEvent(this, e);
 		}
 		/// <summary>
 		/// This returns true to let the delete proceed. It returns false only when a handler set
@@ -364,85 +364,85 @@ namespace ZalveTia.Globe
 		{
 			System.Int32 fid1 = (System.Int32)nID;
 			System.Int32 fid2 = (System.Int32)nCustomID;
-			BeforeKeyDownDeleteFeatureEventArgs e15 = new BeforeKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
-			raise_BeforeKeyDownDeleteFeatureEvent(this, e15);
+			BeforeKeyDownDeleteFeatureEventArgs e = new BeforeKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
+			raise_BeforeKeyDownDeleteFeatureEvent(this, e);
 			// When no handler is attached, IsCancled keeps its initial value, and that value
 			// decides whether the delete proceeds.
-			bool blResult = e15.IsCancled == false;
+			bool blResult = e.IsCancled == false;
 			GC.KeepAlive(this);
 			return blResult;
 		}
 		internal void OnTrackPolylineEnd(NativeCore.GSGeoPolyline3D* pPolyline)
 		{
 			ZalveTia.Data.BELMEVANGeoPolyline3D polyline = new ZalveTia.Data.BELMEVANGeoPolyline3D(pPolyline, false);
-			TrackPolylineEndEventArgs e1 = new TrackPolylineEndEventArgs(polyline);
-			raise_TrackPolylineEndEvent(this, e1);
+			TrackPolylineEndEventArgs e = new TrackPolylineEndEventArgs(polyline);
+			raise_TrackPolylineEndEvent(this, e);
 		}
 		internal void OnTrackPolygonEnd(NativeCore.GSGeoPolygon3D* pPolygon)
 		{
 			ZalveTia.Data.BELMEVANGeoPolygon3D polygon = new ZalveTia.Data.BELMEVANGeoPolygon3D(pPolygon, false);
-			TrackPolygonEndEventArgs e2 = new TrackPolygonEndEventArgs(polygon);
-			raise_TrackPolygonEndEvent(this, e2);
+			TrackPolygonEndEventArgs e = new TrackPolygonEndEventArgs(polygon);
+			raise_TrackPolygonEndEvent(this, e);
 		}
 		internal void OnClickStatusBarItem(NativeCore.GSStatusBarItem* pItem)
 		{
 			BELMEVANStatusBarItem item = new BELMEVANStatusBarItem(pItem, (byte)1);
-			StatusBarItemClickEventArgs e1 = new StatusBarItemClickEventArgs(item);
-			raise_StatusBarItemClickEvent(this, e1);
+			StatusBarItemClickEventArgs e = new StatusBarItemClickEventArgs(item);
+			raise_StatusBarItemClickEvent(this, e);
 		}
 		internal void OnHudControlMouseDown(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlMouseDownEventArgs e2 = new HudControlMouseDownEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlMouseDownEvent(this, e2);
+			HudControlMouseDownEventArgs e = new HudControlMouseDownEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlMouseDownEvent(this, e);
 		}
 		internal void OnHudControlMouseUp(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlMouseUpEventArgs e3 = new HudControlMouseUpEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlMouseUpEvent(this, e3);
+			HudControlMouseUpEventArgs e = new HudControlMouseUpEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlMouseUpEvent(this, e);
 		}
 		internal void OnHudControlMouseDbClick(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlMouseDbClickEventArgs e4 = new HudControlMouseDbClickEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlMouseDbClickEvent(this, e4);
+			HudControlMouseDbClickEventArgs e = new HudControlMouseDbClickEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlMouseDbClickEvent(this, e);
 		}
 		internal void OnHudControlMouseMove(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlMouseMoveEventArgs e5 = new HudControlMouseMoveEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlMouseMoveEvent(this, e5);
+			HudControlMouseMoveEventArgs e = new HudControlMouseMoveEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlMouseMoveEvent(this, e);
 		}
 		internal void OnHudControlMouseOut(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlMouseOutEventArgs e6 = new HudControlMouseOutEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlMouseOutEvent(this, e6);
+			HudControlMouseOutEventArgs e = new HudControlMouseOutEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlMouseOutEvent(this, e);
 		}
 		internal void OnHudControlMouseInto(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlMouseIntoEventArgs e7 = new HudControlMouseIntoEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlMouseIntoEvent(this, e7);
+			HudControlMouseIntoEventArgs e = new HudControlMouseIntoEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlMouseIntoEvent(this, e);
 		}
 		internal void OnHudControlClose(NativeCore.GSHudControl* pHudControl)
 		{
-			HudControlCloseEventArgs e8 = new HudControlCloseEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
-			raise_HudControlCloseEvent(this, e8);
+			HudControlCloseEventArgs e = new HudControlCloseEventArgs(BELMEVANHudControl.CreateManagedInstance(pHudControl));
+			raise_HudControlCloseEvent(this, e);
 		}
 		internal void OnAfterNetLayerAdd(NativeCore.GSLayer* pLayer)
 		{
 			if (pLayer == null)
 				return;
-			AfterNetLayerAddEventArgs e1 = new AfterNetLayerAddEventArgs(BELMEVANLayer.CreateManagedInstance(pLayer));
-			raise_AfterNetLayerAddEvent(this, e1);
+			AfterNetLayerAddEventArgs e = new AfterNetLayerAddEventArgs(BELMEVANLayer.CreateManagedInstance(pLayer));
+			raise_AfterNetLayerAddEvent(this, e);
 		}
 		internal void OnAfterNetTerrainAdd(NativeCore.GSTerrain* pTerrain)
 		{
 			if (pTerrain == null)
 				return;
-			AfterNetTerrainAddEventArgs e2 = new AfterNetTerrainAddEventArgs(new BELMEVANTerrain(pTerrain, (byte)0));
-			raise_AfterNetTerrainAddEvent(this, e2);
+			AfterNetTerrainAddEventArgs e = new AfterNetTerrainAddEventArgs(new BELMEVANTerrain(pTerrain, (byte)0));
+			raise_AfterNetTerrainAddEvent(this, e);
 		}
 		internal void OnAfterNetSceneAdd()
 		{
-			AfterNetSceneAddEventArgs e3 = new AfterNetSceneAddEventArgs();
-			raise_AfterNetSceneAddEvent(this, e3);
+			AfterNetSceneAddEventArgs e = new AfterNetSceneAddEventArgs();
+			raise_AfterNetSceneAddEvent(this, e);
 		}
 		/// <summary>
 		/// A null layer pointer still raises the event, with a null layer.
@@ -454,8 +454,8 @@ namespace ZalveTia.Globe
 			{
 				obLayer = new BELMEVAN3DTilesLayer(layer, false);
 			}
-			EndEdit3DTileEventArgs e1 = new EndEdit3DTileEventArgs(obLayer, (EnumAction3D)action);
-			raise_EndEdit3DTileEvent(this, e1);
+			EndEdit3DTileEventArgs e = new EndEdit3DTileEventArgs(obLayer, (EnumAction3D)action);
+			raise_EndEdit3DTileEvent(this, e);
 		}
 		/// <summary>
 		/// A null geometry pointer still raises the event, with a null geometry and the node data
@@ -468,8 +468,8 @@ namespace ZalveTia.Globe
 			{
 				obGeometry = ZalveTia.Data.BELMEVANGeometry.CreateManagedInstance(pGeometry);
 			}
-			DrawAddNodeEventArgs e1 = new DrawAddNodeEventArgs(obGeometry, nodeIndex, nodePoint, (EnumAction3D)action);
-			raise_DrawAddNodeEvent(this, e1);
+			DrawAddNodeEventArgs e = new DrawAddNodeEventArgs(obGeometry, nodeIndex, nodePoint, (EnumAction3D)action);
+			raise_DrawAddNodeEvent(this, e);
 		}
 		internal void OnEditSnap(NativeCore.GSGeometry* pGeometry, ZalveTia.Data.EnumSnapStatus snapStatus, ZalveTia.Data.BELMEVANPoint3d nodePoint, NativeCore.GSEAction action)
 		{
@@ -478,8 +478,8 @@ namespace ZalveTia.Globe
 			{
 				obGeometry = ZalveTia.Data.BELMEVANGeometry.CreateManagedInstance(pGeometry);
 			}
-			EditSnapEventArgs e1 = new EditSnapEventArgs(obGeometry, snapStatus, nodePoint, (EnumAction3D)action);
-			raise_EditSnapEvent(this, e1);
+			EditSnapEventArgs e = new EditSnapEventArgs(obGeometry, snapStatus, nodePoint, (EnumAction3D)action);
+			raise_EditSnapEvent(this, e);
 		}
 		/// <summary>
 		/// A null feature pointer still raises the event, with a null feature.
@@ -491,14 +491,14 @@ namespace ZalveTia.Globe
 			{
 				obFeature = new ZalveTia.Data.BELMEVANFeature(pFeature, (byte)0);
 			}
-			DrawEndEventArgs e1 = new DrawEndEventArgs(obFeature);
-			raise_DrawEndEvent(this, e1);
+			DrawEndEventArgs e = new DrawEndEventArgs(obFeature);
+			raise_DrawEndEvent(this, e);
 		}
 		internal void OnAnimationPlay(NativeCore.GSAnimationPage* pAnimPage, double playPercent)
 		{
 			BELMEVANAnimationPage oAnim = new BELMEVANAnimationPage(pAnimPage, (byte)0);
-			AnimationPlayEventArgs e1 = new AnimationPlayEventArgs(oAnim, playPercent);
-			raise_AnimationPlayEvent(this, e1);
+			AnimationPlayEventArgs e = new AnimationPlayEventArgs(oAnim, playPercent);
+			raise_AnimationPlayEvent(this, e);
 		}
 		/// <summary>
 		/// The Escape value a handler sets is written back through the native byte pointer, which
@@ -507,15 +507,15 @@ namespace ZalveTia.Globe
 		internal void OnGenVideoProgress(double dProgressRadio, NativeCore.GSString* strMsg, byte* bEscape)
 		{
 			String strInfo = ZalveTia.Data.BELMEVANConverter.ToString(strMsg);
-			GenVideoProgressEventArgs e1 = new GenVideoProgressEventArgs(dProgressRadio, strInfo);
-			raise_GenVideoProgressEvent(this, e1);
-			*(bool*)bEscape = e1.Escape;
+			GenVideoProgressEventArgs e = new GenVideoProgressEventArgs(dProgressRadio, strInfo);
+			raise_GenVideoProgressEvent(this, e);
+			*(bool*)bEscape = e.Escape;
 			GC.KeepAlive(this);
 		}
 		internal void OnImageTimePicked(String timeStr)
 		{
-			ImageTimePickEventArgs e1 = new ImageTimePickEventArgs(timeStr);
-			raise_ImageTimePickEvent(this, e1);
+			ImageTimePickEventArgs e = new ImageTimePickEventArgs(timeStr);
+			raise_ImageTimePickEvent(this, e);
 		}
 
 		/// <summary>
