@@ -351,9 +351,9 @@ namespace ZalveTia.Globe
 		/// </summary>
 		internal void OnAfterKeyDownDeleteFeature(NativeCore.GSLayer* pLayer, System.Int64 nID, System.Int64 nCustomID)
 		{
-			System.Int32 fid1 = (System.Int32)nID;
-			System.Int32 fid2 = (System.Int32)nCustomID;
-			AfterKeyDownDeleteFeatureEventArgs e = new AfterKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
+			System.Int32 id = (System.Int32)nID;
+			System.Int32 customID = (System.Int32)nCustomID;
+			AfterKeyDownDeleteFeatureEventArgs e = new AfterKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), id, customID);
 			raise_AfterKeyDownDeleteFeatureEvent(this, e);
 		}
 		/// <summary>
@@ -362,9 +362,9 @@ namespace ZalveTia.Globe
 		/// </summary>
 		internal bool OnBeforeKeyDownDeleteFeature(NativeCore.GSLayer* pLayer, System.Int64 nID, System.Int64 nCustomID)
 		{
-			System.Int32 fid1 = (System.Int32)nID;
-			System.Int32 fid2 = (System.Int32)nCustomID;
-			BeforeKeyDownDeleteFeatureEventArgs e = new BeforeKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), fid1, fid2);
+			System.Int32 id = (System.Int32)nID;
+			System.Int32 customID = (System.Int32)nCustomID;
+			BeforeKeyDownDeleteFeatureEventArgs e = new BeforeKeyDownDeleteFeatureEventArgs(ZalveTia.Globe.BELMEVANLayer.CreateManagedInstance(pLayer), id, customID);
 			raise_BeforeKeyDownDeleteFeatureEvent(this, e);
 			// When no handler is attached, IsCancled keeps its initial value, and that value
 			// decides whether the delete proceeds.
@@ -1806,7 +1806,7 @@ namespace ZalveTia.Globe
 		/// <summary>
 		/// Passes the touch points to the globe window.
 		/// </summary>
-		private void OnTouchInput2(int nInputs, tagTOUCHINPUT* pInputs)
+		private void OnTouchInput(int nInputs, tagTOUCHINPUT* pInputs)
 		{
 			if (m_globe != null && m_globe.GetGSGlobeWindow() != null)
 				NativeMethods.GSGlobeControl_OnTouchInput(m_globe.GetGSGlobeWindow(), nInputs, pInputs);
@@ -1883,12 +1883,12 @@ namespace ZalveTia.Globe
 					// forwarded, but the handle is still closed and the buffer freed below.
 					if (NativeMethods.GetTouchInputInfo(lParam, numInputs, pInputs, sizeof(tagTOUCHINPUT)) != 0)
 					{
-						OnTouchInput2((int)(numInputs), pInputs);
+						OnTouchInput((int)(numInputs), pInputs);
 					}
 					// The handle is closed whether or not the read succeeded, so a failed read
 					// does not leave it open.
 					NativeMethods.CloseTouchInputHandle(lParam);
-					// The buffer is freed only after OnTouchInput2 has returned, because that
+					// The buffer is freed only after OnTouchInput has returned, because that
 					// method receives a raw pointer into this buffer.
 					Marshal.FreeHGlobal(new System.IntPtr(pInputs));
 				}
@@ -2008,24 +2008,24 @@ namespace ZalveTia.Globe
 			Bitmap newBitmap = new Bitmap(strImagePath);
 			if (nHotX >= 0 && nHotY >= 0)
 			{
-				int width = (int)NativeMethods.Floor(nHotX, 0);
-				int height = (int)NativeMethods.Floor(nHotY, 0);
+				int hotX = (int)NativeMethods.Floor(nHotX, 0);
+				int hotY = (int)NativeMethods.Floor(nHotY, 0);
 				int newBitmapWidth = (int)NativeMethods.Floor(newBitmap.Width, 0);
 				int newBitmapHeight = (int)NativeMethods.Floor(newBitmap.Height, 0);
 				// The canvas is twice the image size in each direction, so that any hot spot
 				// inside the image can be moved to the centre.
-				Bitmap newBitmap1 = new Bitmap(newBitmapWidth * 2, newBitmapHeight * 2);
-				Graphics graphics = Graphics.FromImage(newBitmap1);
+				Bitmap canvas = new Bitmap(newBitmapWidth * 2, newBitmapHeight * 2);
+				Graphics graphics = Graphics.FromImage(canvas);
 				System.Drawing.Color clearColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
 				graphics.Clear(clearColor);
 				// The image is offset by (width - hotX, height - hotY). For a 32x32 image with its
 				// hot spot at (10, 3), it is drawn at (22, 29) on a 64x64 canvas, which puts (10,
 				// 3) at (32, 32).
-				graphics.DrawImage(newBitmap, newBitmapWidth - width, newBitmapHeight - height, newBitmapWidth, newBitmapHeight);
+				graphics.DrawImage(newBitmap, newBitmapWidth - hotX, newBitmapHeight - hotY, newBitmapWidth, newBitmapHeight);
 				graphics.Dispose();
 				newBitmap.Dispose();
-				System.IntPtr resHandle = newBitmap1.GetHicon();
-				newBitmap1.Dispose();
+				System.IntPtr resHandle = canvas.GetHicon();
+				canvas.Dispose();
 				this.Cursor = new Cursor(resHandle);
 				GC.KeepAlive(this);
 			}
