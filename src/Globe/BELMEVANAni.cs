@@ -213,17 +213,17 @@ namespace ZalveTia.Globe
         /// </summary>
         public unsafe void Copy(BELMEVANAniEffect effect)
         {
-            var pEffect1 = m_pEffect;
-            if (pEffect1 != null)
+            var pTarget = m_pEffect;
+            if (pTarget != null)
             {
                 if (effect != null)
                 {
-                    var pEffect = effect.m_pEffect;
-                    if (pEffect != null)
+                    var pSource = effect.m_pEffect;
+                    if (pSource != null)
                     {
                         // The argument's native effect is passed first and this one second, the
                         // reverse of the managed call order.
-                        Module1.afna(pEffect, pEffect1);
+                        Module1.afna(pSource, pTarget);
                     }
                 }
             }
@@ -1288,15 +1288,15 @@ namespace ZalveTia.Globe
         /// </summary>
         public unsafe void Copy(BELMEVANAniObject aniobject)
         {
-            var pAniObject1 = m_pAniObject;
-            if (pAniObject1 != null)
+            var pTarget = m_pAniObject;
+            if (pTarget != null)
             {
                 if (aniobject != null)
                 {
-                    var pAniObject = aniobject.m_pAniObject;
-                    if (pAniObject != null)
+                    var pSource = aniobject.m_pAniObject;
+                    if (pSource != null)
                     {
-                        Module1.afqn(pAniObject, pAniObject1);
+                        Module1.afqn(pSource, pTarget);
                     }
                 }
             }

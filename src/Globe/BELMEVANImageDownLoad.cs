@@ -76,48 +76,48 @@ namespace ZalveTia.Globe
 		public unsafe DownLoadResult DownLoadImageToPath(DownLoadType downLoadType, int iLevel, int iRow, int iCol)
 		{
 			DownLoadResult result = DownLoadResult.NE_FETCH_OK;
-			GSC.DataDownLoad.DownLoadType downLoadType2 = default(GSC.DataDownLoad.DownLoadType);
+			GSC.DataDownLoad.DownLoadType nativeType = default(GSC.DataDownLoad.DownLoadType);
 			// Maps the public enum to the native one by name. Any unlisted value passes
 			// default(GSC.DataDownLoad.DownLoadType) to the fetch call.
 			switch (downLoadType)
 			{
 			case DownLoadType.DLT_GuGeTerrain:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_GuGeTerrain;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_GuGeTerrain;
 				break;
 			case DownLoadType.DLT_GuGeImage:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_GuGeImage;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_GuGeImage;
 				break;
 			case DownLoadType.DLT_TDTImage:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_TDTImage;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_TDTImage;
 				break;
 			case DownLoadType.DLT_TDTAnnotationCIA:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_TDTAnnotationCIA;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_TDTAnnotationCIA;
 				break;
 			case DownLoadType.DLT_TDTAnnotationEVA:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_TDTAnnotationEVA;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_TDTAnnotationEVA;
 				break;
 			case DownLoadType.DLT_GuGeImage_TDTAnnotationCIA:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_GuGeImage_TDTAnnotationCIA;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_GuGeImage_TDTAnnotationCIA;
 				break;
 			case DownLoadType.DLT_GuGeImage_TDTAnnotationEVA:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_GuGeImage_TDTAnnotationEVA;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_GuGeImage_TDTAnnotationEVA;
 				break;
 			case DownLoadType.DLT_TDTImage_TDTAnnotationCIA:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_TDTImage_TDTAnnotationCIA;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_TDTImage_TDTAnnotationCIA;
 				break;
 			case DownLoadType.DLT_TDTImage_TDTAnnotationEVA:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_TDTImage_TDTAnnotationEVA;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_TDTImage_TDTAnnotationEVA;
 				break;
 			case DownLoadType.DLT_GaoDeRoad:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_GaoDeRoad;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_GaoDeRoad;
 				break;
 			case DownLoadType.DLT_GuGeImageTerrain:
-				downLoadType2 = GSC.DataDownLoad.DownLoadType.DLT_GuGeImageTerrain;
+				nativeType = GSC.DataDownLoad.DownLoadType.DLT_GuGeImageTerrain;
 				break;
 			}
 			// Native codes map one-to-one by name. Any other code is reported as NE_FETCH_FAILED,
 			// so callers only ever see a defined result.
-			switch (Module1.fetchImageToPath(m_DataDownLoad, downLoadType2, iLevel, iRow, iCol))
+			switch (Module1.fetchImageToPath(m_DataDownLoad, nativeType, iLevel, iRow, iCol))
 			{
 			case GSC.NetError.NE_FETCH_OK:
 				result = DownLoadResult.NE_FETCH_OK;
