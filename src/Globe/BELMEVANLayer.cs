@@ -611,9 +611,9 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* LayerPtr = this.m_pLayer;
                 if (LayerPtr != null)                    //NULL为0
                 {
-                    int dRes = NativeCore.GSLayer.globePlus_GSLayer_get_ID(LayerPtr);
+                    int id = NativeCore.GSLayer.globePlus_GSLayer_get_ID(LayerPtr);
                     GC.KeepAlive(this);
-                    return dRes;
+                    return id;
                 }
                 GC.KeepAlive(this);
                 // A layer with no native handle reports ID 0.
@@ -631,9 +631,9 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* LayerPtr = this.m_pLayer;
                 if (LayerPtr != null)                    //NULL为0
                 {
-                    int dRes = NativeCore.GSLayer.globePlus_GSLayer_get_BeginLevel(LayerPtr);
+                    int level = NativeCore.GSLayer.globePlus_GSLayer_get_BeginLevel(LayerPtr);
                     GC.KeepAlive(this);
-                    return dRes;
+                    return level;
                 }
                 GC.KeepAlive(this);
                 // -1 means there is no native layer, which keeps it apart from any level the
@@ -652,9 +652,9 @@ namespace ZalveTia.Globe
                 NativeCore.GSLayer* LayerPtr = this.m_pLayer;
                 if (LayerPtr != null)                    //NULL为0
                 {
-                    int dRes = NativeCore.GSLayer.globePlus_GSLayer_get_EndLevel(LayerPtr);
+                    int level = NativeCore.GSLayer.globePlus_GSLayer_get_EndLevel(LayerPtr);
                     GC.KeepAlive(this);
-                    return dRes;
+                    return level;
                 }
                 GC.KeepAlive(this);
                 return -1;
