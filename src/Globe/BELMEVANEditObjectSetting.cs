@@ -23,13 +23,13 @@ namespace ZalveTia.Globe
 			}
 		}
 
-		// // 构造一个空 BELMEVANEditObjectSetting对象
+		// 构造一个空 BELMEVANEditObjectSetting对象
 		public unsafe BELMEVANEditObjectSetting()
 		{
 			this.m_pEditObjectSetting = null;
 		}
 
-		// // 用一个已有的NativeCore.GSEditObjectSetting* 中的内容构造 BELMEVANEditObjectSetting
+		// 用一个已有的NativeCore.GSEditObjectSetting* 中的内容构造 BELMEVANEditObjectSetting
 		internal unsafe BELMEVANEditObjectSetting(NativeCore.GSEditObjectSetting* pEditObjectSetting)
 		{
 			this.m_pEditObjectSetting = pEditObjectSetting;

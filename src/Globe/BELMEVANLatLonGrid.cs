@@ -23,7 +23,7 @@ namespace ZalveTia.Globe
 			}
 		}
 
-		// // 否需要绘制经纬线上的文字
+		// 否需要绘制经纬线上的文字
 		public unsafe bool TextVisible
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -43,7 +43,7 @@ namespace ZalveTia.Globe
 			}
 		}
 
-		// // 否绘制经纬线
+		// 否绘制经纬线
 		public unsafe bool LineVisible
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
