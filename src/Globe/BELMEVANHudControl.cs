@@ -208,9 +208,9 @@ namespace ZalveTia.Globe
                     {
                         // The native flag is a byte-style boolean, so any nonzero value counts as
                         // true.
-                        bool fValue = NativeCore.GSScreenDisplay_GetHudControlFadeOut(this.m_pHudControl) != 0;
+                        bool fadeOut = NativeCore.GSScreenDisplay_GetHudControlFadeOut(this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
-                        return fValue;
+                        return fadeOut;
                     }
                 }
                 GC.KeepAlive(this);
@@ -241,9 +241,9 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        bool fValue = NativeCore.GSScreenDisplay_GetHudControlOffsetFixed(this.m_pHudControl) != 0;
+                        bool offsetFixed = NativeCore.GSScreenDisplay_GetHudControlOffsetFixed(this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
-                        return fValue;
+                        return offsetFixed;
                     }
                 }
                 GC.KeepAlive(this);
@@ -402,10 +402,8 @@ namespace ZalveTia.Globe
                     }
                 }
                 // The three rectangle colors are read-only from this wrapper; no setter exists.
-                System.Drawing.Color fValue = Color.White;
                 GC.KeepAlive(this);
-
-                return fValue;
+                return Color.White;
             }
         }
 
@@ -422,10 +420,8 @@ namespace ZalveTia.Globe
                         return manageValue;
                     }
                 }
-                System.Drawing.Color fValue = Color.White;
                 GC.KeepAlive(this);
-
-                return fValue;
+                return Color.White;
             }
         }
 
@@ -442,9 +438,8 @@ namespace ZalveTia.Globe
                         return manageValue;
                     }
                 }
-                System.Drawing.Color fValue = Color.White;
                 GC.KeepAlive(this);
-                return fValue;
+                return Color.White;
             }
         }
 
@@ -456,9 +451,9 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        bool fValue = NativeCore.GSScreenDisplay_GetHudControlRectVisible(this.m_pHudControl) != 0;
+                        bool rectVisible = NativeCore.GSScreenDisplay_GetHudControlRectVisible(this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
-                        return fValue;
+                        return rectVisible;
                     }
                 }
                 GC.KeepAlive(this);
