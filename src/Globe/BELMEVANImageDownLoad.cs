@@ -40,7 +40,7 @@ namespace ZalveTia.Globe
 			{
 				// If construction throws, the raw block is freed so nothing leaks, and the
 				// exception is rethrown.
-				Module1.delete((void*)dataDownLoad);
+				Module1.delete(dataDownLoad);
 				throw;
 			}
 			m_DataDownLoad = constructed;
@@ -203,7 +203,7 @@ namespace ZalveTia.Globe
 		[HandleProcessCorruptedStateExceptions]
 		protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			Module1.delete((void*)m_DataDownLoad);
+			Module1.delete(m_DataDownLoad);
 			m_DataDownLoad = null;
 		}
 
