@@ -226,7 +226,7 @@ namespace ZalveTia.Globe
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
-                    Module1.AniObjGroup_AddTail((NativeCore.GSAniObjGroup*)this.m_pAniObject, (NativeCore.GSAniObject*)newElement);
+                    Module1.AniObjGroup_AddTail((NativeCore.GSAniObjGroup*)this.m_pAniObject, newElement);
                     BELMEVANAniObject result = BELMEVANAniObject.CreateManagedInstance(newElement);
                     GC.KeepAlive(this);
                     return result;
@@ -248,7 +248,7 @@ namespace ZalveTia.Globe
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
-                    Module1.AniObjGroup_AddHead((NativeCore.GSAniObjGroup*)this.m_pAniObject, (NativeCore.GSAniObject*)newElement);
+                    Module1.AniObjGroup_AddHead((NativeCore.GSAniObjGroup*)this.m_pAniObject, newElement);
                     BELMEVANAniObject result = BELMEVANAniObject.CreateManagedInstance(newElement);
                     GC.KeepAlive(this);
                     return result;
@@ -270,7 +270,7 @@ namespace ZalveTia.Globe
                 if (pAniObject != null)
                 {
                     newElement = Module1.AniObject_Clone(pAniObject);
-                    Module1.AniObjGroup_InsertAt((NativeCore.GSAniObjGroup*)this.m_pAniObject, nPos, (NativeCore.GSAniObject*)newElement);
+                    Module1.AniObjGroup_InsertAt((NativeCore.GSAniObjGroup*)this.m_pAniObject, nPos, newElement);
                     BELMEVANAniObject result = BELMEVANAniObject.CreateManagedInstance(newElement);
                     GC.KeepAlive(this);
                     return result;
@@ -286,18 +286,9 @@ namespace ZalveTia.Globe
             NativeCore.GSAniObject* pAniObject = this.m_pAniObject;
             if (pAniObject != null)
             {
-                int num;
                 // The native call returns an int, and any nonzero value counts as success. The
                 // same mapping is used by RemoveTail, RemoveHead and the key frame removals.
-                if (Module1.AniObjGroup_RemoveAt((NativeCore.GSAniObjGroup*)pAniObject, nIndex) == 0)
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = num != 0;
+                bool result = Module1.AniObjGroup_RemoveAt((NativeCore.GSAniObjGroup*)pAniObject, nIndex) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -312,16 +303,7 @@ namespace ZalveTia.Globe
             NativeCore.GSAniObject* pAniObject = this.m_pAniObject;
             if (pAniObject != null)
             {
-                int num;
-                if (Module1.AniObjGroup_RemoveTail((NativeCore.GSAniObjGroup*)pAniObject) == 0)
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = num != 0;
+                bool result = Module1.AniObjGroup_RemoveTail((NativeCore.GSAniObjGroup*)pAniObject) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -335,16 +317,7 @@ namespace ZalveTia.Globe
             NativeCore.GSAniObject* pAniObject = this.m_pAniObject;
             if (pAniObject != null)
             {
-                int num;
-                if (Module1.AniObjGroup_RemoveHead((NativeCore.GSAniObjGroup*)pAniObject) == 0)
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = num != 0;
+                bool result = Module1.AniObjGroup_RemoveHead((NativeCore.GSAniObjGroup*)pAniObject) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -511,16 +484,7 @@ namespace ZalveTia.Globe
                 NativeCore.GSAniObjTimeLine* pAniObjTimeLine = this.m_pAniObjTimeLine;
                 if (pAniObjTimeLine != null)
                 {
-                    int num;
-                    if (Module1.AniObjTimeLine_IsActive(pAniObjTimeLine) == 0)
-                    {
-                        num = 0;
-                    }
-                    else
-                    {
-                        num = 1;
-                    }
-                    bool result = num != 0;
+                    bool result = Module1.AniObjTimeLine_IsActive(pAniObjTimeLine) != 0;
                     GC.KeepAlive(this);
                     return result;
                 }
@@ -548,16 +512,7 @@ namespace ZalveTia.Globe
             NativeCore.GSAniObjTimeLine* pAniObjTimeLine = this.m_pAniObjTimeLine;
             if (pAniObjTimeLine != null)
             {
-                int num;
-                if (Module1.AniObjTimeLine_RemoveKeyFrameAt(pAniObjTimeLine, nIndex) == 0)
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = num != 0;
+                bool result = Module1.AniObjTimeLine_RemoveKeyFrameAt(pAniObjTimeLine, nIndex) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -571,16 +526,7 @@ namespace ZalveTia.Globe
             NativeCore.GSAniObjTimeLine* pAniObjTimeLine = this.m_pAniObjTimeLine;
             if (pAniObjTimeLine != null)
             {
-                int num;
-                if (Module1.AniObjTimeLine_RemoveTailKeyFrame(pAniObjTimeLine) == 0)
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = num != 0;
+                bool result = Module1.AniObjTimeLine_RemoveTailKeyFrame(pAniObjTimeLine) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
