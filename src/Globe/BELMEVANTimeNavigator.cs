@@ -216,13 +216,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudPanelWidthFixed((GSHudPanel*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudPanelWidthFixed((GSHudPanel*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -251,13 +245,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudPanelHeightFixed((GSHudPanel*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudPanelHeightFixed((GSHudPanel*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -286,13 +274,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudPanelCloseButtonVisible((GSHudPanel*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudPanelCloseButtonVisible((GSHudPanel*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -421,13 +403,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudButtonWidthFixed((GSHudButton*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudButtonWidthFixed((GSHudButton*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -456,13 +432,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudButtonHeightFixed((GSHudButton*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudButtonHeightFixed((GSHudButton*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -569,13 +539,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudWebViewWidthFixed((GSHudWebView*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudWebViewWidthFixed((GSHudWebView*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -604,13 +568,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudWebViewHeightFixed((GSHudWebView*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudWebViewHeightFixed((GSHudWebView*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -717,13 +675,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudImgWebViewWidthFixed((GSHudImgWebView*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudImgWebViewWidthFixed((GSHudImgWebView*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -752,13 +704,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
-                        if (NativeCore.GSScreenDisplay_GetHudImgWebViewHeightFixed((GSHudImgWebView*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudImgWebViewHeightFixed((GSHudImgWebView*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -787,14 +733,8 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pHudControl != null)
                     {
-                        int __gscvalue;
                         // AutoImgScale maps to the native AutoScale accessor.
-                        if (NativeCore.GSScreenDisplay_GetHudImgWebViewAutoScale((GSHudImgWebView*)this.m_pHudControl) == 0)
-                            __gscvalue = 0;
-                        else
-                            __gscvalue = 1;
-
-                        bool manageValue = (__gscvalue != 0);
+                        bool manageValue = NativeCore.GSScreenDisplay_GetHudImgWebViewAutoScale((GSHudImgWebView*)this.m_pHudControl) != 0;
                         GC.KeepAlive(this);
                         return manageValue;
                     }
@@ -875,7 +815,7 @@ namespace ZalveTia.Globe
                 // GetGSPoxelFormat, and no stride is given, so native must assume rows have no
                 // padding. For example, a 3-pixel 24bpp row is 9 bytes but its stride is 12.
                 NativeCore.GSScreenDisplay_SetHudImgWebViewImgData((GSHudImgWebView*)this.m_pHudControl, (byte*)vscan0,
-                        imgData.Width, imgData.Height, (enumPixelFormat)ZalveTia.Data.BELMEVANConverter.GetGSPoxelFormat(imgData.PixelFormat));
+                        imgData.Width, imgData.Height, ZalveTia.Data.BELMEVANConverter.GetGSPoxelFormat(imgData.PixelFormat));
                 // If the native call throws, the bitmap stays locked, because there is no finally
                 // block.
                 imgData.UnlockBits(bmpData);
