@@ -45,7 +45,7 @@ namespace ZalveTia.Globe
 					// does not leak.
 					if (!flag)
 					{
-						Module1.delete((ulong*)pMemory, 952ul);
+						Module1.delete(pMemory, 952ul);
 					}
 				}
 
@@ -72,16 +72,14 @@ namespace ZalveTia.Globe
 		/// </summary>
 		public unsafe BELMEVANStatusBarItem(BELMEVANStatusBarItem statuItem)
 		{
-			bool flag = statuItem == null;
-			if (flag)
+			if (statuItem == null)
 			{
 				this.m_pStatuItem = null;
 				this.m_bDisposable = false;
 			}
 			else
 			{
-				flag = (statuItem.m_pStatuItem == null);
-				if (flag)
+				if (statuItem.m_pStatuItem == null)
 				{
 					this.m_pStatuItem = null;
 					this.m_bDisposable = false;
@@ -95,8 +93,7 @@ namespace ZalveTia.Globe
 					{
 						if (pMemory != null)
 						{
-							NativeCore.GSStatusBarItem* pSource = statuItem.m_pStatuItem;
-							ptr = Module1.tvv(pMemory, pSource);
+							ptr = Module1.tvv(pMemory, statuItem.m_pStatuItem);
 						}
 						else
 						{
@@ -108,7 +105,7 @@ namespace ZalveTia.Globe
 					{
 						if (!flag2)
 						{
-							Module1.delete((ulong*)pMemory, 952ul);
+							Module1.delete(pMemory, 952ul);
 						}
 					}
 					this.m_pStatuItem = ptr;
@@ -175,7 +172,7 @@ namespace ZalveTia.Globe
 			{
 				if (!flag)
 				{
-					Module1.delete((ulong*)pMemory, 952ul);
+					Module1.delete(pMemory, 952ul);
 				}
 			}
 			this.m_pStatuItem = ptr;
@@ -204,7 +201,7 @@ namespace ZalveTia.Globe
 			{
 				if (!flag)
 				{
-					Module1.delete((ulong*)pMemory, 952ul);
+					Module1.delete(pMemory, 952ul);
 				}
 			}
 			this.m_pStatuItem = ptr;
@@ -225,8 +222,7 @@ namespace ZalveTia.Globe
 		/// </summary>
 		private void Destroy()
 		{
-			bool flag = !this.m_bDisposable;
-			if (flag)
+			if (!this.m_bDisposable)
 			{
 				throw new InvalidOperationException(ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.CannotDispose));
 			}
@@ -239,14 +235,13 @@ namespace ZalveTia.Globe
 		/// </summary>
 		private unsafe void Release()
 		{
-			bool disposable = this.m_bDisposable;
-			if (disposable)
+			if (this.m_bDisposable)
 			{
 				NativeCore.GSStatusBarItem* pItem = this.m_pStatuItem;
 				if (pItem != null)
 				{
 					Module1.urq(pItem);
-					Module1.delete((ulong*)pItem, 952ul);
+					Module1.delete(pItem, 952ul);
 				}
 			}
 			this.m_pStatuItem = null;
