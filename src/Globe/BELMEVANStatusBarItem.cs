@@ -25,33 +25,33 @@ namespace ZalveTia.Globe
 			if (bClone != 0)
 			{
 				NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
-				bool flag = false;
-				NativeCore.GSStatusBarItem* ptr;
+				bool constructed = false;
+				NativeCore.GSStatusBarItem* pItem;
 				try
 				{
 					if (pMemory != null)
 					{
-						ptr = Module1.tvv(pMemory);
+						pItem = Module1.tvv(pMemory);
 					}
 					else
 					{
-						ptr = null;
+						pItem = null;
 					}
-					flag = true;
+					constructed = true;
 				}
 				finally
 				{
 					// If native construction throws, the raw 952-byte block is freed here so it
 					// does not leak.
-					if (!flag)
+					if (!constructed)
 					{
 						Module1.delete(pMemory, 952ul);
 					}
 				}
 
 				// 复制对象
-				this.m_pStatuItem = ptr;
-				Module1.uro(ptr, pStatuItem);
+				this.m_pStatuItem = pItem;
+				Module1.uro(pItem, pStatuItem);
 				this.m_bDisposable = true;
 			}
 			else
@@ -87,28 +87,28 @@ namespace ZalveTia.Globe
 				else
 				{
 					NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
-					bool flag2 = false;
-					NativeCore.GSStatusBarItem* ptr;
+					bool constructed = false;
+					NativeCore.GSStatusBarItem* pItem;
 					try
 					{
 						if (pMemory != null)
 						{
-							ptr = Module1.tvv(pMemory, statuItem.m_pStatuItem);
+							pItem = Module1.tvv(pMemory, statuItem.m_pStatuItem);
 						}
 						else
 						{
-							ptr = null;
+							pItem = null;
 						}
-						flag2 = true;
+						constructed = true;
 					}
 					finally
 					{
-						if (!flag2)
+						if (!constructed)
 						{
 							Module1.delete(pMemory, 952ul);
 						}
 					}
-					this.m_pStatuItem = ptr;
+					this.m_pStatuItem = pItem;
 					this.m_bDisposable = true;
 				}
 			}
@@ -119,63 +119,63 @@ namespace ZalveTia.Globe
 		/// </summary>
 		public unsafe BELMEVANStatusBarItem(EnumStatusBarItemType enumStatuBar)
 		{
-			NativeCore.StatusBarItemType enumstatuBar;
+			NativeCore.StatusBarItemType itemType;
 			switch (enumStatuBar)
 			{
 				case EnumStatusBarItemType.LonLatCoord:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemScrCoord;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemScrCoord;
 					break;
 				case EnumStatusBarItemType.ProCoord:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemProCoord;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemProCoord;
 					break;
 				case EnumStatusBarItemType.TerrainHeight:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemTerrainHeight;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemTerrainHeight;
 					break;
 				case EnumStatusBarItemType.DownloadSpeed:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemDownloadSpeed;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemDownloadSpeed;
 					break;
 				case EnumStatusBarItemType.FPS:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemFPS;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemFPS;
 					break;
 				case EnumStatusBarItemType.EyeAltitude:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemEyeAltitude;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemEyeAltitude;
 					break;
 				case EnumStatusBarItemType.TranglesCount:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemTranglesCount;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemTranglesCount;
 					break;
 				case EnumStatusBarItemType.Level:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemLevel;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemLevel;
 					break;
 				case EnumStatusBarItemType.Custom:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemCustom;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemCustom;
 					break;
 				default:
-					enumstatuBar = NativeCore.StatusBarItemType.StatusBarItemScrCoord;
+					itemType = NativeCore.StatusBarItemType.StatusBarItemScrCoord;
 					break;
 			}
 			NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
-			bool flag = false;
-			NativeCore.GSStatusBarItem* ptr;
+			bool constructed = false;
+			NativeCore.GSStatusBarItem* pItem;
 			try
 			{
 				if (pMemory != null)
 				{
-					ptr = Module1.tvv(pMemory, enumstatuBar);
+					pItem = Module1.tvv(pMemory, itemType);
 				}
 				else
 				{
-					ptr = null;
+					pItem = null;
 				}
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(pMemory, 952ul);
 				}
 			}
-			this.m_pStatuItem = ptr;
+			this.m_pStatuItem = pItem;
 			this.m_bDisposable = true;
 		}
 
@@ -183,28 +183,28 @@ namespace ZalveTia.Globe
 		{
 			this.m_bDisposable = true;
 			NativeCore.GSStatusBarItem* pMemory = (NativeCore.GSStatusBarItem*)Module1.@new(952ul);
-			bool flag = false;
-			NativeCore.GSStatusBarItem* ptr;
+			bool constructed = false;
+			NativeCore.GSStatusBarItem* pItem;
 			try
 			{
 				if (pMemory != null)
 				{
-					ptr = Module1.tvv(pMemory);
+					pItem = Module1.tvv(pMemory);
 				}
 				else
 				{
-					ptr = null;
+					pItem = null;
 				}
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(pMemory, 952ul);
 				}
 			}
-			this.m_pStatuItem = ptr;
+			this.m_pStatuItem = pItem;
 			GC.KeepAlive(this);
 		}
 
@@ -260,9 +260,9 @@ namespace ZalveTia.Globe
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.Destroy();
 			}
