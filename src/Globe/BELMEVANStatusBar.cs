@@ -105,8 +105,7 @@ namespace ZalveTia.Globe
 			set
 			{
 				// A null value throws here, and a value without a handle is ignored.
-				bool flag = value.gscHandle != null;
-				if (flag)
+				if (value.gscHandle != null)
 				{
 					Module1.ahzn(this.m_pStatusBar, value.gscHandle);
 				}
@@ -128,9 +127,8 @@ namespace ZalveTia.Globe
 			// The index is not checked here; an index the native side rejects gives null rather
 			// than an exception.
 			NativeCore.GSStatusBarItem* statusItem = Module1.ahzh(this.m_pStatusBar, nIndex);
-			bool flag = statusItem != null;
 			BELMEVANStatusBarItem result;
-			if (flag)
+			if (statusItem != null)
 			{
 				GC.KeepAlive(this);
 				// The returned item borrows the native pointer, so disposing it explicitly throws.
@@ -146,11 +144,9 @@ namespace ZalveTia.Globe
 		// 增加状态栏项
 		public unsafe void AddItem(BELMEVANStatusBarItem barItem)
 		{
-			bool flag = barItem != null;
-			if (flag)
+			if (barItem != null)
 			{
-				flag = (barItem.gscHandle != null);
-				if (flag)
+				if (barItem.gscHandle != null)
 				{
 					// Null items and released items are ignored rather than reported.
 					Module1.ahzf(this.m_pStatusBar, barItem.gscHandle);
@@ -171,11 +167,9 @@ namespace ZalveTia.Globe
 		// 在索引为-1的位置插入节点，默认是插入到最后一个位置
 		public unsafe void InsertItem(BELMEVANStatusBarItem barItem, int nIndex)
 		{
-			bool flag = barItem != null;
-			if (flag)
+			if (barItem != null)
 			{
-				flag = (barItem.gscHandle != null);
-				if (flag)
+				if (barItem.gscHandle != null)
 				{
 					Module1.ahzd(this.m_pStatusBar, barItem.gscHandle, nIndex);
 				}
