@@ -369,9 +369,9 @@ namespace ZalveTia.Globe
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			bool flag = A_0;
+			bool flag = disposing;
 			if (flag)
 			{
 				// The finally block makes sure the base dispose still runs if releasing the

@@ -38,9 +38,9 @@ namespace ZalveTia.Globe
 		/// <summary>
 		/// Only explicit disposal releases the sky box; the ownership flag is checked elsewhere.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.Destroy();
 			}

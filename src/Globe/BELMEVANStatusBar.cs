@@ -189,9 +189,9 @@ namespace ZalveTia.Globe
 			this.m_pStatusBar = null;
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.Destroy();
 			}
