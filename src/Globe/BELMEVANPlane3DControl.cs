@@ -69,15 +69,13 @@ namespace ZalveTia.Globe
 		{
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			ResourceManager resourceManager = new ResourceManager("GSGlobeDotNet.Resource", executingAssembly);
-			bool flag = resourceManager == null;
-			if (flag)
+			if (resourceManager == null)
 			{
 				GC.KeepAlive(this);
 			}
 			else
 			{
-				int num = nCursorID - 1;
-				switch (num)
+				switch (nCursorID - 1)
 				{
 				case 0:
 					this.Cursor = Cursors.Arrow;
@@ -218,8 +216,7 @@ namespace ZalveTia.Globe
 		/// </summary>
 		private void SetBitmapCursor(Bitmap cursor, int nHotX, int nHotY)
 		{
-			bool flag = nHotX >= 0 && nHotY >= 0;
-			if (flag)
+			if (nHotX >= 0 && nHotY >= 0)
 			{
 				Bitmap bitmap = new Bitmap(cursor.Width * 2, cursor.Height * 2);
 				Graphics graphics = Graphics.FromImage(bitmap);
@@ -247,8 +244,7 @@ namespace ZalveTia.Globe
 		private void SetCursorImage(int nCursorIDS, int nHotX, int nHotY, string strImagePath)
 		{
 			Bitmap bitmap = new Bitmap(strImagePath);
-			bool flag = nHotX >= 0 && nHotY >= 0;
-			if (flag)
+			if (nHotX >= 0 && nHotY >= 0)
 			{
 				Bitmap bitmap2 = new Bitmap(bitmap.Width * 2, bitmap.Height * 2);
 				Graphics graphics = Graphics.FromImage(bitmap2);
@@ -294,8 +290,7 @@ namespace ZalveTia.Globe
 		protected override unsafe void OnGotFocus(EventArgs e)
 		{
 			// In active-only mode, rendering is switched on only when the control gains focus.
-			bool onlyActiveRender = this.m_bOnlyActiveRender;
-			if (onlyActiveRender)
+			if (this.m_bOnlyActiveRender)
 			{
 				NativeModule.WindowSetActiveRender((NativeCore.GS3DWindow*)this.m_plane3DScene.GetGSPlane3DWindow(), 1);
 			}
@@ -371,8 +366,7 @@ namespace ZalveTia.Globe
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing;
-			if (flag)
+			if (disposing)
 			{
 				// The finally block makes sure the base dispose still runs if releasing the
 				// components or the license throws.

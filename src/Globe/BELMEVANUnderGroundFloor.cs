@@ -28,19 +28,9 @@ namespace ZalveTia.Globe
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num;
 				// None of these accessors check for a released floor; they call native code
 				// directly.
-				bool flag = Module1.aias(m_pUnderGroundFloor) != 0;
-				if (flag)
-				{
-					num = 1;
-				}
-				else
-				{
-					num = 0;
-				}
-				bool result = (byte)num != 0;
+				bool result = Module1.aias(m_pUnderGroundFloor) != 0;
 				GC.KeepAlive(this);
 				return result;
 			}
