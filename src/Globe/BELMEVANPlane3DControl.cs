@@ -88,20 +88,20 @@ namespace ZalveTia.Globe
 				}
 				case 2:
 				{
-					MemoryStream memoryStream2 = new MemoryStream((byte[])resourceManager.GetObject("Cursor_HandDrag"));
-					this.Cursor = new Cursor(memoryStream2);
+					MemoryStream memoryStream = new MemoryStream((byte[])resourceManager.GetObject("Cursor_HandDrag"));
+					this.Cursor = new Cursor(memoryStream);
 					break;
 				}
 				case 3:
 				{
-					MemoryStream memoryStream3 = new MemoryStream((byte[])resourceManager.GetObject("Cursor_HandRoll"));
-					this.Cursor = new Cursor(memoryStream3);
+					MemoryStream memoryStream = new MemoryStream((byte[])resourceManager.GetObject("Cursor_HandRoll"));
+					this.Cursor = new Cursor(memoryStream);
 					break;
 				}
 				case 4:
 				{
-					MemoryStream memoryStream4 = new MemoryStream((byte[])resourceManager.GetObject("Cursor_ForeFinger"));
-					this.Cursor = new Cursor(memoryStream4);
+					MemoryStream memoryStream = new MemoryStream((byte[])resourceManager.GetObject("Cursor_ForeFinger"));
+					this.Cursor = new Cursor(memoryStream);
 					break;
 				}
 				case 5:
@@ -128,38 +128,38 @@ namespace ZalveTia.Globe
 				}
 				case 11:
 				{
-					MemoryStream memoryStream5 = new MemoryStream((byte[])resourceManager.GetObject("Cursor_MoveObj"));
-					this.Cursor = new Cursor(memoryStream5);
+					MemoryStream memoryStream = new MemoryStream((byte[])resourceManager.GetObject("Cursor_MoveObj"));
+					this.Cursor = new Cursor(memoryStream);
 					break;
 				}
 				case 12:
 				{
-					Bitmap bitmap2 = (Bitmap)resourceManager.GetObject("Cursor_RotateObject");
+					Bitmap bitmap = (Bitmap)resourceManager.GetObject("Cursor_RotateObject");
 					// GetHicon creates a native icon handle that the Cursor built from it owns.
-					IntPtr hicon = bitmap2.GetHicon();
-					bitmap2.Dispose();
+					IntPtr hicon = bitmap.GetHicon();
+					bitmap.Dispose();
 					this.Cursor = new Cursor(hicon);
 					break;
 				}
 				case 13:
 				{
-					MemoryStream memoryStream6 = new MemoryStream((byte[])resourceManager.GetObject("Cursor_ElevateObj"));
-					this.Cursor = new Cursor(memoryStream6);
+					MemoryStream memoryStream = new MemoryStream((byte[])resourceManager.GetObject("Cursor_ElevateObj"));
+					this.Cursor = new Cursor(memoryStream);
 					break;
 				}
 				case 14:
 				{
-					Bitmap bitmap3 = (Bitmap)resourceManager.GetObject("Cursor_ScaleObject");
-					IntPtr hicon2 = bitmap3.GetHicon();
-					bitmap3.Dispose();
-					this.Cursor = new Cursor(hicon2);
+					Bitmap bitmap = (Bitmap)resourceManager.GetObject("Cursor_ScaleObject");
+					IntPtr hicon = bitmap.GetHicon();
+					bitmap.Dispose();
+					this.Cursor = new Cursor(hicon);
 					break;
 				}
 				case 15:
 				{
-					Bitmap bitmap4 = (Bitmap)resourceManager.GetObject("Arrow3D2");
-					this.SetBitmapCursor(bitmap4, 3, 3);
-					bitmap4.Dispose();
+					Bitmap bitmap = (Bitmap)resourceManager.GetObject("Arrow3D2");
+					this.SetBitmapCursor(bitmap, 3, 3);
+					bitmap.Dispose();
 					break;
 				}
 				}
@@ -231,8 +231,8 @@ namespace ZalveTia.Globe
 			}
 			else
 			{
-				IntPtr hicon2 = cursor.GetHicon();
-				this.Cursor = new Cursor(hicon2);
+				IntPtr hicon = cursor.GetHicon();
+				this.Cursor = new Cursor(hicon);
 				GC.KeepAlive(this);
 			}
 		}
@@ -246,22 +246,22 @@ namespace ZalveTia.Globe
 			Bitmap bitmap = new Bitmap(strImagePath);
 			if (nHotX >= 0 && nHotY >= 0)
 			{
-				Bitmap bitmap2 = new Bitmap(bitmap.Width * 2, bitmap.Height * 2);
-				Graphics graphics = Graphics.FromImage(bitmap2);
+				Bitmap canvas = new Bitmap(bitmap.Width * 2, bitmap.Height * 2);
+				Graphics graphics = Graphics.FromImage(canvas);
 				graphics.Clear(Color.FromArgb(0, 0, 0, 0));
 				graphics.DrawImage(bitmap, bitmap.Width - nHotX, bitmap.Height - nHotY, bitmap.Width, bitmap.Height);
 				graphics.Dispose();
 				bitmap.Dispose();
-				IntPtr hicon = bitmap2.GetHicon();
-				bitmap2.Dispose();
+				IntPtr hicon = canvas.GetHicon();
+				canvas.Dispose();
 				this.Cursor = new Cursor(hicon);
 				GC.KeepAlive(this);
 			}
 			else
 			{
-				IntPtr hicon2 = bitmap.GetHicon();
+				IntPtr hicon = bitmap.GetHicon();
 				bitmap.Dispose();
-				this.Cursor = new Cursor(hicon2);
+				this.Cursor = new Cursor(hicon);
 				GC.KeepAlive(this);
 			}
 		}
