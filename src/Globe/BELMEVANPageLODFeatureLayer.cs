@@ -64,12 +64,7 @@ namespace ZalveTia.Globe
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte flag;
-                if (GSC.GSPageLODFeatureLayer.GetSupportProjection() == 0)
-                    flag = 0;
-                else
-                    flag = 1;
-                return flag!=0;
+                return GSC.GSPageLODFeatureLayer.GetSupportProjection() != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -88,10 +83,9 @@ namespace ZalveTia.Globe
             if (geoPolygon != null && geoPolygon.gscHandle != null)
             {
                 // bModifyName is passed as a byte flag of 1 or 0 to the native call.
-                int flag = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->SetFlattenRegion((GSC.GSGeoPolygon3D*)geoPolygon.gscHandle, nIndex, (byte)(bModifyName ? 1 : 0));
-                bool flag1 = flag != 0;
+                bool result = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->SetFlattenRegion((GSC.GSGeoPolygon3D*)geoPolygon.gscHandle, nIndex, (byte)(bModifyName ? 1 : 0)) != 0;
                 GC.KeepAlive(this);
-                return flag1;
+                return result;
             }
             GC.KeepAlive(this);
             return false;
@@ -107,10 +101,9 @@ namespace ZalveTia.Globe
         public unsafe bool RemoveFlattenPolygon3D(int index)
         {
             // Index handling is left to the engine; a zero result means failure.
-            int flag = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->RemoveFlattenPolygon3D(index);
-            bool flag1 = flag != 0;
+            bool result = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->RemoveFlattenPolygon3D(index) != 0;
             GC.KeepAlive(this);
-            return flag1;
+            return result;
         }
 
 
@@ -119,19 +112,17 @@ namespace ZalveTia.Globe
         {
             // Enable state is sent as byte 1 or 0 and the native int result is read as success
             // when nonzero.
-            int flag1 = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->SetFlattenPolygon3DEnable(index, (byte)(flag ? 1 : 0));
-            bool flag2 = flag1 != 0;
+            bool result = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->SetFlattenPolygon3DEnable(index, (byte)(flag ? 1 : 0)) != 0;
             GC.KeepAlive(this);
-            return flag2;
+            return result;
         }
         
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsFlattenPolygon3DEnable(int index)
         {
-            int flag = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->IsFlattenPolygon3DEnable(index);
-            bool flag1 = flag != 0;
+            bool enabled = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->IsFlattenPolygon3DEnable(index) != 0;
             GC.KeepAlive(this);
-            return flag1;
+            return enabled;
         }
 
 
@@ -146,28 +137,25 @@ namespace ZalveTia.Globe
         {
             // Index meaning is the same as for flatten polygons; a zero result is returned as
             // false.
-            int flag = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->RemoveClipPolygon3D(index);
-            bool flag1 = flag != 0;
+            bool result = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->RemoveClipPolygon3D(index) != 0;
             GC.KeepAlive(this);
-            return flag1;
+            return result;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool SetClipPolygon3DEnable(int index, [param: MarshalAs(UnmanagedType.U1)] bool flag)
         {
-            int flag1 = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->SetClipPolygon3DEnable(index, (byte)(flag ? 1 : 0));
-            bool flag2 = flag1 != 0;
+            bool result = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->SetClipPolygon3DEnable(index, (byte)(flag ? 1 : 0)) != 0;
             GC.KeepAlive(this);
-            return flag2;
+            return result;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsClipPolygon3DEnable(int index)
         {
-            int flag = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->IsClipPolygon3DEnable(index);
-            bool flag1 = flag != 0;
+            bool enabled = ((GSC.GSPageLODFeatureLayer*)m_pLayer)->IsClipPolygon3DEnable(index) != 0;
             GC.KeepAlive(this);
-            return flag1;
+            return enabled;
         }
     }
 }
