@@ -130,9 +130,8 @@ namespace ZalveTia.Globe
                     return result;
                 }
                 // With no native light the color reads as White instead of throwing.
-                System.Drawing.Color result1 = System.Drawing.Color.White;
                 GC.KeepAlive(this);
-                return result1;
+                return System.Drawing.Color.White;
             }
         }
 
@@ -150,9 +149,8 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                     return result;
                 }
-                System.Drawing.Color result1 = System.Drawing.Color.White;
                 GC.KeepAlive(this);
-                return result1;
+                return System.Drawing.Color.White;
             }
         }
 
@@ -170,9 +168,8 @@ namespace ZalveTia.Globe
                     GC.KeepAlive(this);
                     return result;
                 }
-                System.Drawing.Color result1 = System.Drawing.Color.White;
                 GC.KeepAlive(this);
-                return result1;
+                return System.Drawing.Color.White;
             }
         }
 

@@ -84,10 +84,9 @@ namespace ZalveTia.Globe
                 GSC.GSHudControl* p = m_pHudControl;
                 if (p != null)
                 {
-                    int flag = ((GSC.GSOverviewControl*)p)->widthFixed();
-                    bool flag1 = flag != 0;
+                    bool widthFixed = ((GSC.GSOverviewControl*)p)->widthFixed() != 0;
                     GC.KeepAlive(this);
-                    return flag1;
+                    return widthFixed;
                 }
                 GC.KeepAlive(this);
                 return false;
@@ -114,10 +113,9 @@ namespace ZalveTia.Globe
                 GSC.GSHudControl* p = m_pHudControl;
                 if (p != null)
                 {
-                    int flag = ((GSC.GSOverviewControl*)p)->heightFixed();
-                    bool flag1 = flag != 0;
+                    bool heightFixed = ((GSC.GSOverviewControl*)p)->heightFixed() != 0;
                     GC.KeepAlive(this);
-                    return flag1;
+                    return heightFixed;
                 }
                 GC.KeepAlive(this);
                 return false;
