@@ -54,7 +54,7 @@ namespace ZalveTia.Globe
                 {
                     // Any nonzero native flag counts as true. With no handle the getter reports
                     // false.
-                    bool bRes = NativeCore.GSLayer.globePlus_GSMemoryLayer_get_FadeInLoaded(pMemoryLayer) != 0 ? true : false;
+                    bool bRes = NativeCore.GSLayer.globePlus_GSMemoryLayer_get_FadeInLoaded(pMemoryLayer) != 0;
                     GC.KeepAlive(this);
                     return bRes;
                 }

@@ -53,18 +53,17 @@ namespace ZalveTia.Globe
             {
                 // Release happens in two steps: first the point's native contents are freed, then
                 // its 32-byte block.
-                NativeCore.GSProfilePoint* val = _profilePoint;
-                if( val != (void *)0 ) {
-                    NativeCore.GSProfilePoint* _pRaw_ = val;
-                    AGlobe.GSPoint3dFree((NativeCore.GSPoint3d*)_pRaw_);
+                NativeCore.GSProfilePoint* pPoint = _profilePoint;
+                if( pPoint != null ) {
+                    AGlobe.GSPoint3dFree((NativeCore.GSPoint3d*)pPoint);
                     
-                    AGlobe.delete(_pRaw_, 32uL);
+                    AGlobe.delete(pPoint, 32uL);
                 }
             }
 
             // The handle is cleared even when it is not owned, so later calls never reach a stale
             // pointer, and a second Free does nothing.
-            _profilePoint = (NativeCore.GSProfilePoint*)0;
+            _profilePoint = null;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -22,8 +22,7 @@ namespace ZalveTia.Globe
 		{
 			// The merge pointer is passed as its GSBuilderDataProcessor base. Any nonzero native
 			// result means escape, and it is returned as a one-byte bool.
-			int num = ((Module1.IsEscape((GSC.GSBuilderDataProcessor*)m_pRasterMerge) == 0) ? 0 : 1);
-			return num != 0;
+			return Module1.IsEscape((GSC.GSBuilderDataProcessor*)m_pRasterMerge) != 0;
 		}
 
 		public unsafe void RemoveRasterDataAccessor(int nItem)

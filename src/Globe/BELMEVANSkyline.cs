@@ -25,7 +25,7 @@ namespace ZalveTia.Globe
         public unsafe BELMEVANSkyline()
         {
             // Unattached until the internal constructor supplies a renderer pointer.
-            m_pSkylineRenderer = (NativeCore.GSSkylineRenderer*)0;
+            m_pSkylineRenderer = null;
         }
 
         internal unsafe BELMEVANSkyline(NativeCore.GSSkylineRenderer* pSkylineRenderer)
