@@ -93,18 +93,9 @@ namespace ZalveTia.Globe
                 var pTerrain = m_pTerrain;
                 if (pTerrain != null)
                 {
-                    byte b;
-                    // The native result is normalised to 0 or 1 before being returned as a bool.
-                    if (Module1.aizv(pTerrain) != 0)
-                    {
-                        b = 1;
-                    }
-                    else
-                    {
-                        b = 0;
-                    }
+                    bool visible = Module1.aizv(pTerrain) != 0;
                     GC.KeepAlive(this);
-                    return b != 0;
+                    return visible;
                 }
                 GC.KeepAlive(this);
                 return false;
@@ -228,9 +219,9 @@ namespace ZalveTia.Globe
         {
             if (other != null)
             {
-                var b = (IntPtr)this.m_pTerrain == (IntPtr)other.m_pTerrain;
+                var same = this.m_pTerrain == other.m_pTerrain;
                 GC.KeepAlive(this);
-                return b != false;
+                return same;
             }
             GC.KeepAlive(this);
             return false;
