@@ -70,10 +70,9 @@ namespace ZalveTia.Globe
         }
 
         /// <summary>
-        /// Despite the name, this both checks and releases: a wrapper not marked disposable throws,
-        /// otherwise its native object is released.
+        /// A wrapper not marked disposable throws; otherwise its native object is released.
         /// </summary>
-        private void ThrowIfDisposed()
+        private void DisposeNative()
         {
             if (!this.m_bDisposable)
             {
@@ -113,9 +112,9 @@ namespace ZalveTia.Globe
                 if (pTerrain != null)
                 {
                     // Without a native terrain the id is 0.
-                    var s = Module1.aizm(pTerrain);
+                    var id = Module1.aizm(pTerrain);
                     GC.KeepAlive(this);
-                    return s;
+                    return id;
                 }
                 GC.KeepAlive(this);
                 return 0;
@@ -143,14 +142,14 @@ namespace ZalveTia.Globe
             }
             set
             {
-                var pTerrain1 = m_pTerrain;
+                var pTerrain = m_pTerrain;
                 // A null dataset, or one without a native handle, is ignored rather than clearing
                 // the current dataset.
                 if (value != null && value.gscHandle != null)
                 {
-                    if (pTerrain1 != null)
+                    if (pTerrain != null)
                     {
-                        Module1.aizn(pTerrain1, value.gscHandle);
+                        Module1.aizn(pTerrain, value.gscHandle);
                     }
                 }
                 GC.KeepAlive(this);
@@ -192,7 +191,7 @@ namespace ZalveTia.Globe
         {
             get
             {
-                BELMEVANTerrainGroup pManagedTerrain = null;
+                BELMEVANTerrainGroup parent = null;
                 var pTerrain = m_pTerrain;
                 if (pTerrain != null)
                 {
@@ -202,11 +201,11 @@ namespace ZalveTia.Globe
                     if (!pGSTerrain.Equals(IntPtr.Zero))
                     {
                         // The false argument is passed to the group wrapper it creates.
-                        pManagedTerrain = new BELMEVANTerrainGroup(Module1.aizj(this.m_pTerrain), false);
+                        parent = new BELMEVANTerrainGroup(Module1.aizj(this.m_pTerrain), false);
                     }
                 }
                 GC.KeepAlive(this);
-                return pManagedTerrain;
+                return parent;
             }
         }
 
@@ -238,7 +237,7 @@ namespace ZalveTia.Globe
             {
                 // An explicit Dispose on a non-disposable terrain throws
                 // InvalidOperationException; the finalizer path releases without that check.
-                this.ThrowIfDisposed();
+                this.DisposeNative();
             }
             else
             {
