@@ -61,7 +61,7 @@ namespace ZalveTia.Globe
                 {
                     // The native TrackMode is cast straight to EnumTrackMode, so both enums must
                     // keep matching values; with no handle the getter reports GroundTrack.
-                    GSTrackTool.TrackMode __gscvalue = NativeCore.GSScreenDisplay_GetTrackToolMode((GSTrackTool*)this.m_pTrackTool);
+                    GSTrackTool.TrackMode __gscvalue = NativeCore.GSScreenDisplay_GetTrackToolMode(this.m_pTrackTool);
                     GC.KeepAlive(this);
                     return (EnumTrackMode)__gscvalue;
                 }
@@ -74,7 +74,7 @@ namespace ZalveTia.Globe
                 {
                     if (this.m_pTrackTool != null)
                     {
-                        NativeCore.GSScreenDisplay_SetTrackToolMode((GSTrackTool*)this.m_pTrackTool, (GSTrackTool.TrackMode)value);
+                        NativeCore.GSScreenDisplay_SetTrackToolMode(this.m_pTrackTool, (GSTrackTool.TrackMode)value);
                     }
                 }
                 GC.KeepAlive(this);
