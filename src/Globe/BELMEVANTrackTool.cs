@@ -61,9 +61,9 @@ namespace ZalveTia.Globe
                 {
                     // The native TrackMode is cast straight to EnumTrackMode, so both enums must
                     // keep matching values; with no handle the getter reports GroundTrack.
-                    GSTrackTool.TrackMode __gscvalue = NativeCore.GSScreenDisplay_GetTrackToolMode(this.m_pTrackTool);
+                    GSTrackTool.TrackMode trackMode = NativeCore.GSScreenDisplay_GetTrackToolMode(this.m_pTrackTool);
                     GC.KeepAlive(this);
-                    return (EnumTrackMode)__gscvalue;
+                    return (EnumTrackMode)trackMode;
                 }
                 GC.KeepAlive(this);
                 return EnumTrackMode.GroundTrack;

@@ -162,7 +162,7 @@ namespace ZalveTia.Globe
 		/// <summary>
 		/// Frees the native camera and clears the pointer.
 		/// </summary>
-		private unsafe void akqu()
+		private unsafe void DestroyNative()
 		{
 			if (m_pVideoCamera != null)
 			{
@@ -176,7 +176,7 @@ namespace ZalveTia.Globe
 			// Native release runs only on an explicit Dispose call, where disposing is true.
 			if (disposing)
 			{
-				this.akqu();
+				this.DestroyNative();
 			}
 		}
 
