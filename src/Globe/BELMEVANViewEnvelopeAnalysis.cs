@@ -27,7 +27,7 @@ namespace ZalveTia.Globe
         {
             // The public constructor leaves the handle null, so every member except
             // GetAnalyzeCount passes a null handle to the native calls.
-            m_pViewEnvelopeAnalysis = (NativeCore.GSViewEnvelopeAnalysis*)0;
+            m_pViewEnvelopeAnalysis = null;
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace ZalveTia.Globe
             NativeCore.GSViewEnvelopeAnalysis* pRawObj = m_pViewEnvelopeAnalysis;
             // An unattached wrapper reports zero analyses instead of calling into the native
             // library with a null handle.
-            if( pRawObj == (void *)0) {
+            if( pRawObj == null) {
                 return 0;
             }
             int rtValue = AGlobe.GSViewEnvelopeAnalysisGetAnalyzeCount(pRawObj);

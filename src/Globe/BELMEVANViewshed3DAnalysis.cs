@@ -148,10 +148,9 @@ namespace ZalveTia.Globe
         {
             bool rtValue;
             // Throws NullReferenceException when other is null, before any native call is made.
-            NativeCore.GSViewshed3DAnalysis* _other_ = other.m_pViewshed3DAnalysis;
             // Links the other analysis's native object to this one and returns the native result
             // unchanged.
-            rtValue = AGlobe.GSViewshed3DAnalysisSet(m_pViewshed3DAnalysis, _other_);
+            rtValue = AGlobe.GSViewshed3DAnalysisSet(m_pViewshed3DAnalysis, other.m_pViewshed3DAnalysis);
             GC.KeepAlive(this);
             return rtValue;
         }
@@ -163,10 +162,9 @@ namespace ZalveTia.Globe
         public unsafe bool DetachViewshed3DAnalysis(BELMEVANViewshed3DAnalysis other)
         {
             bool rtValue;
-            NativeCore.GSViewshed3DAnalysis* _other_ = other.m_pViewshed3DAnalysis;
             // Undoes AttachViewshed3DAnalysis for the same pair; the native result is returned
             // unchanged.
-            rtValue = AGlobe.GSViewshed3DAnalysisUnset(m_pViewshed3DAnalysis, _other_);
+            rtValue = AGlobe.GSViewshed3DAnalysisUnset(m_pViewshed3DAnalysis, other.m_pViewshed3DAnalysis);
             GC.KeepAlive(this);
             return rtValue;
 

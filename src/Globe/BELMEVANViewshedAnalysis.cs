@@ -26,7 +26,7 @@ namespace ZalveTia.Globe
         {
             // Starts unattached, so its members pass a null handle to the native calls until the
             // internal constructor is used.
-            m_pViewshedAnalysis = (NativeCore.GSViewshedAnalysis*)0;
+            m_pViewshedAnalysis = null;
         }
 
         internal unsafe BELMEVANViewshedAnalysis(NativeCore.GSViewshedAnalysis* pViewshedAnalysis)

@@ -35,7 +35,7 @@ namespace ZalveTia.Globe
 		public unsafe BELMEVANVisibleConditionRegion()
 		{
 			// Owns a fresh native region; Dispose deletes it because m_bDisposable is set.
-			m_pGSVisibleConditionRegion = (NativeCore.GSVisibleConditionRegion*)NativeCore.DLLImport.gsvisiblecondtionregion_new();
+			m_pGSVisibleConditionRegion = NativeCore.DLLImport.gsvisiblecondtionregion_new();
 			m_bDisposable = 1;
 		}
 
@@ -49,7 +49,7 @@ namespace ZalveTia.Globe
 		{
 			if (bCloned != 0)
 			{
-				m_pGSVisibleConditionRegion = (NativeCore.GSVisibleConditionRegion*)NativeCore.DLLImport.gsvisiblecondtionregion_new(
+				m_pGSVisibleConditionRegion = NativeCore.DLLImport.gsvisiblecondtionregion_new(
 					GSVisibleConditionRegion);
 				m_bDisposable = 1;
 			}
