@@ -877,7 +877,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANColorParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANColorParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -1152,7 +1152,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANScaleParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANScaleParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -1423,7 +1423,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANIncreaseSizeParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANIncreaseSizeParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -1692,7 +1692,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANRotParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANRotParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -2175,7 +2175,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANMoveParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANMoveParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -2391,7 +2391,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANCentripParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANCentripParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -2605,7 +2605,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANPathParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANPathParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 
@@ -2875,7 +2875,7 @@ namespace ZalveTia.Data
 
             {
 
-                throw (new ObjectDisposedException("BELMEVANDeflectorPlaneParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandelNull)));
+                throw (new ObjectDisposedException("BELMEVANDeflectorPlaneParticleEffector", InternationalResources.GetString(InternationalResources.InnerHandleNull)));
 
             }
 

@@ -1381,7 +1381,7 @@ namespace ZalveTia.Data
 				// call.
 				if (m_pParticleEmitter == null)
 				{
-					throw new System.ObjectDisposedException("BELMEVANPointParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+					throw new System.ObjectDisposedException("BELMEVANPointParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 				}
 			}
 			GC.KeepAlive(this);
@@ -1543,7 +1543,7 @@ namespace ZalveTia.Data
 				// reach the native copy call.
 				if (m_pParticleEmitter == null)
 				{
-					throw new System.ObjectDisposedException("BELMEVANRectParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+					throw new System.ObjectDisposedException("BELMEVANRectParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 				}
 			}
 			GC.KeepAlive(this);
@@ -1667,7 +1667,7 @@ namespace ZalveTia.Data
 			{
 				if (m_pParticleEmitter == null)
 				{
-					throw new System.ObjectDisposedException("BELMEVANBoxParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+					throw new System.ObjectDisposedException("BELMEVANBoxParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 				}
 			}
 			GC.KeepAlive(this);
@@ -1894,7 +1894,7 @@ namespace ZalveTia.Data
 			{
 				if (m_pParticleEmitter == null)
 				{
-					throw new System.ObjectDisposedException("BELMEVANRingParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+					throw new System.ObjectDisposedException("BELMEVANRingParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 				}
 			}
 			GC.KeepAlive(this);

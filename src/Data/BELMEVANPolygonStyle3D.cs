@@ -102,7 +102,7 @@ namespace ZalveTia.Data
 		{
 			if (this.m_pStyle == null)
 			{
-				throw new System.ObjectDisposedException("BELMEVANPolygonStyle3D", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+				throw new System.ObjectDisposedException("BELMEVANPolygonStyle3D", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 			}
 			// Keeps this object alive past the null check so the handle cannot be finalised before
 			// the copy constructor reads it.

@@ -173,7 +173,7 @@ namespace ZalveTia.Data
 			if (this.m_pStyle == null)
 			{
 				// Cloning a released style throws instead of returning a wrapper with no handle.
-				throw new System.ObjectDisposedException("BELMEVANSimpleLineStyle3D", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+				throw new System.ObjectDisposedException("BELMEVANSimpleLineStyle3D", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 			}
 			BELMEVANSimpleLineStyle3D result = new BELMEVANSimpleLineStyle3D(this);
 			GC.KeepAlive(this);

@@ -85,7 +85,7 @@ namespace ZalveTia.Data
             // 判断对象是否已经释放。
             if (pEmitter == null)
             {
-                throw new ObjectDisposedException("BELMEVANSphereParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+                throw new ObjectDisposedException("BELMEVANSphereParticleEmitter", InternationalResources.GetString(InternationalResources.InnerHandleNull));
             }
             // Keeps this wrapper reachable until the handle check is done, so a finalizer cannot
             // release m_pParticleEmitter in between.

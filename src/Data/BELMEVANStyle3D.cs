@@ -295,7 +295,7 @@ namespace ZalveTia.Data
             // rather than returning an empty style.
             if (this.m_pStyle == null)
             {
-                throw new ObjectDisposedException("BELMEVANPointStyle3D", ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.InnerHandelNull));
+                throw new ObjectDisposedException("BELMEVANPointStyle3D", ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.InnerHandleNull));
             }
             GC.KeepAlive(this);
             // The copy constructor takes this wrapper, so the copy starts from this style's
@@ -400,7 +400,7 @@ namespace ZalveTia.Data
         {
             if (this.m_pStyle == null)
             {
-                throw new ObjectDisposedException("BELMEVANLineStyle3D", ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.InnerHandelNull));
+                throw new ObjectDisposedException("BELMEVANLineStyle3D", ZalveTia.Data.InternationalResources.GetString(ZalveTia.Data.InternationalResources.InnerHandleNull));
             }
             GC.KeepAlive(this);
             // The copy constructor takes this wrapper, so the copy starts from this line style's

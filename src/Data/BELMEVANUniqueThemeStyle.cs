@@ -103,7 +103,7 @@ namespace ZalveTia.Data
 			// Clone throws on a missing native style, while the other members quietly do nothing.
 			if (this.m_pThemeStyle == null)
 			{
-				throw new ObjectDisposedException("BELMEVANUniqueThemeStyle", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+				throw new ObjectDisposedException("BELMEVANUniqueThemeStyle", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 			}
 			GC.KeepAlive(this);
 			return new BELMEVANUniqueThemeStyle(this);

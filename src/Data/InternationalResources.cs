@@ -77,7 +77,7 @@ namespace ZalveTia.Data
 		/// <summary>
 		/// Used by BELMEVANPolygonStyle3D.Clone when the native handle is null.
 		/// </summary>
-		internal static readonly string InnerHandelNull = "InnerHandelNull";
+		internal static readonly string InnerHandleNull = "InnerHandelNull";
 
 		internal static readonly string ArgumentInvalid = "ArgumentInvalid";
 

@@ -832,7 +832,7 @@ namespace ZalveTia.Data {
 			// cloning a null pointer.
 			if (m_pStyle == null)
 			{
-				throw new System.ObjectDisposedException("BELMEVANSimplePolygonStyle3D", InternationalResources.GetString(InternationalResources.InnerHandelNull));
+				throw new System.ObjectDisposedException("BELMEVANSimplePolygonStyle3D", InternationalResources.GetString(InternationalResources.InnerHandleNull));
 			}
 			return new BELMEVANSimplePolygonStyle3D(this);
 		}

@@ -558,7 +558,7 @@ using global::ZalveTia.Engine;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static bool IsEqulasIgnoreCase(string str1, string str2) {
+        internal static bool IsEqualsIgnoreCase(string str1, string str2) {
             // Comparison uses the current culture, so the outcome can differ between machines for
             // some letters.
             return (string.Compare(str1, str2, true, global::System.Globalization.CultureInfo.CurrentCulture) == 0);
@@ -670,7 +670,7 @@ namespace ZalveTia.Globe {
 
     /// <summary>
     /// Wraps a native plane window and its scene. The pointers belong to the engine scene manager
-    /// and are released only through DestoryScene.
+    /// and are released only through DestroyScene.
     /// </summary>
     public class BELMEVANPlane3DScene {
 
@@ -886,7 +886,7 @@ namespace ZalveTia.Globe {
             return this.m_pPlane3DScene;
         }
         
-        internal unsafe void DestoryScene() {
+        internal unsafe void DestroyScene() {
             // The window is released through the global scene manager; both pointers are then
             // nulled so later calls see no live scene.
             BELMEVANCore.GX_GS3DSceneManagerFree(BELMEVANCore.GX_GS3DSceneManagerGetInstance(), ((NativeCore.GS3DWindow*)(this.m_pPlane3DWindow)));

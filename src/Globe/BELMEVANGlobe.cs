@@ -35,7 +35,7 @@ namespace ZalveTia.Globe
         /// <summary>
         /// Destroys the scene and its window; the globe then has neither.
         /// </summary>
-        internal void DestoryScene()
+        internal void DestroyScene()
         {
             NativeMethods.GSGlobeControl_DestroyGlobeWindow(m_pGlobeWindow);
             m_pGlobeWindow = null;

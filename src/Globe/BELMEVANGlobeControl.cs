@@ -1743,7 +1743,7 @@ namespace ZalveTia.Globe
 		{
 			if (m_globe != null)
 			{
-				m_globe.DestoryScene();
+				m_globe.DestroyScene();
 			}
 			base.OnHandleDestroyed(e);
 		}

@@ -270,7 +270,7 @@ namespace ZalveTia.Globe
 		{
 			// The native scene is torn down before the base class releases the window handle it
 			// renders into.
-			this.m_plane3DScene.DestoryScene();
+			this.m_plane3DScene.DestroyScene();
 			base.OnHandleDestroyed(e);
 		}
 
