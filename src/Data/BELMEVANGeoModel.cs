@@ -22,7 +22,7 @@ namespace ZalveTia.Data
             set
             {
                 // On an unattached model, setting the origin does nothing.
-                if (this.m_pGeometry != (void*)0)
+                if (this.m_pGeometry != null)
                 {
                     AGlobe.GSModelSetOriginPointXYZ((NativeCore.GSGeoModel*)(this.m_pGeometry), value.X, value.Y, value.Z);
                 }
@@ -35,7 +35,7 @@ namespace ZalveTia.Data
             get
             {
                 NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
-                if (pGSGeometry != (void*)0)
+                if (pGSGeometry != null)
                 {
                     bool rtValue = (AGlobe.GSModelGetHasRotation((NativeCore.GSGeoModel*)pGSGeometry) != 0);
                     GC.KeepAlive(this);
@@ -47,7 +47,7 @@ namespace ZalveTia.Data
             set
             {
                 NativeCore.GSGeometry* pGSGeometry = this.m_pGeometry;
-                if (pGSGeometry != (void*)0)
+                if (pGSGeometry != null)
                 {
                     AGlobe.GSModelSetHasRotation((NativeCore.GSGeoModel*)pGSGeometry, (Byte)((value ? 1 : 0)));
                 }
@@ -60,7 +60,7 @@ namespace ZalveTia.Data
         {
             // The index is passed through unchecked; a null result becomes a null return value.
             NativeCore.GSMaterial* pMaterial = AGlobe.GSModelGetMaterialByIndex((NativeCore.GSGeoModel*)(this.m_pGeometry), nIndex);
-            if (pMaterial != (void*)0)
+            if (pMaterial != null)
             {
                 GC.KeepAlive(this);
                 // A borrowed wrapper: the material still belongs to the model and is never freed
@@ -77,7 +77,7 @@ namespace ZalveTia.Data
             get
             {
                 NativeCore.GSGeometry* pGSGeometry = m_pGeometry;
-                if (pGSGeometry == (void *)0)
+                if (pGSGeometry == null)
                 {
                     return null;
                 }
@@ -154,7 +154,7 @@ namespace ZalveTia.Data
         public unsafe void ComputeTexCoord(Single fTexWidth, Single fTexHeight, Single fRotAngle, BELMEVANGeoModel preModel)
         {
             NativeCore.GSGeoModel* pModel = (NativeCore.GSGeoModel*)m_pGeometry;
-            if (pModel != (void*)0)
+            if (pModel != null)
             {
                 // A null preModel is passed to the native call as a null pointer.
                 if (preModel == null)
